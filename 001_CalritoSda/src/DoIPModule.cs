@@ -1,0 +1,128 @@
+using System;
+
+namespace Calrito.Sda
+{
+    /// <summary>
+    /// Pairs a vendor module with the DoIP nodes reached through it. Ordering compares the master
+    /// module first, then the node list.
+    /// </summary>
+    public class DoIPModule : IComparable
+    {
+        /// <summary>
+		/// Gets or sets a vendor module representation of a DoIPModule
+		/// </summary>
+        public VendorModule MasterModule { get; set; }
+
+        /// <summary>
+		/// Gets or sets a list of DoIP nodes
+		/// </summary>
+        public DoIPNode[] DoIPNodes { get; set; }
+
+        #region // Methods
+
+        /// <summary>
+        /// The default sort implementation.
+        /// </summary>
+        /// <param name="obj">The compare to object.</param>
+        /// <returns></returns>
+        /// <exception cref="System.Exception">Cannot compare these items!;</exception>
+        public virtual int CompareTo(object obj)
+        {
+            // Any instance sorts after null.
+            if (obj == null)
+            {
+                return 1;
+            }
+
+            var __tmp = obj as DoIPModule;
+            if (__tmp == null)
+            {
+                throw new Exception("Cannot compare these items!");
+            }
+
+            int __res;
+
+            // A missing master module sorts before a present one. Two missing ones tie and the
+            // node list decides.
+            if (this.MasterModule == null)
+            {
+                if (__tmp.MasterModule != null)
+                {
+                    return -1;
+                }
+            }
+            else
+            {
+                if (__tmp.MasterModule == null)
+                {
+                    return 1;
+                }
+
+                __res = this.MasterModule.CompareTo(__tmp.MasterModule);
+                if (__res != -1)
+                {
+                    if (__res == 1)
+                    {
+                        return 1;
+                    }
+                }
+                else
+                {
+                    return -1;
+                }
+            }
+
+            if (this.DoIPNodes == null)
+            {
+                if (__tmp.DoIPNodes != null)
+                {
+                    return -1;
+                }
+            }
+            else
+            {
+                if (__tmp.DoIPNodes == null)
+                {
+                    return 1;
+                }
+
+                // A shorter node list sorts before a longer one before any node is compared. A
+                // null list sorts before an empty one.
+                __res = this.DoIPNodes.Length.CompareTo(__tmp.DoIPNodes.Length);
+                if (__res != -1)
+                {
+                    if (__res == 1)
+                    {
+                        return 1;
+                    }
+                }
+                else
+                {
+                    return -1;
+                }
+
+                // Nodes compare pairwise in array order, so the same nodes listed in another order
+                // do not tie.
+                for (int __i = 0; __i < this.DoIPNodes.Length; __i++)
+                {
+                    __res = this.DoIPNodes[__i].CompareTo(__tmp.DoIPNodes[__i]);
+                    if (__res != -1)
+                    {
+                        if (__res == 1)
+                        {
+                            return 1;
+                        }
+                    }
+                    else
+                    {
+                        return -1;
+                    }
+                }
+            }
+
+			return 0;
+        }
+
+        #endregion
+    }
+}
