@@ -158,6 +158,23 @@ namespace Calrito.Sda
             return UIntPtr.Zero;
         }
 
+        public static IntPtr CopyArray(ulong[] input)
+        {
+            if (input != null && input.Length > 0)
+            {
+                // Each element takes 8 bytes after the 4-byte count.
+                IntPtr ptr = alloc_memory((uint)(4 + 8 * input.Length));
+
+                int[] size = { input.Length };
+                Marshal.Copy(size, 0, ptr, 1);
+
+                Marshal.Copy((long[])(object)input, 0, ptr + 4, input.Length);
+
+                return ptr;
+            }
+            return IntPtr.Zero;
+        }
+
         public static byte[] ReadArray(IntPtr input)
         {
             if (input != IntPtr.Zero)

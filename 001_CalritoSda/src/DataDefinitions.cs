@@ -1,4 +1,3 @@
-using Calrito.SmartApi.UdsNrc;
 using System;
 using System.Runtime.InteropServices;
 

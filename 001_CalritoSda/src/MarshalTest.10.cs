@@ -1,11 +1,10 @@
-using OPELibrary;
 using System;
 
 namespace Calrito.Sda
 {
     internal partial class MarshalTest
     {
-        private sealed partial class DtsConfigArrayCallbackHandler
+        private sealed partial class DtsConfigArrayCheck
         {
             /// <summary>
             /// Checks a native array of DtsConfig records against inputArray, element by element

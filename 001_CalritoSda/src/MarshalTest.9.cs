@@ -4,7 +4,7 @@ namespace Calrito.Sda
 {
     internal partial class MarshalTest
     {
-        private sealed partial class CreateVehicleUpdateConfigConfigCheck
+        private sealed partial class CreateVehicleUpdateConfigConfigArrayCheck
         {
 		/// <summary>
 		/// Compares the records decoded from the callback with inputArray, element by element and

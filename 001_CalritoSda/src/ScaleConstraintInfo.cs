@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.ServiceModel;
-using System.ServiceModel.Description;
 using Calrito.Sda;
 namespace Calrito.Sda
 {

@@ -1,0 +1,65 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Calrito.Sda
+{
+    /// <summary>
+    /// Native record of <see cref="DirectoryInfo"/>: base-class fields first, then its own, in declaration
+    /// order. The layout is mirrored field by field by the native side.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4, CharSet = CharSet.Unicode)]
+    internal struct DirectoryInfo_Struct
+    {
+        public IntPtr m_Name;
+        public IntPtr m_Error;
+        [MarshalAs(UnmanagedType.Bool)] public bool m_IsFile;
+        public FileAccessRights m_AccessRights;
+        public IntPtr m_Path;
+        public IntPtr m_Project;
+        public StructArray_Struct m_Files;
+        public StructArray_Struct m_Directories;
+        [MarshalAs(UnmanagedType.Bool)] public bool m_Initialized;
+
+        public DirectoryInfo_Struct(DirectoryInfo managed)
+        {
+            m_Name = CFunctions.CopyString(managed.Name);
+            m_Error = managed.Error == null ? IntPtr.Zero : RecordMarshal.ToNative(new SdaError_Struct(managed.Error));
+            m_IsFile = managed.IsFile;
+            m_AccessRights = managed.AccessRights;
+            m_Path = CFunctions.CopyString(managed.Path);
+            m_Project = CFunctions.CopyString(managed.Project);
+            FileInfo_Struct.initObjectArray(ref m_Files, managed.Files);
+            DirectoryInfo_Struct.initObjectArray(ref m_Directories, managed.Directories);
+            m_Initialized = managed.Initialized;
+        }
+
+        /// <summary>
+        /// Copies the record into a new DirectoryInfo; with release set, every native block reachable from
+        /// the record is freed afterwards.
+        /// </summary>
+        public DirectoryInfo getObject(bool release)
+        {
+            DirectoryInfo result = new DirectoryInfo();
+            result.Name = RecordMarshal.ReadString(m_Name, release);
+            result.Error = m_Error == IntPtr.Zero ? null : RecordMarshal.FromNative<SdaError_Struct>(m_Error, release).getObject(release);
+            result.IsFile = m_IsFile;
+            result.AccessRights = m_AccessRights;
+            result.Path = RecordMarshal.ReadString(m_Path, release);
+            result.Project = RecordMarshal.ReadString(m_Project, release);
+            result.Files = FileInfo_Struct.getObjectArray(m_Files, release);
+            result.Directories = DirectoryInfo_Struct.getObjectArray(m_Directories, release);
+            result.Initialized = m_Initialized;
+            return result;
+        }
+
+        public static DirectoryInfo[] getObjectArray(StructArray_Struct array, bool release)
+        {
+            return RecordMarshal.ReadArray(array, release, (DirectoryInfo_Struct s) => s.getObject(release));
+        }
+
+        public static void initObjectArray(ref StructArray_Struct array, DirectoryInfo[] values)
+        {
+            RecordMarshal.WriteArray(ref array, values, v => new DirectoryInfo_Struct(v));
+        }
+    }
+}

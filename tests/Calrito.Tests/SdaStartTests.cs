@@ -1,0 +1,49 @@
+using System;
+using Calrito.Sda;
+using Xunit;
+
+namespace Calrito.Tests
+{
+    public class SdaStartTests
+    {
+        [Fact]
+        public void StartInitializeEnd()
+        {
+            SmartApi api = Statics.getSmartApi();
+            Assert.Equal(ApiState.Uninitialized, api.State);
+            api.Initialize();
+            Assert.Equal(ApiState.Initialized, api.State);
+            Assert.False(string.IsNullOrEmpty(api.Version));
+            api.End();
+            Assert.Equal(ApiState.Uninitialized, api.State);
+        }
+
+        [Fact]
+        public void RemoteConnectionByHandle()
+        {
+            SmartApi api = Statics.getSmartApi();
+            Assert.Same(api, Statics.getRemoteConnectionByHandle(api.Handle));
+            SdaException e = Assert.Throws<SdaException>(() => Statics.getRemoteConnectionByHandle(ulong.MaxValue));
+            Assert.Equal(ErrorCode.NotFound, e.Error.Code);
+        }
+
+        [Fact]
+        public void MarshalTestPasses()
+        {
+            Statics.marshalTest();
+        }
+
+        [Fact]
+        public void MarshalTestSingleRecordAndArray()
+        {
+            Statics.marshalTestSingle("Target");
+            Statics.marshalTestSingle("DirectoryInfo_Array");
+        }
+
+        [Fact]
+        public void MarshalTestUnknownNameThrows()
+        {
+            Assert.Throws<ArgumentException>(() => Statics.marshalTestSingle("NoSuchRecord"));
+        }
+    }
+}
