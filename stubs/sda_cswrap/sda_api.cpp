@@ -1,7 +1,9 @@
 // Stand-in (not the real engine): the SmartApi objects, their start (getSmartApi, Initialize,
 // End), state and version, and the error records every export returns.
 #include "sda_api.h"
-#include <map>
+#include <atomic>
+#include <cstdlib>
+#include <thread>
 
 static std::mutex objectsLock;
 static std::map<void*, SmartApiObject*> objects;
@@ -60,8 +62,60 @@ static SdaError* giveOut(ObjectInfo* out, SmartApiObject* api) {
     return nullptr;
 }
 
+std::string sda_root() {
+    const char* root = getenv("SDA_STUB_ROOT");
+    std::string path = root && *root ? root : ".";
+    while (path.size() > 1 && path.back() == '/') path.pop_back();
+    return path;
+}
+
+std::vector<std::string> sda_strings(char16_t** data, uint32_t length) {
+    std::vector<std::string> result;
+    for (uint32_t i = 0; data && i < length; i++) result.push_back(sda_u8(data[i]));
+    return result;
+}
+
+std::vector<std::string> sda_strings(const StringArray& array) { return sda_strings(array.m_data, array.m_length); }
+
+static int32_t blockCount(const void* block) {
+    int32_t count = 0;
+    if (block) memcpy(&count, block, 4);
+    return count;
+}
+
+std::vector<uint8_t> sda_bytes(const void* block) {
+    const uint8_t* data = (const uint8_t*)block + 4;
+    return block ? std::vector<uint8_t>(data, data + blockCount(block)) : std::vector<uint8_t>();
+}
+
+std::vector<uint64_t> sda_values(const void* block) {
+    std::vector<uint64_t> result(blockCount(block));
+    if (!result.empty()) memcpy(result.data(), (const uint8_t*)block + 4, result.size() * 8);
+    return result;
+}
+
+Blob8* sda_block(const std::vector<uint8_t>& bytes) {
+    int32_t count = (int32_t)bytes.size();
+    uint8_t* block = (uint8_t*)sda_alloc(4 + bytes.size());
+    memcpy(block, &count, 4);
+    if (count) memcpy(block + 4, bytes.data(), bytes.size());
+    return (Blob8*)block;
+}
+
+StringArray sda_string_array(const std::vector<std::string>& values) {
+    StringArray array{(uint32_t)values.size(), (char16_t**)sda_alloc(sizeof(char16_t*) * (values.size() + 1))};
+    for (size_t i = 0; i < values.size(); i++) array.m_data[i] = sda_string(values[i]);
+    return array;
+}
+
+static std::atomic<uint64_t> nextCallId{1};
+uint64_t sda_next_call_id() { return nextCallId++; }
+void sda_start_thread(std::function<void()> run) { std::thread(run).detach(); }
+
 EXPORT SdaError* getSmartApi(ObjectInfo* out) {
     SmartApiObject* api = new SmartApiObject();
+    const char* vehicle = getenv("SDA_STUB_VEHICLE");
+    if (vehicle && *vehicle) api->vehicle.load(vehicle);
     std::lock_guard<std::mutex> guard(objectsLock);
     api->handle = nextHandle++;
     objects[api] = api;
