@@ -72,7 +72,7 @@ namespace Calrito.Dts {
 		public MCDDbEcuBaseVariants BaseVariants {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct();
+				ObjectInfo_Struct getReturn = new ObjectInfo_Struct();
 				// A non-zero return is a native error handle. It becomes an exception and
 				// getReturn is then never read.
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuMem_getBaseVariants(Handle, out getReturn);
@@ -91,7 +91,7 @@ namespace Calrito.Dts {
 		public MCDDbFlashSessions FlashSessions {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct();
+				ObjectInfo_Struct getReturn = new ObjectInfo_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuMem_getFlashSessions(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);
@@ -102,7 +102,7 @@ namespace Calrito.Dts {
 		public MCDDbEcuVariants Variants {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct();
+				ObjectInfo_Struct getReturn = new ObjectInfo_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuMem_getVariants(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);
@@ -113,7 +113,7 @@ namespace Calrito.Dts {
 		public MCDDbAdditionalAudiences DbAdditionalAudiences {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct();
+				ObjectInfo_Struct getReturn = new ObjectInfo_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuMem_getDbAdditionalAudiences(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);
@@ -124,7 +124,7 @@ namespace Calrito.Dts {
 		public MCDDbSpecialDataGroups DbSDGs {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct();
+				ObjectInfo_Struct getReturn = new ObjectInfo_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuMem_getDbSDGs(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);
@@ -140,7 +140,7 @@ namespace Calrito.Dts {
 		public string LongNameID {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);
@@ -152,7 +152,7 @@ namespace Calrito.Dts {
 		public string DescriptionID {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);
@@ -164,7 +164,7 @@ namespace Calrito.Dts {
 		public string UniqueObjectIdentifier {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);
@@ -176,7 +176,7 @@ namespace Calrito.Dts {
 		public string DatabaseFile {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);
@@ -188,7 +188,7 @@ namespace Calrito.Dts {
 		public string Description {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);
@@ -200,7 +200,7 @@ namespace Calrito.Dts {
 		public string ShortName {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);
@@ -212,7 +212,7 @@ namespace Calrito.Dts {
 		public string LongName {
 			get {
 				System.GC.KeepAlive(this);
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 				System.IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out getReturn);
 				if (error != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException (error);

@@ -59,7 +59,7 @@ namespace Calrito.Dts {
 		{
 			System.GC.KeepAlive (this);
 
-			CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct ();
+			ObjectInfo_Struct getReturn = new ObjectInfo_Struct ();
 
 			// The index goes to the native side with no range check here. Whatever the native side
 			// reports as an error becomes an exception.
@@ -77,7 +77,7 @@ namespace Calrito.Dts {
 		{
 			System.GC.KeepAlive (this);
 
-			CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct ();
+			ObjectInfo_Struct getReturn = new ObjectInfo_Struct ();
 
 			System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuMems_getItemByName (Handle,
 		name, out getReturn);
@@ -94,7 +94,7 @@ namespace Calrito.Dts {
             {
                 System.GC.KeepAlive(this);
 
-                CSWrap.StringArray_Struct getReturn = new CSWrap.StringArray_Struct();
+                StringArray_Struct getReturn = new StringArray_Struct();
 
                 System.IntPtr error = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out getReturn);
                 if (error != System.IntPtr.Zero)
@@ -123,7 +123,7 @@ namespace Calrito.Dts {
 		{
 			System.GC.KeepAlive (this);
 
-			CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct ();
+			ObjectInfo_Struct getReturn = new ObjectInfo_Struct ();
 
 			System.IntPtr error = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex (Handle, index, out getReturn);
 			if (error != System.IntPtr.Zero)

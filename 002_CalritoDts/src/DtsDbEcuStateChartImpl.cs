@@ -95,7 +95,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct();
+				ObjectInfo_Struct getReturn = new ObjectInfo_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuStateChart_getDbEcuStates(Handle, out getReturn);
 				// A non-zero return is a native error handle. It is thrown as an exception before
@@ -112,7 +112,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct();
+				ObjectInfo_Struct getReturn = new ObjectInfo_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuStateChart_getDbEcuStateTransitions(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -129,7 +129,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct();
+				ObjectInfo_Struct getReturn = new ObjectInfo_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuStateChart_getDbPreConditionStateDiagComPrimitives(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -146,7 +146,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct();
+				ObjectInfo_Struct getReturn = new ObjectInfo_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuStateChart_getDbStartState(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -159,7 +159,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct();
+				ObjectInfo_Struct getReturn = new ObjectInfo_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuStateChart_getDbStateTransitionDiagComPrimitives(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -176,7 +176,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuStateChart_getSemantic(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -189,7 +189,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -202,7 +202,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -215,7 +215,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -228,7 +228,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -241,7 +241,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -254,7 +254,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -267,7 +267,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.String_Struct getReturn = new CSWrap.String_Struct();
+				String_Struct getReturn = new String_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)

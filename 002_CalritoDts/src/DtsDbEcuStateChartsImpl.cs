@@ -59,7 +59,7 @@ namespace Calrito.Dts {
 		{
 			System.GC.KeepAlive (this);
 
-			CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct ();
+			ObjectInfo_Struct getReturn = new ObjectInfo_Struct ();
 
 			// The index is not range-checked here. A native error for it surfaces as an exception.
 			System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuStateCharts_getItemByIndex (Handle,
@@ -76,7 +76,7 @@ namespace Calrito.Dts {
 		{
 			System.GC.KeepAlive (this);
 
-			CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct ();
+			ObjectInfo_Struct getReturn = new ObjectInfo_Struct ();
 
 			System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuStateCharts_getItemByName (Handle,
 		name, out getReturn);
@@ -95,7 +95,7 @@ namespace Calrito.Dts {
 		{
 			System.GC.KeepAlive (this);
 
-			CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct ();
+			ObjectInfo_Struct getReturn = new ObjectInfo_Struct ();
 
 			System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuStateCharts_getItemBySemanticAttribute (Handle,
 		semantic, out getReturn);
@@ -114,7 +114,7 @@ namespace Calrito.Dts {
 			get {
 				System.GC.KeepAlive(this);
 
-				CSWrap.StringArray_Struct getReturn = new CSWrap.StringArray_Struct();
+				StringArray_Struct getReturn = new StringArray_Struct();
 
 				System.IntPtr error = CSWrap.CSNIDTS_DtsDbEcuStateCharts_getSemantics(Handle, out getReturn);
 				if (error != System.IntPtr.Zero)
@@ -130,7 +130,7 @@ namespace Calrito.Dts {
             {
                 System.GC.KeepAlive(this);
 
-                CSWrap.StringArray_Struct getReturn = new CSWrap.StringArray_Struct();
+                StringArray_Struct getReturn = new StringArray_Struct();
 
                 System.IntPtr error = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out getReturn);
                 if (error != System.IntPtr.Zero)
@@ -159,7 +159,7 @@ namespace Calrito.Dts {
 		{
 			System.GC.KeepAlive (this);
 
-			CSWrap.ObjectInfo_Struct getReturn = new CSWrap.ObjectInfo_Struct ();
+			ObjectInfo_Struct getReturn = new ObjectInfo_Struct ();
 
 			System.IntPtr error = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex (Handle, index, out getReturn);
 			if (error != System.IntPtr.Zero)

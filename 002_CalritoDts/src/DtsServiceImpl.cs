@@ -122,7 +122,7 @@ namespace Calrito.Dts{
     /// object is wrapped through the mapper.
     /// </summary>
     public MCDResponse GetResponse(MCDDbResponse pDbResponse){
-      CSNI.ObjectInfo_Struct objInfo=new CSNI.ObjectInfo_Struct();
+      ObjectInfo_Struct objInfo=new ObjectInfo_Struct();
       GC.KeepAlive(this);
       IntPtr err=CSWrap.CSNIDTS_DtsService_getResponse(Handle,DTS_ObjectMapper.getHandle(pDbResponse as MappedObject), out objInfo);
       if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
@@ -334,7 +334,7 @@ namespace Calrito.Dts{
     }
     public string InternalShortName{
       get{
-        CSNI.String_Struct strct=new CSNI.String_Struct();
+        String_Struct strct=new String_Struct();
         GC.KeepAlive(this);
         IntPtr err=CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName(Handle, out strct);
         if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
