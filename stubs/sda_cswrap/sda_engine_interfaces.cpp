@@ -11,6 +11,7 @@
 //   doipparam [preselection=<PreselectionMode n>] [value=<text>] [discovery=<ms>] [ip=<address>]...
 // LinkType names: CAN, LIN, FlexRay, KLine, Ethernet.
 #include "sda_engine_state.h"
+#include "sda_monitor.h"
 #include <chrono>
 #include <cmath>
 
@@ -322,13 +323,16 @@ EXPORT SdaError* SmartApi_ConnectInterfaces(void* h) {
     SDA_ENGINE(h);
     size_t before = st.connected.size();
     for (auto* line : st.interfaces.find("interface"))
-        if (line->attr("enabled", "1") == "1" && api->vehicle.first("interface", {line->arg(0)})) st.connected.insert(line->arg(0));
+        if (line->attr("enabled", "1") == "1" && api->vehicle.first("interface", {line->arg(0)}) &&
+            st.connected.insert(line->arg(0)).second)
+            sda_journal(api, "connect", line->arg(0), {}, {});
     if (st.connected.size() == before && st.connected.empty()) return sda_error(ErrorCode_NotFound, "no configured interface is present");
     return nullptr;
 }
 
 EXPORT SdaError* SmartApi_DisconnectInterfaces(void* h) {
     SDA_ENGINE(h);
+    for (const std::string& name : st.connected) sda_journal(api, "disconnect", name, {}, {});
     st.connected.clear();
     return nullptr;
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Text;
 using Calrito.Sda;
@@ -8,24 +9,28 @@ namespace Calrito.Tests
     public class SdaMonitorTests
     {
         [Fact]
-        public void ReadersReportWhatHappenedSinceTheyOpened()
+        public void LinksAndEventsReportWhatRanSinceTheyOpened()
         {
-            SmartApi api = Vehicle.Start("interface VCI1 type=CAN link=HS-CAN:CAN\ntarget Engine variant=E1 link=HS-CAN\n");
-            Assert.Equal(new[] { "HS-CAN" }, api.MonitoringLinks);
-            api.AddUser("alice", "pw", 0);
-            api.LogIn(new LogInOutConfig { Username = "alice", Password = "pw" });
+            SmartApi api = Vehicle.Start("interface VCI1 type=CAN link=HS-CAN:CAN link=LIN1:LIN\ntarget Engine variant=E1 link=HS-CAN address=0x7E0\n" +
+                "target Seat variant=S1 link=LIN1\nservice Engine ReadVIN response=\"62 F1 90\"\nservice Seat Ping response=\"7E 00\"\n");
+            Assert.Equal(new[] { "HS-CAN", "LIN1" }, api.MonitoringLinks);
             ulong link = api.CreateMonitoringLink("HS-CAN");
             ulong pdu = api.CreatePduMonitor();
             ulong events = api.OpenEventChannel();
             ulong trace = api.CreateApiTraceMonitor();
             api.OpenTraceFileMonitoringLink(link, "run1.trc");
             api.StartTraceFileMonitoringLink(link);
-            api.LogOut(new LogInOutConfig());
-            Assert.Equal(new[] { "logout alice" }, api.GetCurrentEvents(events, 0).Events.Select(e => e.Value));
-            Assert.Empty(api.GetCurrentEvents(events, 0).Events);
-            Assert.Contains(" logout alice ", Encoding.UTF8.GetString(api.GetApiTraceContent(trace, 0, 0)));
+            api.ExecuteService("Engine", new[] { new ServiceInput { Name = "ReadVIN", Pdu = new byte[] { 0x22, 0xF1, 0x90 } } });
+            api.ExecuteService("Seat", new[] { new ServiceInput { Name = "Ping", Pdu = new byte[] { 0x3E, 0x00 } } });
+            api.ClearAllDtcs(new[] { "Engine" });
+            MonitoringItem[] items = api.GetMonitoringItems(link, 0, 0);
+            Assert.Equal(new[] { "22-F1-90", "62-F1-90", "14-FF-FF-FF", "54" }, items.Select(i => BitConverter.ToString(i.Data)));
+            Assert.Equal(new[] { false, true, false, true }, items.Select(i => i.Receive));
+            Assert.Equal(0x7E0u, items[0].Identifier);
             Assert.Empty(api.GetMonitoringItems(link, 0, 0));
-            Assert.Empty(api.GetPduMonitoringItems(pdu, 0, 0));
+            Assert.Equal(new[] { "Engine", "Engine", "Seat", "Seat", "Engine", "Engine" }, api.GetPduMonitoringItems(pdu, 0, 0).Select(i => i.Source));
+            Assert.Equal(new[] { "ReadVIN Engine", "Ping Seat", "ClearAllDtcs Engine" }, api.GetCurrentEvents(events, 0).Events.Select(e => e.Value));
+            Assert.Contains(" Ping Seat ", Encoding.UTF8.GetString(api.GetApiTraceContent(trace, 0, 0)));
             api.StopTraceFileMonitoringLink(link);
             api.CloseTraceFileMonitoringLink(link);
             Assert.True(api.IsFile("/trace/run1.trc"));
