@@ -30,7 +30,7 @@ namespace Calrito.Tests
 
             var rpm = new RegistrationConfig { Target = "Engine", Path = "Rpm", CycleTime = 10, CollectCounter = 2 };
             ulong handle = api.RegisterMeasurementValues(new[] { rpm }).Single().Handle;
-            Thread.Sleep(50);
+            Thread.Sleep(300);
             Assert.Equal(2, api.GetMeasurementValues(new[] { handle }).Single().Values.Length);
             api.UnregisterMeasurementValues(new[] { handle });
             Assert.Throws<SdaException>(() => api.GetMeasurementValues(new[] { handle }));

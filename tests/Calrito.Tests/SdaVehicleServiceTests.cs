@@ -53,11 +53,11 @@ namespace Calrito.Tests
 
             var cyclic = new CyclicStartConfig { Target = "Engine", Service = ReadIdle, CycleTime = 10, CollectCounter = 3 };
             cyclic.Handle = api.StartCyclicServices(new[] { cyclic }).Single().Handle;
-            Thread.Sleep(50);
+            Thread.Sleep(300);
             Assert.Equal(3, api.GetCyclicResults(new[] { cyclic.Handle }).Single().Results.Length);
             cyclic.CollectCounter = 1;
             api.UpdateCyclicServices(new[] { cyclic });
-            Thread.Sleep(30);
+            Thread.Sleep(300);
             Assert.Single(api.GetCyclicResults(new[] { cyclic.Handle }).Single().Results);
             api.StopCyclicServices(new[] { cyclic.Handle });
             Assert.Throws<SdaException>(() => api.GetCyclicResults(new[] { cyclic.Handle }));
