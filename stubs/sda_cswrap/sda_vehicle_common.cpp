@@ -1,7 +1,7 @@
 // Stand-in (not the real engine): helpers the vehicle exports share (sda_targets.cpp and
 // sda_vehicle_*.cpp): finding targets in the vehicle description (target lines) and filling a
 // value or its description.
-#include "sda_api.h"
+#include "sda_vehicle.h"
 #include <chrono>
 #include <cstdlib>
 

@@ -4,36 +4,11 @@
 //   dtc <target> <number> status=<byte> text=<text>   (clearing sets status=0)
 // A DTC is current when its status has a bit of the read's status mask (DtcReadConfig), so a
 // cleared one is gone from the next read; the supported DTCs are all of the target's.
-#include "sda_api.h"
+#include "sda_vehicle.h"
 #include "sda_monitor.h"
 #include <algorithm>
 
-SdaError* veh_targets(SmartApiObject* api, const std::vector<std::string>& names, std::vector<ModelLine*>& out);
-SdaError* veh_target(SmartApiObject* api, const std::string& name, const std::string& variant, ModelLine*& out);
 
-// fill for each target named (every target for none): into one array, or one report per target.
-template <class T> using Fill = std::function<void(ModelLine&, T&)>;
-template <class T>
-static SdaError* eachTarget(SmartApiObject* api, const std::vector<std::string>& names, Arr<T>* out, Fill<T> fill) {
-    std::vector<ModelLine*> targets;
-    if (SdaError* error = veh_targets(api, names, targets)) return error;
-    *out = sda_array<T>(targets.size());
-    for (size_t i = 0; i < targets.size(); i++) fill(*targets[i], out->m_handle[i]);
-    return nullptr;
-}
-template <class T>
-static SdaError* eachTargetAsync(SmartApiObject* api, std::vector<std::string> names, uint64_t* callId, void* callback,
-                                 Fill<T> fill) {
-    return sda_async<T>(api, callId, callback, [api, names, fill](std::vector<Arr<T>>& batches) {
-        std::vector<ModelLine*> targets;
-        if (SdaError* error = veh_targets(api, names, targets)) return error;
-        for (ModelLine* target : targets) {
-            batches.push_back(sda_array<T>(1));
-            fill(*target, batches.back().m_handle[0]);
-        }
-        return (SdaError*)nullptr;
-    });
-}
 
 static uint32_t status(const ModelLine& dtc) { return (uint32_t)model_number(dtc.attr("status", "0")); }
 

@@ -6,14 +6,8 @@
 // CycleTime ms; GetMeasurementValues returns the samples since the last fetch, at most
 // CollectCounter of them (0: all), and with OnlyReportChanges only a sample whose value differs
 // from the last one reported.
-#include "sda_api.h"
+#include "sda_vehicle.h"
 
-SdaError* veh_not_found(const std::string& what, const std::string& name);
-SdaError* veh_target(SmartApiObject* api, const std::string& name, const std::string& variant, ModelLine*& out);
-void veh_value(ParameterResult& p, const std::string& name, const std::string& value, const std::string& unit);
-void veh_info(ParameterInfo& p, const std::string& name, const std::string& unit, const std::string& path,
-              const std::string& value);
-uint64_t veh_now();
 
 // The measurement lines of the names on the target (all for none).
 static SdaError* measurements(SmartApiObject* api, const std::string& target, const std::string& variant,

@@ -9,17 +9,11 @@
 //   key[i] = ~(seed[i] ^ a[i % 4]), a = the algorithm number's bytes, low byte first.
 // A secured service runs only after SendKey was accepted or while an UnlockVehicle handle for its
 // target is held, and never in the default session (ExecuteServiceInDefaultSession).
-#include "sda_api.h"
+#include "sda_vehicle.h"
 #include "sda_monitor.h"
 #include <chrono>
 #include <thread>
 
-SdaError* veh_not_found(const std::string& what, const std::string& name);
-SdaError* veh_target(SmartApiObject* api, const std::string& name, const std::string& variant, ModelLine*& out);
-void veh_value(ParameterResult& p, const std::string& name, const std::string& value, const std::string& unit);
-void veh_info(ParameterInfo& p, const std::string& name, const std::string& unit, const std::string& path,
-              const std::string& value);
-uint64_t veh_now();
 
 using Params = std::vector<std::pair<std::string, std::string>>;
 
