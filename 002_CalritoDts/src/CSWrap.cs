@@ -1384,5 +1384,33 @@ namespace Calrito.Dts
         public static extern IntPtr CSNIDTS_releaseObject(IntPtr handle);
         [DllImport("csnidts.dll", CharSet = CharSet.Unicode)]
         public static extern IntPtr CSNIDTS_setEventListener(IntPtr handle, out uint returnValue);
+
+        // The fields of an error record (DtsError: an exception's Error, the error of a
+        // PrimitiveError event), read by DTS_ObjectMapper's error wrapper.
+        [DllImport("csnidts.dll", CharSet = CharSet.Unicode)]
+        public static extern IntPtr CSNIDTS_DtsError_getCode(IntPtr handle, out MCDErrorCodes returnValue);
+        [DllImport("csnidts.dll", CharSet = CharSet.Unicode)]
+        public static extern IntPtr CSNIDTS_DtsError_getCodeDescription(IntPtr handle, out String_Struct returnValue);
+        [DllImport("csnidts.dll", CharSet = CharSet.Unicode)]
+        public static extern IntPtr CSNIDTS_DtsError_getSeverity(IntPtr handle, out MCDSeverity returnValue);
+        [DllImport("csnidts.dll", CharSet = CharSet.Unicode)]
+        public static extern IntPtr CSNIDTS_DtsError_getVendorCode(IntPtr handle, out ushort returnValue);
+        [DllImport("csnidts.dll", CharSet = CharSet.Unicode)]
+        public static extern IntPtr CSNIDTS_DtsError_getVendorCodeDescription(IntPtr handle, out String_Struct returnValue);
+
+        /// <summary>
+        /// How the kernel reports an event of a com primitive that has a listener: the primitive's
+        /// handle, the event (0 BufferOverflow, 1 CanceledDuringExecution, 2 CanceledFromQueue,
+        /// 3 Error, 4 HasIntermediateResult, 5 HasResult, 6 JobInfo, 7 ProgressInfo,
+        /// 8 RepetitionStopped, 9 Terminated), the object it carries (the error or the result
+        /// state) with its type, the progress in percent and a UTF-16 text (the job info). It is
+        /// called on a thread of the kernel's.
+        /// </summary>
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void EventCallback(IntPtr handle, int kind, IntPtr about, MCDObjectType aboutType, int progress, IntPtr text);
+
+        /// <summary>Registers the one event callback (DTS_ObjectMapper does, once).</summary>
+        [DllImport("csnidts.dll")]
+        public static extern void CSNIDTS_setEventCallback(EventCallback callback);
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 
 namespace Calrito.Dts
 {
@@ -25,6 +27,19 @@ namespace Calrito.Dts
         // The reverse direction (wrapper -> handle), for getHandle; entries go with their wrapper.
         private static readonly ConditionalWeakTable<object, StrongBox<IntPtr>> m_handleTable = new ConditionalWeakTable<object, StrongBox<IntPtr>>();
 
+        // The one callback through which the kernel reports events; the field keeps the delegate
+        // alive while native code holds it. Registered with the first createObject.
+        private static readonly CSWrap.EventCallback m_eventCallback = onEvent;
+        private static bool m_eventCallbackRegistered;
+
+        // The com primitives' dispatchers, in the order of CSWrap.EventCallback's event kinds.
+        private static readonly string[] m_dispatchers =
+        {
+            "_onPrimitiveBufferOverflow", "_onPrimitiveCanceledDuringExecution", "_onPrimitiveCanceledFromQueue",
+            "_onPrimitiveError", "_onPrimitiveHasIntermediateResult", "_onPrimitiveHasResult", "_onPrimitiveJobInfo",
+            "_onPrimitiveProgressInfo", "_onPrimitiveRepetitionStopped", "_onPrimitiveTerminated",
+        };
+
         /// <summary>
         /// The wrapper of a native object: the registered one if the handle is known and its
         /// wrapper still lives, otherwise a new wrapper built for the type tag. Null for
@@ -39,6 +54,11 @@ namespace Calrito.Dts
             // it again on the same thread), so two threads asking for one handle get one wrapper.
             lock (m_objectTable)
             {
+                if (!m_eventCallbackRegistered)
+                {
+                    CSWrap.CSNIDTS_setEventCallback(m_eventCallback);
+                    m_eventCallbackRegistered = true;
+                }
                 MappedObject known = lookup(handle) as MappedObject;
                 if (known != null)
                     return known;
@@ -132,6 +152,43 @@ namespace Calrito.Dts
             if (obj == null || !m_handleTable.TryGetValue(obj, out box))
                 return IntPtr.Zero;
             return box.Value;
+        }
+
+        /// <summary>
+        /// The kernel's event callback (on a kernel thread): calls the dispatcher of the event kind
+        /// on the live wrapper of the primitive, with the wrapper as the primitive, no logical link
+        /// and the error, result state, job info or progress the event carries. An event for a
+        /// handle without a live wrapper is dropped. An exception of a handler is written to the
+        /// trace, because it must not reach the native caller.
+        /// </summary>
+        private static void onEvent(IntPtr handle, int kind, IntPtr about, MCDObjectType aboutType, int progress, IntPtr text)
+        {
+            object wrapper;
+            lock (m_objectTable)
+                wrapper = lookup(handle);
+            MethodInfo dispatcher = wrapper == null || kind < 0 || kind >= m_dispatchers.Length ? null
+                : wrapper.GetType().GetMethod(m_dispatchers[kind], BindingFlags.Instance | BindingFlags.NonPublic);
+            if (dispatcher == null)
+                return;
+            ParameterInfo[] parameters = dispatcher.GetParameters();
+            object[] args = new object[parameters.Length];
+            args[0] = wrapper;
+            if (args.Length > 2)
+            {
+                Type carried = parameters[2].ParameterType;
+                object value = carried == typeof(byte) ? (byte)progress
+                    : carried == typeof(string) ? Marshal.PtrToStringUni(text)
+                    : createObject(about, aboutType);
+                args[2] = carried.IsInstanceOfType(value) ? value : null;
+            }
+            try
+            {
+                dispatcher.Invoke(wrapper, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Diagnostics.Trace.WriteLine("Calrito.Dts: an event handler failed: " + e.InnerException);
+            }
         }
 
         // The live wrapper registered for handle, or null. Callers hold the lock.
@@ -354,7 +411,35 @@ namespace Calrito.Dts
                 case MCDObjectType.eDTS_VALUES: return new DtsValuesImpl(handle);
                 case MCDObjectType.eDTS_VARIANT_IDENTIFICATION_AND_SELECTION: return new DtsVariantIdentificationAndSelectionImpl(handle);
                 case MCDObjectType.eDTS_VARIANT_IDENTIFICATION: return new DtsVariantIdentificationImpl(handle);
+                case MCDObjectType.eDTS_ERROR: return new ErrorImpl(handle);
                 default: return null;
+            }
+        }
+
+        /// <summary>
+        /// The error record of an exception (MCDException.Error) or of a PrimitiveError event. It
+        /// stays registered, like the exceptions that carry it.
+        /// </summary>
+        private sealed class ErrorImpl : MappedObject, DtsError
+        {
+            private readonly IntPtr m_handle;
+
+            public ErrorImpl(IntPtr handle)
+            {
+                m_handle = handle;
+                registerObject(handle, this);
+            }
+
+            public MCDErrorCodes Code { get { MCDErrorCodes v; check(CSWrap.CSNIDTS_DtsError_getCode(m_handle, out v)); return v; } }
+            public string CodeDescription { get { String_Struct v; check(CSWrap.CSNIDTS_DtsError_getCodeDescription(m_handle, out v)); return v.makeString(); } }
+            public MCDSeverity Severity { get { MCDSeverity v; check(CSWrap.CSNIDTS_DtsError_getSeverity(m_handle, out v)); return v; } }
+            public ushort VendorCode { get { ushort v; check(CSWrap.CSNIDTS_DtsError_getVendorCode(m_handle, out v)); return v; } }
+            public string VendorCodeDescription { get { String_Struct v; check(CSWrap.CSNIDTS_DtsError_getVendorCodeDescription(m_handle, out v)); return v.makeString(); } }
+
+            private static void check(IntPtr error)
+            {
+                if (error != IntPtr.Zero)
+                    throw createException(error);
             }
         }
     }
