@@ -34,6 +34,8 @@ namespace Calrito.Tests
             });
             Assert.True(done.Wait(5000));
             Assert.NotEqual(0UL, id);
+            // The handler is let go once the finished report has been handled.
+            Assert.True(SpinWait.SpinUntil(() => { lock (CFunctions._RunningAsyncCalls) return !CFunctions._RunningAsyncCalls.ContainsKey(api); }, 5000));
             Assert.Equal(new[] { "Engine", "Gearbox" }, reports.Select(r => r.Target));
         }
 
