@@ -5,129 +5,108 @@ namespace Calrito.Dts
     // The ten events of a com primitive. The sender is the primitive's wrapper; the arguments carry
     // the primitive, its logical link and what the event reports.
 
-    /// <summary>Raised when the primitive's result buffer overflowed.</summary>
-    public delegate void OnPrimitiveBufferOverflow(object sender, PrimitiveBufferOverflowArgs e);
-    public class PrimitiveBufferOverflowArgs : EventArgs
+    /// <summary>What every com primitive event carries: the primitive and its logical link.</summary>
+    public abstract class PrimitiveArgs : EventArgs
     {
-        public PrimitiveBufferOverflowArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link)
+        protected PrimitiveArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link)
         {
             Primitive = primitive; Link = link;
         }
         public MCDDiagComPrimitive Primitive { get; }
         public MCDLogicalLink Link { get; }
+    }
+
+    /// <summary>Raised when the primitive's result buffer overflowed.</summary>
+    public delegate void OnPrimitiveBufferOverflow(object sender, PrimitiveBufferOverflowArgs e);
+    public class PrimitiveBufferOverflowArgs : PrimitiveArgs
+    {
+        public PrimitiveBufferOverflowArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link) : base(primitive, link) { }
     }
 
     /// <summary>Raised when the primitive was cancelled while it ran.</summary>
     public delegate void OnPrimitiveCanceledDuringExecution(object sender, PrimitiveCanceledDuringExecutionArgs e);
-    public class PrimitiveCanceledDuringExecutionArgs : EventArgs
+    public class PrimitiveCanceledDuringExecutionArgs : PrimitiveArgs
     {
-        public PrimitiveCanceledDuringExecutionArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link)
-        {
-            Primitive = primitive; Link = link;
-        }
-        public MCDDiagComPrimitive Primitive { get; }
-        public MCDLogicalLink Link { get; }
+        public PrimitiveCanceledDuringExecutionArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link) : base(primitive, link) { }
     }
 
     /// <summary>Raised when the primitive was cancelled before it started.</summary>
     public delegate void OnPrimitiveCanceledFromQueue(object sender, PrimitiveCanceledFromQueueArgs e);
-    public class PrimitiveCanceledFromQueueArgs : EventArgs
+    public class PrimitiveCanceledFromQueueArgs : PrimitiveArgs
     {
-        public PrimitiveCanceledFromQueueArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link)
-        {
-            Primitive = primitive; Link = link;
-        }
-        public MCDDiagComPrimitive Primitive { get; }
-        public MCDLogicalLink Link { get; }
+        public PrimitiveCanceledFromQueueArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link) : base(primitive, link) { }
     }
 
     /// <summary>Raised when the primitive failed.</summary>
     public delegate void OnPrimitiveError(object sender, PrimitiveErrorArgs e);
-    public class PrimitiveErrorArgs : EventArgs
+    public class PrimitiveErrorArgs : PrimitiveArgs
     {
-        public PrimitiveErrorArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, MCDError error)
+        public PrimitiveErrorArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, MCDError error) : base(primitive, link)
         {
-            Primitive = primitive; Link = link; Error = error;
+            Error = error;
         }
-        public MCDDiagComPrimitive Primitive { get; }
-        public MCDLogicalLink Link { get; }
         public MCDError Error { get; }
     }
 
     /// <summary>Raised when the primitive has an intermediate result.</summary>
     public delegate void OnPrimitiveHasIntermediateResult(object sender, PrimitiveHasIntermediateResultArgs e);
-    public class PrimitiveHasIntermediateResultArgs : EventArgs
+    public class PrimitiveHasIntermediateResultArgs : PrimitiveArgs
     {
-        public PrimitiveHasIntermediateResultArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, MCDResultState resultstate)
+        public PrimitiveHasIntermediateResultArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, MCDResultState resultstate) : base(primitive, link)
         {
-            Primitive = primitive; Link = link; ResultState = resultstate;
+            ResultState = resultstate;
         }
-        public MCDDiagComPrimitive Primitive { get; }
-        public MCDLogicalLink Link { get; }
         public MCDResultState ResultState { get; }
     }
 
     /// <summary>Raised when the primitive has a result.</summary>
     public delegate void OnPrimitiveHasResult(object sender, PrimitiveHasResultArgs e);
-    public class PrimitiveHasResultArgs : EventArgs
+    public class PrimitiveHasResultArgs : PrimitiveArgs
     {
-        public PrimitiveHasResultArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, MCDResultState resultstate)
+        public PrimitiveHasResultArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, MCDResultState resultstate) : base(primitive, link)
         {
-            Primitive = primitive; Link = link; ResultState = resultstate;
+            ResultState = resultstate;
         }
-        public MCDDiagComPrimitive Primitive { get; }
-        public MCDLogicalLink Link { get; }
         public MCDResultState ResultState { get; }
     }
 
     /// <summary>Raised when the job reports a text.</summary>
     public delegate void OnPrimitiveJobInfo(object sender, PrimitiveJobInfoArgs e);
-    public class PrimitiveJobInfoArgs : EventArgs
+    public class PrimitiveJobInfoArgs : PrimitiveArgs
     {
-        public PrimitiveJobInfoArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, string info)
+        public PrimitiveJobInfoArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, string info) : base(primitive, link)
         {
-            Primitive = primitive; Link = link; Info = info;
+            Info = info;
         }
-        public MCDDiagComPrimitive Primitive { get; }
-        public MCDLogicalLink Link { get; }
         public string Info { get; }
     }
 
     /// <summary>Raised when the job reports its progress.</summary>
     public delegate void OnPrimitiveProgressInfo(object sender, PrimitiveProgressInfoArgs e);
-    public class PrimitiveProgressInfoArgs : EventArgs
+    public class PrimitiveProgressInfoArgs : PrimitiveArgs
     {
-        public PrimitiveProgressInfoArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, byte progress)
+        public PrimitiveProgressInfoArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, byte progress) : base(primitive, link)
         {
-            Primitive = primitive; Link = link; Progress = progress;
+            Progress = progress;
         }
-        public MCDDiagComPrimitive Primitive { get; }
-        public MCDLogicalLink Link { get; }
         public byte Progress { get; }
     }
 
     /// <summary>Raised when the repetition of the primitive stopped.</summary>
     public delegate void OnPrimitiveRepetitionStopped(object sender, PrimitiveRepetitionStoppedArgs e);
-    public class PrimitiveRepetitionStoppedArgs : EventArgs
+    public class PrimitiveRepetitionStoppedArgs : PrimitiveArgs
     {
-        public PrimitiveRepetitionStoppedArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link)
-        {
-            Primitive = primitive; Link = link;
-        }
-        public MCDDiagComPrimitive Primitive { get; }
-        public MCDLogicalLink Link { get; }
+        public PrimitiveRepetitionStoppedArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link) : base(primitive, link) { }
     }
 
     /// <summary>Raised when the primitive finished.</summary>
     public delegate void OnPrimitiveTerminated(object sender, PrimitiveTerminatedArgs e);
-    public class PrimitiveTerminatedArgs : EventArgs
+    public class PrimitiveTerminatedArgs : PrimitiveArgs
     {
-        public PrimitiveTerminatedArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, MCDResultState resultstate)
+        public PrimitiveTerminatedArgs(MCDDiagComPrimitive primitive, MCDLogicalLink link, MCDResultState resultstate) : base(primitive, link)
         {
-            Primitive = primitive; Link = link; ResultState = resultstate;
+            ResultState = resultstate;
         }
-        public MCDDiagComPrimitive Primitive { get; }
-        public MCDLogicalLink Link { get; }
         public MCDResultState ResultState { get; }
     }
 }

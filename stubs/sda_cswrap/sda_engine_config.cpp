@@ -10,6 +10,7 @@
 //   property <name> value=<value> [unit=<unit>]
 //   interface <name> ... (GetRegisteredDevices: ip=, port=, serial=, version=)
 #include "sda_engine_state.h"
+#include "sda_vehicle.h"
 #include <chrono>
 #include <cmath>
 #include <fstream>
@@ -309,22 +310,13 @@ EXPORT SdaError* SmartApi_GetRegisteredDevices(void* h, Arr<DeviceInfo>* out) {
     return nullptr;
 }
 
-static int32_t dataType(const std::string& value) {
-    char* end = nullptr;
-    if (value.empty()) return 3;
-    strtoll(value.c_str(), &end, 0);
-    if (!*end) return 1;
-    strtod(value.c_str(), &end);
-    return *end ? 3 : 2;
-}
-
 static void fillProperty(const EngineProperty& p, const std::string& unit, ParameterResult& r) {
     r.m_Name = sda_string(p.name);
     r.m_DisplayName = sda_string(p.name);
     r.m_Value = sda_string(p.value);
     r.m_CodedValue = sda_string(p.value);
     r.m_Unit = sda_string(unit);
-    r.m_Type = dataType(p.value);
+    r.m_Type = veh_data_type(p.value);
     r.m_RawValue = sda_block(std::vector<uint8_t>(p.value.begin(), p.value.end()));
     r.m_Parameters = sda_array<ParameterResult>(p.children.size());
     for (size_t i = 0; i < p.children.size(); i++) fillProperty(p.children[i], "", r.m_Parameters.m_handle[i]);

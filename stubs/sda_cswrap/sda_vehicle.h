@@ -10,6 +10,8 @@ void veh_value(ParameterResult& p, const std::string& name, const std::string& v
 void veh_info(ParameterInfo& p, const std::string& name, const std::string& unit, const std::string& path,
               const std::string& value);
 uint64_t veh_now();
+// DataType of a value's text: Integer (1), Float (2) or String (3).
+int32_t veh_data_type(const std::string& value);
 
 // fill for each target named (every target for none): into one array, or one report per target.
 template <class T> using Fill = std::function<void(ModelLine&, T&)>;

@@ -28,8 +28,7 @@ SdaError* veh_targets(SmartApiObject* api, const std::vector<std::string>& names
     return nullptr;
 }
 
-// DataType of a value's text: Integer (1), Float (2) or String (3).
-static int32_t dataType(const std::string& value) {
+int32_t veh_data_type(const std::string& value) {
     char* end = nullptr;
     if (value.empty()) return 3;
     strtoll(value.c_str(), &end, 0);
@@ -43,7 +42,7 @@ void veh_value(ParameterResult& p, const std::string& name, const std::string& v
     p.m_DisplayName = sda_string(name);
     p.m_Value = sda_string(value);
     p.m_Unit = sda_string(unit);
-    p.m_Type = dataType(value);
+    p.m_Type = veh_data_type(value);
     p.m_RawValue = sda_block(std::vector<uint8_t>(value.begin(), value.end()));
 }
 
@@ -54,7 +53,7 @@ void veh_info(ParameterInfo& p, const std::string& name, const std::string& unit
     p.m_DisplayName = sda_string(name);
     p.m_Unit = sda_string(unit);
     p.m_Path = sda_string(path);
-    p.m_Type = dataType(value);
+    p.m_Type = veh_data_type(value);
 }
 
 // Microseconds on the steady clock, the stand-in's timestamps.
