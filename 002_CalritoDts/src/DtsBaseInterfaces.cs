@@ -181,6 +181,16 @@ namespace Calrito.Dts
         MCDResults FetchResults(int numReq);
         MCDResultState ResultState { get; }
         string InternalShortName { get; }
+        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
+        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
+        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
+        event OnPrimitiveError PrimitiveError;
+        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
+        event OnPrimitiveHasResult PrimitiveHasResult;
+        event OnPrimitiveJobInfo PrimitiveJobInfo;
+        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
+        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
+        event OnPrimitiveTerminated PrimitiveTerminated;
     }
     public interface DtsEvent
     {

@@ -57,16 +57,6 @@ namespace Calrito.Dts
     public interface DtsDelay : DtsDiagComPrimitive, DtsObject
     {
         uint TimeDelay { get; set; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
     public interface DtsDiagComPrimitives : DtsCollection, DtsObject
     {
@@ -78,31 +68,11 @@ namespace Calrito.Dts
     {
         MCDValue DynId { get; set; }
         string DefinitionMode { get; set; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
     public interface DtsDynIdReadComPrimitive : DtsDataPrimitive, DtsDiagComPrimitive, DtsObject
     {
         MCDValue DynId { get; set; }
         string DefinitionMode { get; set; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
     public interface DtsError : MCDError { }
     public interface DtsErrors : MCDErrors { }
@@ -111,16 +81,6 @@ namespace Calrito.Dts
         string SessionByFlashKey { set; }
         string SessionByName { set; }
         MCDDbFlashSession Session { set; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
     public interface DtsGlobalProtocolParameter { }
     public interface DtsGlobalProtocolParameterSet : DtsNamedObject, DtsObject
@@ -142,45 +102,11 @@ namespace Calrito.Dts
         List<DtsGlobalProtocolParameter> ToList();
         DtsGlobalProtocolParameter[] ToArray();
     }
-    public interface DtsGotoOffline : DtsDiagComPrimitive, DtsObject
-    {
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
-    }
-    public interface DtsGotoOnline : DtsDiagComPrimitive, DtsObject
-    {
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
-    }
+    public interface DtsGotoOffline : DtsDiagComPrimitive, DtsObject { }
+    public interface DtsGotoOnline : DtsDiagComPrimitive, DtsObject { }
     public interface DtsHexService : DtsDataPrimitive, DtsDiagComPrimitive, DtsObject
     {
         uint ServiceID { get; set; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
     public interface DtsInterface : MCDInterface { }
     public interface DtsInterfaceInformation { }
@@ -293,19 +219,7 @@ namespace Calrito.Dts
         byte[] FetchDtsMonitorFrames(uint numReq);
         DtsMonitorParameters Parameters { set; }
     }
-    public interface DtsMultipleEcuJob : DtsDataPrimitive, DtsDiagComPrimitive, DtsJob, DtsObject
-    {
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
-    }
+    public interface DtsMultipleEcuJob : DtsDataPrimitive, DtsDiagComPrimitive, DtsJob, DtsObject { }
     public interface DtsOptionItem : DtsConfigurationItem, DtsNamedObject, DtsObject, MCDOptionItem
     {
         ushort DecimalPlaces { get; }
@@ -338,16 +252,6 @@ namespace Calrito.Dts
         DtsProtocolParameterLevel GetParameterLevel(string shortName);
         void FetchValueFromInterface(string shortName);
         void FetchValuesFromInterface();
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
     public interface DtsReadDiagComPrimitives : DtsCollection, DtsObject, MCDReadDiagComPrimitives
     {
@@ -391,61 +295,19 @@ namespace Calrito.Dts
         bool SuppressPositiveResponse { set; }
         bool HasSuppressPositiveResponseCapability { get; }
         MCDResponse GetResponse(MCDDbResponse pDbResponse);
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
-    public interface DtsSingleEcuJob : DtsDataPrimitive, DtsDiagComPrimitive, DtsJob, DtsObject
-    {
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
-    }
+    public interface DtsSingleEcuJob : DtsDataPrimitive, DtsDiagComPrimitive, DtsJob, DtsObject { }
     public interface DtsStartCommunication : DtsDiagComPrimitive, DtsObject
     {
         bool HasSuppressPositiveResponseCapability { get; }
         bool IsSuppressPositiveResponse { get; }
         bool SuppressPositiveResponse { set; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
     public interface DtsStopCommunication : DtsDiagComPrimitive, DtsObject
     {
         bool HasSuppressPositiveResponseCapability { get; }
         bool IsSuppressPositiveResponse { get; }
         bool SuppressPositiveResponse { set; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
     public interface DtsSystemItem : DtsConfigurationItem, DtsNamedObject, DtsObject, MCDSystemItem { }
     public interface DtsSystemItems : DtsCollection, DtsNamedCollection, DtsObject
@@ -488,31 +350,7 @@ namespace Calrito.Dts
         List<MCDValue> ToList();
         MCDValue[] ToArray();
     }
-    public interface DtsVariantIdentification : DtsDiagComPrimitive, DtsObject
-    {
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
-    }
-    public interface DtsVariantIdentificationAndSelection : DtsDiagComPrimitive, DtsObject
-    {
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
-    }
+    public interface DtsVariantIdentification : DtsDiagComPrimitive, DtsObject { }
+    public interface DtsVariantIdentificationAndSelection : DtsDiagComPrimitive, DtsObject { }
     public interface DtsVersion : MCDVersion { }
 }

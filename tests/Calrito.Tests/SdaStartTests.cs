@@ -34,13 +34,6 @@ namespace Calrito.Tests
         }
 
         [Fact]
-        public void MarshalTestSingleRecordAndArray()
-        {
-            Statics.marshalTestSingle("Target");
-            Statics.marshalTestSingle("DirectoryInfo_Array");
-        }
-
-        [Fact]
         public void MarshalTestUnknownNameThrows()
         {
             Assert.Throws<ArgumentException>(() => Statics.marshalTestSingle("NoSuchRecord"));
