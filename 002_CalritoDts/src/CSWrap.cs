@@ -1403,11 +1403,12 @@ namespace Calrito.Dts
         /// handle, the event (0 BufferOverflow, 1 CanceledDuringExecution, 2 CanceledFromQueue,
         /// 3 Error, 4 HasIntermediateResult, 5 HasResult, 6 JobInfo, 7 ProgressInfo,
         /// 8 RepetitionStopped, 9 Terminated), the object it carries (the error or the result
-        /// state) with its type, the progress in percent and a UTF-16 text (the job info). It is
-        /// called on a thread of the kernel's.
+        /// state) with its type, the progress in percent, a UTF-16 text (the job info) and the
+        /// primitive's logical link with its type (zero if it has none). It is called on a thread
+        /// of the kernel's.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void EventCallback(IntPtr handle, int kind, IntPtr about, MCDObjectType aboutType, int progress, IntPtr text);
+        public delegate void EventCallback(IntPtr handle, int kind, IntPtr about, MCDObjectType aboutType, int progress, IntPtr text, IntPtr link, MCDObjectType linkType);
 
         /// <summary>Registers the one event callback (DTS_ObjectMapper does, once).</summary>
         [DllImport("csnidts.dll")]

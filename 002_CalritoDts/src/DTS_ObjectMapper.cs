@@ -156,12 +156,12 @@ namespace Calrito.Dts
 
         /// <summary>
         /// The kernel's event callback (on a kernel thread): calls the dispatcher of the event kind
-        /// on the live wrapper of the primitive, with the wrapper as the primitive, no logical link
+        /// on the live wrapper of the primitive, with the wrapper as the primitive, its logical link
         /// and the error, result state, job info or progress the event carries. An event for a
         /// handle without a live wrapper is dropped. An exception of a handler is written to the
         /// trace, because it must not reach the native caller.
         /// </summary>
-        private static void onEvent(IntPtr handle, int kind, IntPtr about, MCDObjectType aboutType, int progress, IntPtr text)
+        private static void onEvent(IntPtr handle, int kind, IntPtr about, MCDObjectType aboutType, int progress, IntPtr text, IntPtr link, MCDObjectType linkType)
         {
             object wrapper;
             lock (m_objectTable)
@@ -173,6 +173,8 @@ namespace Calrito.Dts
             ParameterInfo[] parameters = dispatcher.GetParameters();
             object[] args = new object[parameters.Length];
             args[0] = wrapper;
+            object logicalLink = createObject(link, linkType);
+            args[1] = parameters[1].ParameterType.IsInstanceOfType(logicalLink) ? logicalLink : null;
             if (args.Length > 2)
             {
                 Type carried = parameters[2].ParameterType;
@@ -412,6 +414,62 @@ namespace Calrito.Dts
                 case MCDObjectType.eDTS_VARIANT_IDENTIFICATION_AND_SELECTION: return new DtsVariantIdentificationAndSelectionImpl(handle);
                 case MCDObjectType.eDTS_VARIANT_IDENTIFICATION: return new DtsVariantIdentificationImpl(handle);
                 case MCDObjectType.eDTS_ERROR: return new ErrorImpl(handle);
+                case MCDObjectType.eDTS_ACCESS_KEY: return new DtsAccessKeyImpl(handle);
+                case MCDObjectType.eDTS_AUDIENCE: return new DtsAudienceImpl(handle);
+                case MCDObjectType.eDTS_CAN_FILTER: return new DtsCanFilterImpl(handle);
+                case MCDObjectType.eDTS_CONFIGURATION_RECORD: return new DtsConfigurationRecordImpl(handle);
+                case MCDObjectType.eDTS_DB_CODE_INFORMATION: return new DtsDbCodeInformationImpl(handle);
+                case MCDObjectType.eDTS_DB_COMPONENT_CONNECTORS: return new DtsDbComponentConnectorsImpl(handle);
+                case MCDObjectType.eDTS_DB_COMPU_METHOD: return new DtsDbCompuMethodImpl(handle);
+                case MCDObjectType.eDTS_DB_CONFIGURATION_RECORD: return new DtsDbConfigurationRecordImpl(handle);
+                case MCDObjectType.eDTS_DB_CONTROL_PRIMITIVE: return new DtsDbControlPrimitiveImpl(handle);
+                case MCDObjectType.eDTS_DB_DATA_RECORD: return new DtsDbDataRecordImpl(handle);
+                case MCDObjectType.eDTS_DB_DIAG_TROUBLE_CODE: return new DtsDbDiagTroubleCodeImpl(handle);
+                case MCDObjectType.eDTS_DB_ECU_STATE_TRANSITION: return new DtsDbEcuStateTransitionImpl(handle);
+                case MCDObjectType.eDTS_DB_FLASH_CHECKSUM: return new DtsDbFlashChecksumImpl(handle);
+                case MCDObjectType.eDTS_DB_FLASH_DATA_BLOCK: return new DtsDbFlashDataBlockImpl(handle);
+                case MCDObjectType.eDTS_DB_FLASH_SEGMENT: return new DtsDbFlashSegmentImpl(handle);
+                case MCDObjectType.eDTS_DB_FLASH_SESSION: return new DtsDbFlashSessionImpl(handle);
+                case MCDObjectType.eDTS_DB_FUNCTION_NODE_GROUP: return new DtsDbFunctionNodeGroupImpl(handle);
+                case MCDObjectType.eDTS_DB_FUNCTION_OUT_PARAMETERS: return new DtsDbFunctionOutParametersImpl(handle);
+                case MCDObjectType.eDTS_DB_IDENT_DESCRIPTION: return new DtsDbIdentDescriptionImpl(handle);
+                case MCDObjectType.eDTS_DB_ITEM_VALUE: return new DtsDbItemValueImpl(handle);
+                case MCDObjectType.eDTS_DB_LIMIT: return new DtsDbLimitImpl(handle);
+                case MCDObjectType.eDTS_DB_LOCATION: return new DtsDbLocationImpl(handle);
+                case MCDObjectType.eDTS_DB_LOGICAL_LINK: return new DtsDbLogicalLinkImpl(handle);
+                case MCDObjectType.eDTS_DB_MATCHING_PARAMETER: return new DtsDbMatchingParameterImpl(handle);
+                case MCDObjectType.eDTS_DB_OPTION_ITEM: return new DtsDbOptionItemImpl(handle);
+                case MCDObjectType.eDTS_DB_PHYSICAL_DIMENSION: return new DtsDbPhysicalDimensionImpl(handle);
+                case MCDObjectType.eDTS_DB_PRECONDITION_DEFINITION: return new DtsDbPreconditionDefinitionImpl(handle);
+                case MCDObjectType.eDTS_DB_PROTOCOL_PARAMETER: return new DtsDbProtocolParameterImpl(handle);
+                case MCDObjectType.eDTS_DB_REQUEST_PARAMETER: return new DtsDbRequestParameterImpl(handle);
+                case MCDObjectType.eDTS_DB_RESPONSE: return new DtsDbResponseImpl(handle);
+                case MCDObjectType.eDTS_DB_SERVICE: return new DtsDbServiceImpl(handle);
+                case MCDObjectType.eDTS_DB_SPECIAL_DATA_GROUP: return new DtsDbSpecialDataGroupImpl(handle);
+                case MCDObjectType.eDTS_DB_TABLE: return new DtsDbTableImpl(handle);
+                case MCDObjectType.eDTS_DB_UNIT_GROUP: return new DtsDbUnitGroupImpl(handle);
+                case MCDObjectType.eDTS_DB_VARIANT_CODING_STRING: return new DtsDbVariantCodingStringImpl(handle);
+                case MCDObjectType.eDTS_ERRORS: return new DtsErrorsImpl(handle);
+                case MCDObjectType.eDTS_GLOBAL_PROTOCOL_PARAMETER: return new DtsGlobalProtocolParameterImpl(handle);
+                case MCDObjectType.eDTS_INTERFACE: return new DtsInterfaceImpl(handle);
+                case MCDObjectType.eDTS_INTERFACE_INFORMATION: return new DtsInterfaceInformationImpl(handle);
+                case MCDObjectType.eDTS_INTERFACE_LINK_INFORMATION: return new DtsInterfaceLinkInformationImpl(handle);
+                case MCDObjectType.eDTS_INTERVAL: return new DtsIntervalImpl(handle);
+                case MCDObjectType.eDTS_LICENSE_INFO: return new DtsLicenseInfoImpl(handle);
+                case MCDObjectType.eDTS_LINK_MAPPING: return new DtsLinkMappingImpl(handle);
+                case MCDObjectType.eDTS_LOGICAL_LINK: return new DtsLogicalLinkImpl(handle);
+                case MCDObjectType.eDTS_LOGICAL_LINK_CONFIG: return new DtsLogicalLinkConfigImpl(handle);
+                case MCDObjectType.eDTS_LOGICAL_LINK_FILTER_CONFIG: return new DtsLogicalLinkFilterConfigImpl(handle);
+                case MCDObjectType.eDTS_MESSAGE_FILTERS: return new DtsMessageFiltersImpl(handle);
+                case MCDObjectType.eDTS_PARAMETER_META_INFO: return new DtsParameterMetaInfoImpl(handle);
+                case MCDObjectType.eDTS_PDU_API_INFORMATION: return new DtsPduApiInformationImpl(handle);
+                case MCDObjectType.eDTS_REQUEST: return new DtsRequestImpl(handle);
+                case MCDObjectType.eDTS_RESPONSE: return new DtsResponseImpl(handle);
+                case MCDObjectType.eDTS_RESULT: return new DtsResultImpl(handle);
+                case MCDObjectType.eDTS_RESULT_STATE: return new DtsResultStateImpl(handle);
+                case MCDObjectType.eDTS_SCALE_CONSTRAINT: return new DtsScaleConstraintImpl(handle);
+                case MCDObjectType.eDTS_VALUE: return new DtsValueImpl(handle);
+                case MCDObjectType.eDTS_VERSION: return new DtsVersionImpl(handle);
                 default: return null;
             }
         }

@@ -27,9 +27,6 @@ namespace Calrito.Dts
         void StartRepetition();
         void StopRepetition();
         void UpdateRepetitionParameters();
-        void ExecuteAsync();
-        MCDResults FetchResults(int numReq);
-        MCDResultState ResultState { get; }
         void StartCyclicSend(uint cyclicTime, int numSendCycles);
     }
     public interface DtsDbBaseFunctionNode

@@ -504,8 +504,8 @@ namespace Calrito.Dts
         List<MCDDbFunctionalGroup> ToList();
         MCDDbFunctionalGroup[] ToArray();
     }
-    public interface DtsDbGotoOffline : DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
-    public interface DtsDbGotoOnline : DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
+    public interface DtsDbGotoOffline : DtsDbControlPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
+    public interface DtsDbGotoOnline : DtsDbControlPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
     public interface DtsDbHexService : DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbDiagService, DtsDbObject, DtsNamedObject, DtsObject { }
     public interface DtsDbIdentDescription : MCDDbIdentDescription { }
     public interface DtsDbInterfaceCable : DtsDbObject, DtsNamedObject, DtsObject, MCDDbInterfaceCable
@@ -740,8 +740,8 @@ namespace Calrito.Dts
         List<MCDDbSpecialDataGroup> ToList();
         MCDDbSpecialDataGroup[] ToArray();
     }
-    public interface DtsDbStartCommunication : DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
-    public interface DtsDbStopCommunication : DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
+    public interface DtsDbStartCommunication : DtsDbControlPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
+    public interface DtsDbStopCommunication : DtsDbControlPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
     public interface DtsDbSubComponent : DtsDbObject, DtsNamedObject, DtsObject
     {
         MCDDbDiagTroubleCodeConnectors DbDiagTroubleCodeConnectors { get; }

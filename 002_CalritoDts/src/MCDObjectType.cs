@@ -4,8 +4,8 @@ namespace Calrito.Dts
     /// The type tag the native side reports with every object handle (ObjectInfo_Struct.m_type,
     /// CSNIDTS_DtsObject_getObjectType). DTS_ObjectMapper builds the wrapper from it. The numbers
     /// are the contract with the native side: 1-208 are the types with a wrapper class, in the
-    /// ordinal order of the class names; 1001-1057 are the item types that have an interface but
-    /// no wrapper yet, in the same order; 2001 is the abstract tag for any com primitive. A new tag
+    /// ordinal order of the class names; 1001-1057 are the item types (DtsItemImpls.cs; eDTS_ERROR's
+    /// wrapper is the mapper's ErrorImpl), in the same order; 2001 is the abstract tag for any com primitive. A new tag
     /// takes a new number; the given ones keep theirs.
     /// </summary>
     public enum MCDObjectType : int
@@ -218,63 +218,63 @@ namespace Calrito.Dts
         eDTS_VALUES = 206, // DtsValuesImpl
         eDTS_VARIANT_IDENTIFICATION_AND_SELECTION = 207, // DtsVariantIdentificationAndSelectionImpl
         eDTS_VARIANT_IDENTIFICATION = 208, // DtsVariantIdentificationImpl
-        eDTS_ACCESS_KEY = 1001, // DtsAccessKey (no wrapper)
-        eDTS_AUDIENCE = 1002, // DtsAudience (no wrapper)
-        eDTS_CAN_FILTER = 1003, // DtsCanFilter (no wrapper)
-        eDTS_CONFIGURATION_RECORD = 1004, // DtsConfigurationRecord (no wrapper)
-        eDTS_DB_CODE_INFORMATION = 1005, // DtsDbCodeInformation (no wrapper)
-        eDTS_DB_COMPONENT_CONNECTORS = 1006, // DtsDbComponentConnectors (no wrapper)
-        eDTS_DB_COMPU_METHOD = 1007, // DtsDbCompuMethod (no wrapper)
-        eDTS_DB_CONFIGURATION_RECORD = 1008, // DtsDbConfigurationRecord (no wrapper)
-        eDTS_DB_CONTROL_PRIMITIVE = 1009, // DtsDbControlPrimitive (no wrapper)
-        eDTS_DB_DATA_RECORD = 1010, // DtsDbDataRecord (no wrapper)
-        eDTS_DB_DIAG_TROUBLE_CODE = 1011, // DtsDbDiagTroubleCode (no wrapper)
-        eDTS_DB_ECU_STATE_TRANSITION = 1012, // DtsDbEcuStateTransition (no wrapper)
-        eDTS_DB_FLASH_CHECKSUM = 1013, // DtsDbFlashChecksum (no wrapper)
-        eDTS_DB_FLASH_DATA_BLOCK = 1014, // DtsDbFlashDataBlock (no wrapper)
-        eDTS_DB_FLASH_SEGMENT = 1015, // DtsDbFlashSegment (no wrapper)
-        eDTS_DB_FLASH_SESSION = 1016, // DtsDbFlashSession (no wrapper)
-        eDTS_DB_FUNCTION_NODE_GROUP = 1017, // DtsDbFunctionNodeGroup (no wrapper)
-        eDTS_DB_FUNCTION_OUT_PARAMETERS = 1018, // DtsDbFunctionOutParameters (no wrapper)
-        eDTS_DB_IDENT_DESCRIPTION = 1019, // DtsDbIdentDescription (no wrapper)
-        eDTS_DB_ITEM_VALUE = 1020, // DtsDbItemValue (no wrapper)
-        eDTS_DB_LIMIT = 1021, // DtsDbLimit (no wrapper)
-        eDTS_DB_LOCATION = 1022, // DtsDbLocation (no wrapper)
-        eDTS_DB_LOGICAL_LINK = 1023, // DtsDbLogicalLink (no wrapper)
-        eDTS_DB_MATCHING_PARAMETER = 1024, // DtsDbMatchingParameter (no wrapper)
-        eDTS_DB_OPTION_ITEM = 1025, // DtsDbOptionItem (no wrapper)
-        eDTS_DB_PHYSICAL_DIMENSION = 1026, // DtsDbPhysicalDimension (no wrapper)
-        eDTS_DB_PRECONDITION_DEFINITION = 1027, // DtsDbPreconditionDefinition (no wrapper)
-        eDTS_DB_PROTOCOL_PARAMETER = 1028, // DtsDbProtocolParameter (no wrapper)
-        eDTS_DB_REQUEST_PARAMETER = 1029, // DtsDbRequestParameter (no wrapper)
-        eDTS_DB_RESPONSE = 1030, // DtsDbResponse (no wrapper)
-        eDTS_DB_SERVICE = 1031, // DtsDbService (no wrapper)
-        eDTS_DB_SPECIAL_DATA_GROUP = 1032, // DtsDbSpecialDataGroup (no wrapper)
-        eDTS_DB_TABLE = 1033, // DtsDbTable (no wrapper)
-        eDTS_DB_UNIT_GROUP = 1034, // DtsDbUnitGroup (no wrapper)
-        eDTS_DB_VARIANT_CODING_STRING = 1035, // DtsDbVariantCodingString (no wrapper)
-        eDTS_ERROR = 1036, // DtsError (no wrapper)
-        eDTS_ERRORS = 1037, // DtsErrors (no wrapper)
-        eDTS_GLOBAL_PROTOCOL_PARAMETER = 1038, // DtsGlobalProtocolParameter (no wrapper)
-        eDTS_INTERFACE = 1039, // DtsInterface (no wrapper)
-        eDTS_INTERFACE_INFORMATION = 1040, // DtsInterfaceInformation (no wrapper)
-        eDTS_INTERFACE_LINK_INFORMATION = 1041, // DtsInterfaceLinkInformation (no wrapper)
-        eDTS_INTERVAL = 1042, // DtsInterval (no wrapper)
-        eDTS_LICENSE_INFO = 1043, // DtsLicenseInfo (no wrapper)
-        eDTS_LINK_MAPPING = 1044, // DtsLinkMapping (no wrapper)
-        eDTS_LOGICAL_LINK = 1045, // DtsLogicalLink (no wrapper)
-        eDTS_LOGICAL_LINK_CONFIG = 1046, // DtsLogicalLinkConfig (no wrapper)
-        eDTS_LOGICAL_LINK_FILTER_CONFIG = 1047, // DtsLogicalLinkFilterConfig (no wrapper)
-        eDTS_MESSAGE_FILTERS = 1048, // DtsMessageFilters (no wrapper)
-        eDTS_PARAMETER_META_INFO = 1049, // DtsParameterMetaInfo (no wrapper)
-        eDTS_PDU_API_INFORMATION = 1050, // DtsPduApiInformation (no wrapper)
-        eDTS_REQUEST = 1051, // DtsRequest (no wrapper)
-        eDTS_RESPONSE = 1052, // DtsResponse (no wrapper)
-        eDTS_RESULT = 1053, // DtsResult (no wrapper)
-        eDTS_RESULT_STATE = 1054, // DtsResultState (no wrapper)
-        eDTS_SCALE_CONSTRAINT = 1055, // DtsScaleConstraint (no wrapper)
-        eDTS_VALUE = 1056, // DtsValue (no wrapper)
-        eDTS_VERSION = 1057, // DtsVersion (no wrapper)
+        eDTS_ACCESS_KEY = 1001, // DtsAccessKeyImpl
+        eDTS_AUDIENCE = 1002, // DtsAudienceImpl
+        eDTS_CAN_FILTER = 1003, // DtsCanFilterImpl
+        eDTS_CONFIGURATION_RECORD = 1004, // DtsConfigurationRecordImpl
+        eDTS_DB_CODE_INFORMATION = 1005, // DtsDbCodeInformationImpl
+        eDTS_DB_COMPONENT_CONNECTORS = 1006, // DtsDbComponentConnectorsImpl
+        eDTS_DB_COMPU_METHOD = 1007, // DtsDbCompuMethodImpl
+        eDTS_DB_CONFIGURATION_RECORD = 1008, // DtsDbConfigurationRecordImpl
+        eDTS_DB_CONTROL_PRIMITIVE = 1009, // DtsDbControlPrimitiveImpl
+        eDTS_DB_DATA_RECORD = 1010, // DtsDbDataRecordImpl
+        eDTS_DB_DIAG_TROUBLE_CODE = 1011, // DtsDbDiagTroubleCodeImpl
+        eDTS_DB_ECU_STATE_TRANSITION = 1012, // DtsDbEcuStateTransitionImpl
+        eDTS_DB_FLASH_CHECKSUM = 1013, // DtsDbFlashChecksumImpl
+        eDTS_DB_FLASH_DATA_BLOCK = 1014, // DtsDbFlashDataBlockImpl
+        eDTS_DB_FLASH_SEGMENT = 1015, // DtsDbFlashSegmentImpl
+        eDTS_DB_FLASH_SESSION = 1016, // DtsDbFlashSessionImpl
+        eDTS_DB_FUNCTION_NODE_GROUP = 1017, // DtsDbFunctionNodeGroupImpl
+        eDTS_DB_FUNCTION_OUT_PARAMETERS = 1018, // DtsDbFunctionOutParametersImpl
+        eDTS_DB_IDENT_DESCRIPTION = 1019, // DtsDbIdentDescriptionImpl
+        eDTS_DB_ITEM_VALUE = 1020, // DtsDbItemValueImpl
+        eDTS_DB_LIMIT = 1021, // DtsDbLimitImpl
+        eDTS_DB_LOCATION = 1022, // DtsDbLocationImpl
+        eDTS_DB_LOGICAL_LINK = 1023, // DtsDbLogicalLinkImpl
+        eDTS_DB_MATCHING_PARAMETER = 1024, // DtsDbMatchingParameterImpl
+        eDTS_DB_OPTION_ITEM = 1025, // DtsDbOptionItemImpl
+        eDTS_DB_PHYSICAL_DIMENSION = 1026, // DtsDbPhysicalDimensionImpl
+        eDTS_DB_PRECONDITION_DEFINITION = 1027, // DtsDbPreconditionDefinitionImpl
+        eDTS_DB_PROTOCOL_PARAMETER = 1028, // DtsDbProtocolParameterImpl
+        eDTS_DB_REQUEST_PARAMETER = 1029, // DtsDbRequestParameterImpl
+        eDTS_DB_RESPONSE = 1030, // DtsDbResponseImpl
+        eDTS_DB_SERVICE = 1031, // DtsDbServiceImpl
+        eDTS_DB_SPECIAL_DATA_GROUP = 1032, // DtsDbSpecialDataGroupImpl
+        eDTS_DB_TABLE = 1033, // DtsDbTableImpl
+        eDTS_DB_UNIT_GROUP = 1034, // DtsDbUnitGroupImpl
+        eDTS_DB_VARIANT_CODING_STRING = 1035, // DtsDbVariantCodingStringImpl
+        eDTS_ERROR = 1036, // ErrorImpl (DTS_ObjectMapper)
+        eDTS_ERRORS = 1037, // DtsErrorsImpl
+        eDTS_GLOBAL_PROTOCOL_PARAMETER = 1038, // DtsGlobalProtocolParameterImpl
+        eDTS_INTERFACE = 1039, // DtsInterfaceImpl
+        eDTS_INTERFACE_INFORMATION = 1040, // DtsInterfaceInformationImpl
+        eDTS_INTERFACE_LINK_INFORMATION = 1041, // DtsInterfaceLinkInformationImpl
+        eDTS_INTERVAL = 1042, // DtsIntervalImpl
+        eDTS_LICENSE_INFO = 1043, // DtsLicenseInfoImpl
+        eDTS_LINK_MAPPING = 1044, // DtsLinkMappingImpl
+        eDTS_LOGICAL_LINK = 1045, // DtsLogicalLinkImpl
+        eDTS_LOGICAL_LINK_CONFIG = 1046, // DtsLogicalLinkConfigImpl
+        eDTS_LOGICAL_LINK_FILTER_CONFIG = 1047, // DtsLogicalLinkFilterConfigImpl
+        eDTS_MESSAGE_FILTERS = 1048, // DtsMessageFiltersImpl
+        eDTS_PARAMETER_META_INFO = 1049, // DtsParameterMetaInfoImpl
+        eDTS_PDU_API_INFORMATION = 1050, // DtsPduApiInformationImpl
+        eDTS_REQUEST = 1051, // DtsRequestImpl
+        eDTS_RESPONSE = 1052, // DtsResponseImpl
+        eDTS_RESULT = 1053, // DtsResultImpl
+        eDTS_RESULT_STATE = 1054, // DtsResultStateImpl
+        eDTS_SCALE_CONSTRAINT = 1055, // DtsScaleConstraintImpl
+        eDTS_VALUE = 1056, // DtsValueImpl
+        eDTS_VERSION = 1057, // DtsVersionImpl
         DIAG_COM_PRIMITIVE = 2001, // any com primitive; no wrapper is built from it
         OTypeLogicalLink = eDTS_LOGICAL_LINK,
     }

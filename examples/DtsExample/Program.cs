@@ -64,7 +64,7 @@ namespace DtsExample
             DtsService readVin = (DtsService)primitives.GetItemByIndex(0);
             Console.WriteLine("Executing " + readVin.InternalShortName + " (database " + ((DtsDbRawService)readVin.DbObject).ShortName + "), state " + readVin.State);
             ManualResetEventSlim terminated = Attach(readVin);
-            ((DtsDiagComPrimitive)readVin).ExecuteAsync();
+            readVin.ExecuteAsync();
             terminated.Wait();
             Console.WriteLine("  state " + readVin.State);
 

@@ -26,14 +26,16 @@
 // Starting a primitive that runs already is a program violation (code 5).
 //
 // Events go to the one callback registered with CSNIDTS_setEventCallback, from the event thread,
-// for primitives that have a listener (setEventListener) when the event is made; the kernel's
-// lock is not held while the callback runs.
+// for primitives that have a listener (setEventListener) when the event is made, with the
+// primitive's logical link (its LogicalLink property, if set); the kernel's lock is not held
+// while the callback runs.
 #include "dts_kernel.h"
 #include <chrono>
 #include <condition_variable>
 #include <thread>
 
-typedef void (*EventCallback)(void* handle, int32_t kind, void* about, int32_t aboutType, int32_t progress, const char16_t* text);
+typedef void (*EventCallback)(void* handle, int32_t kind, void* about, int32_t aboutType, int32_t progress, const char16_t* text,
+                              void* link, int32_t linkType);
 // The order of CSWrap.EventCallback's kinds.
 enum EventKind { EV_BUFFER_OVERFLOW, EV_CANCELED_DURING_EXECUTION, EV_CANCELED_FROM_QUEUE, EV_ERROR, EV_HAS_INTERMEDIATE_RESULT,
                  EV_HAS_RESULT, EV_JOB_INFO, EV_PROGRESS_INFO, EV_REPETITION_STOPPED, EV_TERMINATED };
@@ -45,6 +47,7 @@ struct Event {
     Obj* about;
     int32_t progress;
     std::u16string text;
+    Obj* link; // the primitive's LogicalLink, if the database gives it one
 };
 typedef std::vector<Event> Events;
 
@@ -96,7 +99,7 @@ static long long number(Obj* o, const char* prop) {
 }
 
 static void event(Events& events, Obj* o, EventKind kind, Obj* about = nullptr, int32_t progress = 0, const std::string& text = "") {
-    if (!o->listeners.empty()) events.push_back({o, kind, about, progress, dts_u16(text)});
+    if (!o->listeners.empty()) events.push_back({o, kind, about, progress, dts_u16(text), dts_ref(o, "LogicalLink")});
 }
 
 static void schedule(Clock::time_point due, Job job) {
@@ -115,7 +118,7 @@ static void schedule(Clock::time_point due, Job job) {
                 EventCallback fn = callback;
                 guard.unlock();
                 for (const Event& e : events)
-                    if (fn) fn(e.o, e.kind, e.about, e.about ? e.about->type : 0, e.progress, e.text.c_str());
+                    if (fn) fn(e.o, e.kind, e.about, e.about ? e.about->type : 0, e.progress, e.text.c_str(), e.link, e.link ? e.link->type : 0);
                 guard.lock();
             }
         }).detach();

@@ -21,6 +21,8 @@
 // is<P>) reads P, set<P> writes it, so the next get returns it; has<P> reads Has<P> if the
 // object has it, otherwise whether P is set. A getter with arguments reads `<P>.<argument>`
 // (e.g. getParameterLevel("P2") reads ParameterLevel.P2; an object argument is written @<id>).
+// A plain (not @<id>) value read as an object is a new value object (eDTS_VALUE, Value=<it>);
+// setting a property to an object stores @<id>, so a value handed on keeps what it holds.
 // Collections answer from their items: getCount, get(Object)ItemByIndex, getItemByName and
 // getNames (ShortName, else Name, else the id names an item), getItemBy<P>(v) the item whose P is
 // v (getItemBySemanticAttribute: Semantic), getItemByType the first item of the type; createItem
@@ -224,6 +226,10 @@ static void* giveText(Call& c, Obj* o, const std::string& name, const std::strin
     switch (c.outT) {
     case O_OBJ: {
         Obj* target = text.empty() ? nullptr : text[0] == '@' ? resolve(o->table, text) : nullptr;
+        if (!text.empty() && text[0] != '@') { // a plain value: a value object holding it
+            target = dts_new(o->table, dts_type("eDTS_VALUE"));
+            target->props["Value"] = text;
+        }
         if (!text.empty() && !target) break;
         return dts_give(c, target);
     }

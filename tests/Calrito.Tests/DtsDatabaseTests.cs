@@ -47,6 +47,10 @@ namespace Calrito.Tests
             Assert.Equal(3, request.PDUMinLength);
             Assert.Equal(new[] { "SID", "DID" }, ((DtsDbRequestParameters)request.DbRequestParameters).Names);
             Assert.Equal("FlashJobs", ((DtsDbSingleEcuJob)primitives.GetItemByType(MCDObjectType.eDTS_DB_SINGLE_ECU_JOB)).ParentName);
+
+            DtsDbControlPrimitives controls = DtsKernel.Load<DtsDbControlPrimitives>("obj controls eDTS_DB_CONTROL_PRIMITIVES", "items controls offline online",
+                "obj offline eDTS_DB_GOTO_OFFLINE ShortName=GotoOffline", "obj online eDTS_DB_GOTO_ONLINE ShortName=GotoOnline");
+            Assert.Equal("GotoOnline", ((DtsDbGotoOnline)controls.GetItemByType(MCDObjectType.eDTS_DB_GOTO_ONLINE)).ShortName);
         }
 
         [Fact]

@@ -7,30 +7,40 @@ namespace Calrito.Tests
 {
     public class DtsExecutionTests
     {
+        // The root holds ReadVIN, its DID parameter and the DID parameter of ReadSW.
         private static readonly string[] Ecu =
         {
-            "obj readVin eDTS_SERVICE ShortName=ReadVIN Request=@req",
+            "obj ecu eDTS_COLLECTION",
+            "items ecu readVin did sw",
+            "obj readVin eDTS_SERVICE ShortName=ReadVIN Request=@req LogicalLink=@link",
+            "obj link eDTS_LOGICAL_LINK ShortName=Engine_UDS",
             "obj req eDTS_REQUEST",
             "items req did",
             "obj did eDTS_REQUEST_PARAMETER ShortName=DID Value=0xF190 Default=0xF18C",
+            "obj readSw eDTS_SERVICE ShortName=ReadSW Request=@swReq",
+            "obj swReq eDTS_REQUEST",
+            "items swReq sw",
+            "obj sw eDTS_REQUEST_PARAMETER ShortName=DID Value=0xF188",
         };
 
         [Fact]
         public void ExecutionAnswersFromTheRequestAndReportsEvents()
         {
-            DtsService service = DtsKernel.Load<DtsService>(Ecu);
+            DtsCollection ecu = DtsKernel.Load<DtsCollection>(Ecu);
+            DtsService service = (DtsService)ecu.GetObjectItemByIndex(0);
             List<string> seen = new List<string>();
             ManualResetEventSlim done = new ManualResetEventSlim();
             service.PrimitiveProgressInfo += (s, e) => seen.Add("progress " + e.Progress);
             service.PrimitiveJobInfo += (s, e) => seen.Add(e.Info);
-            service.PrimitiveHasResult += (s, e) => seen.Add("result");
+            service.PrimitiveHasResult += (s, e) => seen.Add(e.Link is DtsLogicalLink && e.ResultState is DtsResultState ? "result" : "no link or state");
             service.PrimitiveTerminated += (s, e) => done.Set();
 
-            ((DtsDiagComPrimitive)service).ExecuteAsync();
+            service.ExecuteAsync();
             DtsKernel.Wait(done);
             Assert.Equal(new[] { "progress 50", "progress 100", "ReadVIN: DID=0xF190", "result" }, seen);
             Assert.Equal(MCDDiagComPrimitiveState.PrimitiveState_Executed, service.State);
-            Assert.Equal(1u, ((DtsResults)((DtsDiagComPrimitive)service).FetchResults(0)).Count);
+            Assert.IsAssignableFrom<DtsResult>(((DtsResults)service.FetchResults(0)).GetItemByIndex(0));
+            Assert.IsAssignableFrom<DtsResultState>(service.ResultState);
 
             service.ResetToDefaultValue("DID");
             service.SuppressPositiveResponse = false;
@@ -42,12 +52,20 @@ namespace Calrito.Tests
             DtsKernel.Wait(done);
             Assert.Equal("ReadVIN: no response", seen[10]);
             Assert.Equal(MCDDiagComPrimitiveState.PrimitiveState_Executed, service.State);
+
+            // ReadSW's DID value handed to ReadVIN changes what ReadVIN answers.
+            DtsRequestParameter did = (DtsRequestParameter)ecu.GetObjectItemByIndex(1);
+            did.Value = ((DtsRequestParameter)ecu.GetObjectItemByIndex(2)).Value;
+            service.SuppressPositiveResponse = false;
+            service.ExecuteSync();
+            DtsKernel.Wait(done);
+            Assert.Equal("ReadVIN: DID=0xF188", seen[14]);
         }
 
         [Fact]
         public void RepetitionReportsEachRunAndTheBufferOverflow()
         {
-            DtsService service = DtsKernel.Load<DtsService>(Ecu);
+            DtsService service = (DtsService)DtsKernel.Load<DtsCollection>(Ecu).GetObjectItemByIndex(0);
             int runs = 0, overflows = 0;
             ManualResetEventSlim third = new ManualResetEventSlim(), stopped = new ManualResetEventSlim();
             service.PrimitiveHasIntermediateResult += (s, e) => { if (++runs == 3) third.Set(); };
@@ -62,7 +80,7 @@ namespace Calrito.Tests
             service.StopRepetition();
             DtsKernel.Wait(stopped);
             Assert.True(overflows >= 1);
-            Assert.Equal(2u, ((DtsResults)((DtsDiagComPrimitive)service).FetchResults(-1)).Count);
+            Assert.Equal(2u, ((DtsResults)service.FetchResults(-1)).Count);
             Assert.Equal(MCDRepetitionState.NONE, service.RepetitionState);
         }
 

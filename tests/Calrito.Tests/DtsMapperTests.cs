@@ -16,7 +16,7 @@ namespace Calrito.Tests
             Assert.Equal(handle, DTS_ObjectMapper.getHandle(variant));
             Assert.IsType<DtsServiceImpl>(DTS_ObjectMapper.createObject(new IntPtr(0x7001), (int)MCDObjectType.eDTS_SERVICE));
             Assert.Null(DTS_ObjectMapper.createObject(IntPtr.Zero, MCDObjectType.eDTS_SERVICE));
-            Assert.Null(DTS_ObjectMapper.createObject(new IntPtr(0x7002), MCDObjectType.eDTS_LOGICAL_LINK));
+            Assert.Null(DTS_ObjectMapper.createObject(new IntPtr(0x7002), MCDObjectType.DIAG_COM_PRIMITIVE));
         }
     }
 }

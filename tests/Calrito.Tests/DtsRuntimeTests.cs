@@ -135,7 +135,7 @@ namespace Calrito.Tests
                 "obj base eDTS_LICENSE_INFO ShortName=Base", "obj flash eDTS_LICENSE_INFO ShortName=Flash");
 
             Assert.Equal(2u, licences.Count);
-            Assert.Null(licences.GetItemByIndex(1)); // DtsLicenseInfo has no wrapper yet
+            Assert.IsAssignableFrom<DtsLicenseInfo>(licences.GetItemByIndex(1));
             Assert.ThrowsAny<DtsProgramViolationException>(() => licences.GetItemByIndex(2));
         }
 
