@@ -2813,20 +2813,18 @@ namespace Calrito.Sda
         public static extern IntPtr SmartApi_PerformEcuConfiguration_Async(System.IntPtr Handle, ref EcuConfigurationConfig_Struct config, out UInt64 callHandle, System.IntPtr callback);
 
         /// <summary>
-        /// The UInt32[] goes across as a pointer to its first element and is pinned for the
-        /// duration of the call. No element count travels with it, unlike the IntPtr and _length
-        /// pairs elsewhere in this class. A null array arrives as a null pointer.
+        /// dtcs is the count-prefixed block from CopyArray(uint[]), so the count travels with the
+        /// numbers. A null or empty array arrives as a null pointer.
         /// </summary>
         [DllImport("sda_cswrap.dll", CharSet = CharSet.Unicode)]
-        public static extern IntPtr SmartApi_ClearSpecificDtcs(System.IntPtr Handle, string target, UInt32 [] dtcs, out StructArray_Struct returnValue);
+        public static extern IntPtr SmartApi_ClearSpecificDtcs(System.IntPtr Handle, string target, UIntPtr dtcs, out StructArray_Struct returnValue);
 
         /// <summary>
-        /// The dtcs array is pinned only while this call runs. The call returns with a callHandle
-        /// while the work goes on, so anything the native side still needs from dtcs must be copied
-        /// before it returns.
+        /// The same count-prefixed block as SmartApi_ClearSpecificDtcs. The call returns with a
+        /// callHandle while the work goes on, so the native side reads dtcs before it returns.
         /// </summary>
         [DllImport("sda_cswrap.dll", CharSet = CharSet.Unicode)]
-        public static extern IntPtr SmartApi_ClearSpecificDtcs_Async(System.IntPtr Handle, string target, UInt32 [] dtcs, out UInt64 callHandle, System.IntPtr callback);
+        public static extern IntPtr SmartApi_ClearSpecificDtcs_Async(System.IntPtr Handle, string target, UIntPtr dtcs, out UInt64 callHandle, System.IntPtr callback);
 
         [DllImport("sda_cswrap.dll", CharSet = CharSet.Unicode)]
         public static extern IntPtr SmartApi_StartSOVDServer(System.IntPtr Handle);

@@ -101,8 +101,9 @@ namespace Calrito.Sda
                 {
                     object target = null;
                     // Removal and native release run under the table lock, so createObject cannot
-                    // hand out the wrapper of a handle while it is being released.
-                    if (weakRef.TryGetTarget(out target))
+                    // hand out the wrapper of a handle while it is being released. A live target is
+                    // a newer wrapper of the handle, which keeps the entry and the native object.
+                    if (!weakRef.TryGetTarget(out target))
                     {
                         // the object will be deleted by dtor
                         m_objectTable.Remove(handle);

@@ -2441,12 +2441,11 @@ namespace Calrito.Sda {
         }
 
         /// <summary>
-        /// dtcs goes to the native function as a managed uint array marshalled by the runtime, not
-        /// wrapped in a ValueArray_Struct like the handle arrays.
+        /// dtcs goes to the native function as a count-prefixed block (CFunctions.CopyArray).
         /// </summary>
         public global::Calrito.Sda.ClearDtcResult[] ClearSpecificDtcs(string target, uint[] dtcs) {
             StructArray_Struct _results;
-            IntPtr error = CFunctions.SmartApi_ClearSpecificDtcs(_CppHandle, (target), (dtcs), out _results);
+            IntPtr error = CFunctions.SmartApi_ClearSpecificDtcs(_CppHandle, (target), CFunctions.CopyArray(dtcs), out _results);
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
@@ -2454,14 +2453,14 @@ namespace Calrito.Sda {
         }
 
         /// <summary>
-        /// Non-blocking form of ClearSpecificDtcs. dtcs is handed to the native call as a managed
-        /// array here too.
+        /// Non-blocking form of ClearSpecificDtcs. dtcs is handed to the native call as a
+        /// count-prefixed block here too.
         /// </summary>
         public ulong ClearSpecificDtcsAsync(string target, uint[] dtcs, global::Calrito.Sda.ClearSpecificDtcsCallback functionCallback) {
             UInt64 _callId = 0;
             //setup native callback delegate
             ClearSpecificDtcs_Callback_Handler _callbackHandler = new ClearSpecificDtcs_Callback_Handler(functionCallback, this);
-            IntPtr error = CFunctions.SmartApi_ClearSpecificDtcs_Async(_CppHandle, (target), (dtcs), out _callId, _callbackHandler.NativeCallback);
+            IntPtr error = CFunctions.SmartApi_ClearSpecificDtcs_Async(_CppHandle, (target), CFunctions.CopyArray(dtcs), out _callId, _callbackHandler.NativeCallback);
             _callbackHandler.SetCallId(_callId, this);
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
@@ -2881,10 +2880,10 @@ namespace Calrito.Sda {
             }
         }
         /// <summary>
-        /// Runs on the finalizer thread at most once per instance. It only removes the pointer from
-        /// ObjectMapper and clears the field. No SmartApi_ function is called here, so collecting
-        /// the wrapper tells the engine nothing. The zero check keeps the block from running for a
-        /// handle that is already cleared.
+        /// Runs on the finalizer thread at most once per instance. It unregisters the pointer from
+        /// ObjectMapper, which releases the native object unless a newer wrapper of the handle
+        /// lives, and clears the field. The zero check keeps the block from running for a handle
+        /// that is already cleared.
         /// </summary>
         ~SmartApiImpl() {
             if (_CppHandle != IntPtr.Zero) {

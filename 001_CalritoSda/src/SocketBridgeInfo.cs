@@ -22,6 +22,19 @@ namespace Calrito.Sda
 			{
 				throw new Exception("Cannot compare these items!");
 			}
+			int r;
+			if((r = this.clientPort.CompareTo(s.clientPort)) != 0)
+			{
+				return r < 0 ? -1 : 1;
+			}
+			if((r = this.serverPort.CompareTo(s.serverPort)) != 0)
+			{
+				return r < 0 ? -1 : 1;
+			}
+			if((r = this.serverHandle.CompareTo(s.serverHandle)) != 0)
+			{
+				return r < 0 ? -1 : 1;
+			}
 			return 0;
 		}
     }

@@ -227,10 +227,6 @@ public class SdaStatus : IComparable
 	}
 }
 
-/// <summary>
-/// No counter is compared. Any two non-null instances compare equal, so CompareTo never reports a
-/// change in these counts.
-/// </summary>
 public class TransmissionValues : IComparable
 {
 	public ulong SentBytes { get; set; }
@@ -245,7 +241,15 @@ public class TransmissionValues : IComparable
 		TransmissionValues comparedTo = obj as TransmissionValues;
 		if(comparedTo == null) throw new Exception("Cannot compare these items!");
 
-		// Reached for every pair of instances, whatever their counters hold.
+		int sentBytesComparedTo = SentBytes.CompareTo(comparedTo.SentBytes);
+		if(sentBytesComparedTo == -1 || sentBytesComparedTo == 1) return sentBytesComparedTo;
+		int receivedBytesComparedTo = ReceivedBytes.CompareTo(comparedTo.ReceivedBytes);
+		if(receivedBytesComparedTo == -1 || receivedBytesComparedTo == 1) return receivedBytesComparedTo;
+		int sentBytesUncompressedComparedTo = SentBytesUncompressed.CompareTo(comparedTo.SentBytesUncompressed);
+		if(sentBytesUncompressedComparedTo == -1 || sentBytesUncompressedComparedTo == 1) return sentBytesUncompressedComparedTo;
+		int receivedBytesUncompressedComparedTo = ReceivedBytesUncompressed.CompareTo(comparedTo.ReceivedBytesUncompressed);
+		if(receivedBytesUncompressedComparedTo == -1 || receivedBytesUncompressedComparedTo == 1) return receivedBytesUncompressedComparedTo;
+
 		return 0;
 	}
 }

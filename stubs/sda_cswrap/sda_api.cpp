@@ -94,6 +94,12 @@ std::vector<uint64_t> sda_values(const void* block) {
     return result;
 }
 
+std::vector<uint32_t> sda_values32(const void* block) {
+    std::vector<uint32_t> result(blockCount(block));
+    if (!result.empty()) memcpy(result.data(), (const uint8_t*)block + 4, result.size() * 4);
+    return result;
+}
+
 Blob8* sda_block(const std::vector<uint8_t>& bytes) {
     int32_t count = (int32_t)bytes.size();
     uint8_t* block = (uint8_t*)sda_alloc(4 + bytes.size());

@@ -48,6 +48,7 @@ std::vector<std::string> sda_strings(char16_t** data, uint32_t length);
 std::vector<std::string> sda_strings(const StringArray& array);
 std::vector<uint8_t> sda_bytes(const void* block);
 std::vector<uint64_t> sda_values(const void* block);
+std::vector<uint32_t> sda_values32(const void* block);
 // Outputs: zeroed records (strings may stay null; they read as ""), blocks and string arrays.
 template <class T> Arr<T> sda_array(size_t size) {
     return Arr<T>{(uint32_t)size, (T*)sda_alloc(sizeof(T) * (size ? size : 1))};

@@ -1,9 +1,10 @@
 // Stand-in (not the real engine): targets and their identification, answered from the
 // vehicle description. Kinds read:
-//   target <name> variant=<variant> [address=<n>] [type=<n>] [longname=<text>]
+//   target <name> variant=<variant> [address=<n>] [type=<n>] [longname=<text>] [role=<text>]
 //          (set by calls: current=<variant> once identified; temporary=1 module= link= when added)
 //   ident <target> <name> value=<text> [unit=<unit>] [id=<data id>]
 #include "sda_vehicle.h"
+#include "sda_monitor.h"
 #include <cstdlib>
 #include <regex>
 
@@ -17,6 +18,7 @@ static void fillTarget(Target& t, const ModelLine& line) {
     t.m_Name = sda_string(line.arg(0));
     t.m_AccessKey = sda_string(line.arg(0));
     t.m_LongName = sda_string(line.attr("longname", line.arg(0)));
+    t.m_Role = sda_string(line.attr("role"));
     t.m_Type = (int32_t)model_number(line.attr("type", "0"));
     t.m_LogicalAddress = (uint32_t)model_number(line.attr("address", "0xFFFFFFFF"));
     t.m_CurrentVariant = sda_string(line.attr("current"));
@@ -122,34 +124,38 @@ EXPORT SdaError* SmartApi_GetTargetStatus(void* h, char16_t** targets, uint32_t 
     return eachTarget<TargetStatus>(api, sda_strings(targets, length), out, status);
 }
 
-// Identifying a target reads its variant and makes it the target's current variant.
-static void identify(ModelLine& target, VariantIdentResult& r) {
-    target.set("current", target.attr("variant"));
-    r.m_Target = sda_string(target.arg(0));
-    r.m_Variant = sda_string(target.attr("variant"));
-    r.m_ExecutionState = ExecutionState_Finished;
+// Identifying a target reads its variant and makes it the target's current variant; the journal
+// tells of it ("identify"), which event channels report as the variant's change.
+static Fill<VariantIdentResult> identify(SmartApiObject* api) {
+    return [api](ModelLine& target, VariantIdentResult& r) {
+        target.set("current", target.attr("variant"));
+        sda_journal(api, "identify", target.arg(0), {}, {});
+        r.m_Target = sda_string(target.arg(0));
+        r.m_Variant = sda_string(target.attr("variant"));
+        r.m_ExecutionState = ExecutionState_Finished;
+    };
 }
 
 EXPORT SdaError* SmartApi_IdentifyAllTargets(void* h, Arr<VariantIdentResult>* out) {
     SDA_OBJECT(h);
-    return eachTarget<VariantIdentResult>(api, {}, out, identify);
+    return eachTarget<VariantIdentResult>(api, {}, out, identify(api));
 }
 
 // One report per target, then the finished one.
 EXPORT SdaError* SmartApi_IdentifyAllTargets_Async(void* h, uint64_t* callId, void* callback) {
     SDA_OBJECT(h);
-    return eachTargetAsync<VariantIdentResult>(api, {}, callId, callback, identify);
+    return eachTargetAsync<VariantIdentResult>(api, {}, callId, callback, identify(api));
 }
 
 EXPORT SdaError* SmartApi_IdentifyTargets(void* h, char16_t** targets, uint32_t length, Arr<VariantIdentResult>* out) {
     SDA_OBJECT(h);
-    return eachTarget<VariantIdentResult>(api, sda_strings(targets, length), out, identify);
+    return eachTarget<VariantIdentResult>(api, sda_strings(targets, length), out, identify(api));
 }
 
 EXPORT SdaError* SmartApi_IdentifyTargets_Async(void* h, char16_t** targets, uint32_t length, uint64_t* callId,
                                                 void* callback) {
     SDA_OBJECT(h);
-    return eachTargetAsync<VariantIdentResult>(api, sda_strings(targets, length), callId, callback, identify);
+    return eachTargetAsync<VariantIdentResult>(api, sda_strings(targets, length), callId, callback, identify(api));
 }
 
 EXPORT SdaError* SmartApi_IdentifyTarget(void* h, const char16_t* target, VariantIdentResult* out) {
@@ -157,7 +163,7 @@ EXPORT SdaError* SmartApi_IdentifyTarget(void* h, const char16_t* target, Varian
     ModelLine* line;
     if (SdaError* error = veh_target(api, sda_u8(target), "", line)) return error;
     *out = VariantIdentResult{};
-    identify(*line, *out);
+    identify(api)(*line, *out);
     return nullptr;
 }
 

@@ -85,12 +85,15 @@ EXPORT SdaError* SmartApi_ReadSupportedDtcs_Async(void* h, char16_t** targets, u
 }
 
 // Clears the DTCs of the target with the numbers given (all for none): their status becomes 0.
+// Each number given is journalled as its own request (14 and the 3-byte number).
 static Fill<ClearDtcResult> clear(SmartApiObject* api, std::vector<uint32_t> numbers) {
     return [api, numbers](ModelLine& target, ClearDtcResult& r) {
         for (ModelLine* dtc : api->vehicle.find("dtc", {target.arg(0)}))
             if (numbers.empty() || std::count(numbers.begin(), numbers.end(), model_number(dtc->arg(1))))
                 dtc->set("status", "0");
-        sda_journal(api, numbers.empty() ? "ClearAllDtcs" : "ClearSpecificDtcs", target.arg(0), {0x14, 0xFF, 0xFF, 0xFF}, {0x54});
+        if (numbers.empty()) sda_journal(api, "ClearAllDtcs", target.arg(0), {0x14, 0xFF, 0xFF, 0xFF}, {0x54});
+        for (uint32_t n : numbers)
+            sda_journal(api, "ClearSpecificDtcs", target.arg(0), {0x14, uint8_t(n >> 16), uint8_t(n >> 8), uint8_t(n)}, {0x54});
         r.m_Target = sda_string(target.arg(0));
         r.m_ExecutionState = ExecutionState_Finished;
     };
@@ -107,25 +110,24 @@ EXPORT SdaError* SmartApi_ClearAllDtcs_Async(void* h, char16_t** targets, uint32
     return eachTargetAsync(api, sda_strings(targets, length), callId, callback, clear(api, {}));
 }
 
-// The managed side passes the numbers without their count. They are read while each is a DTC
-// of the target, at most as many as the target has: the first other number ends the list.
-static SdaError* specific(SmartApiObject* api, const char16_t* target, const uint32_t* dtcs,
+// The managed side passes the numbers as a count-prefixed block; each has to be a DTC of the target.
+static SdaError* specific(SmartApiObject* api, const char16_t* target, const void* dtcs,
                           std::vector<std::string>& names, std::vector<uint32_t>& numbers) {
     ModelLine* line;
     names = {sda_u8(target)};
     if (SdaError* error = veh_target(api, names[0], "", line)) return error;
     std::vector<ModelLine*> known = api->vehicle.find("dtc", {names[0]});
-    for (size_t i = 0; dtcs && i < known.size(); i++) {
+    numbers = sda_values32(dtcs);
+    for (uint32_t number : numbers) {
         bool found = false;
-        for (ModelLine* dtc : known) found = found || dtcs[i] == model_number(dtc->arg(1));
-        if (!found) break;
-        numbers.push_back(dtcs[i]);
+        for (ModelLine* dtc : known) found = found || number == model_number(dtc->arg(1));
+        if (!found) return veh_not_found("DTC", std::to_string(number));
     }
     if (numbers.empty()) return sda_error(ErrorCode_InvalidArgument, "no DTC of target '" + names[0] + "' given");
     return nullptr;
 }
 
-EXPORT SdaError* SmartApi_ClearSpecificDtcs(void* h, const char16_t* target, const uint32_t* dtcs,
+EXPORT SdaError* SmartApi_ClearSpecificDtcs(void* h, const char16_t* target, const void* dtcs,
                                             Arr<ClearDtcResult>* out) {
     SDA_OBJECT(h);
     std::vector<std::string> names;
@@ -134,7 +136,7 @@ EXPORT SdaError* SmartApi_ClearSpecificDtcs(void* h, const char16_t* target, con
     return eachTarget(api, names, out, clear(api, numbers));
 }
 
-EXPORT SdaError* SmartApi_ClearSpecificDtcs_Async(void* h, const char16_t* target, const uint32_t* dtcs,
+EXPORT SdaError* SmartApi_ClearSpecificDtcs_Async(void* h, const char16_t* target, const void* dtcs,
                                                   uint64_t* callId, void* callback) {
     SDA_OBJECT(h);
     std::vector<std::string> names;

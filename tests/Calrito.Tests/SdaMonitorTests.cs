@@ -23,13 +23,16 @@ namespace Calrito.Tests
             api.ExecuteService("Engine", new[] { new ServiceInput { Name = "ReadVIN", Pdu = new byte[] { 0x22, 0xF1, 0x90 } } });
             api.ExecuteService("Seat", new[] { new ServiceInput { Name = "Ping", Pdu = new byte[] { 0x3E, 0x00 } } });
             api.ClearAllDtcs(new[] { "Engine" });
+            api.IdentifyTarget("Engine");
             MonitoringItem[] items = api.GetMonitoringItems(link, 0, 0);
             Assert.Equal(new[] { "22-F1-90", "62-F1-90", "14-FF-FF-FF", "54" }, items.Select(i => BitConverter.ToString(i.Data)));
             Assert.Equal(new[] { false, true, false, true }, items.Select(i => i.Receive));
             Assert.Equal(0x7E0u, items[0].Identifier);
             Assert.Empty(api.GetMonitoringItems(link, 0, 0));
             Assert.Equal(new[] { "Engine", "Engine", "Seat", "Seat", "Engine", "Engine" }, api.GetPduMonitoringItems(pdu, 0, 0).Select(i => i.Source));
-            Assert.Equal(new[] { "ReadVIN Engine", "Ping Seat", "ClearAllDtcs Engine" }, api.GetCurrentEvents(events, 0).Events.Select(e => e.Value));
+            SdaEvent[] happened = api.GetCurrentEvents(events, 0).Events;
+            Assert.Equal(new[] { "ReadVIN Engine", "Ping Seat", "ClearAllDtcs Engine", "identify Engine" }, happened.Select(e => e.Value));
+            Assert.Equal((EventType.VariantChanged, "E1"), (happened[3].Type, happened[3].Variant));
             Assert.Contains(" Ping Seat ", Encoding.UTF8.GetString(api.GetApiTraceContent(trace, 0, 0)));
             api.StopTraceFileMonitoringLink(link);
             api.CloseTraceFileMonitoringLink(link);

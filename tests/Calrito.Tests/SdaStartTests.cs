@@ -25,6 +25,11 @@ namespace Calrito.Tests
             Assert.Same(api, Statics.getRemoteConnectionByHandle(api.Handle));
             SdaException e = Assert.Throws<SdaException>(() => Statics.getRemoteConnectionByHandle(ulong.MaxValue));
             Assert.Equal(ErrorCode.NotFound, e.Error.Code);
+            // A collected wrapper releases its native object.
+            ulong handle = new Func<ulong>(() => Statics.getSmartApi().Handle)();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Throws<SdaException>(() => Statics.getRemoteConnectionByHandle(handle));
         }
 
         [Fact]

@@ -10,7 +10,8 @@ namespace Calrito.Tests
     {
         private const string Car = "target Engine variant=Engine_V2\n" +
                                    "dtc Engine 0x123456 status=0x09 text=\"Misfire cylinder 1\"\n" +
-                                   "dtc Engine 0x654321 status=0x04 text=\"Coolant sensor\"\n";
+                                   "dtc Engine 0x654321 status=0x04 text=\"Coolant sensor\"\n" +
+                                   "dtc Engine 0 status=0x04 text=\"Unnumbered\"\n";
 
         [Fact]
         public void ReadFollowsStatusMaskAndClearedDtcIsGone()
@@ -20,12 +21,13 @@ namespace Calrito.Tests
             DtcResult dtc = api.ReadDtcs(new[] { "Engine" }, confirmed).Single().CurrentDtcs.Single();
             Assert.Equal((0x123456u, "Misfire cylinder 1", "TestFailed|Confirmed"), (dtc.DtcNumber, dtc.Text, dtc.StatusText));
 
+            Assert.Throws<SdaException>(() => api.ClearSpecificDtcs("Engine", new uint[] { 0x123456, 0x999999, 0 }));
             var done = new ManualResetEventSlim();
-            api.ClearSpecificDtcsAsync("Engine", new uint[] { 0x123456 }, (value, callId, error, finished) => { if (finished) done.Set(); });
+            api.ClearSpecificDtcsAsync("Engine", new uint[] { 0x123456, 0x654321 }, (value, callId, error, finished) => { if (finished) done.Set(); });
             Assert.True(done.Wait(5000));
 
             var all = new DtcReadConfig { DtcStatusBits = (StatusBits)0xFF };
-            Assert.Equal(new[] { 0x654321u }, api.ReadDtcs(new string[0], all).Single().CurrentDtcs.Select(d => d.DtcNumber));
+            Assert.Equal(new[] { (0u, 0x04u) }, api.ReadDtcs(new string[0], all).Single().CurrentDtcs.Select(d => (d.DtcNumber, d.Status)));
             api.ClearAllDtcs(new[] { "Engine" });
             Assert.Empty(api.ReadDtcs(new[] { "Engine" }, all).Single().CurrentDtcs);
             var supported = new List<SupportedDtcResult>();
@@ -36,7 +38,7 @@ namespace Calrito.Tests
                 if (finished) done.Set();
             });
             Assert.True(done.Wait(5000));
-            Assert.Equal(new[] { 0u, 0u }, supported.Single().DtcInfos.Select(d => d.Status));
+            Assert.Equal(new[] { 0u, 0u, 0u }, supported.Single().DtcInfos.Select(d => d.Status));
         }
     }
 }
