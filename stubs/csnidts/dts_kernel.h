@@ -26,12 +26,14 @@ struct ByteFieldOut { uint32_t m_size; const uint8_t* m_handle; };
 // What an export does (the generator picks it from the method's name; see dts_call).
 enum Kind {
     GET, HAS, SET, TYPE, OBJID,                                  // properties
+    SET_VALUE,                                                   // set a new value object
     COUNT, NAMES, INDEX, BYNAME, BYTYPE, ITEMBY,                 // collections: look-ups
+    VALUES, RANGE, ITEM_GET,                                     // ... from the items' properties
     CREATE, CREATE_ITEM, CREATE_RESULT, ADD, ADD_N, ADD_RESULT,  // collections: changes
     REMOVE, REMOVE_ALL, REMOVE_AT,
     EXEC, EXEC_STATE, EXEC_RESULTS, ASYNC, FETCH, CANCEL,        // com primitives (dts_run.cpp)
-    REPEAT, STOP_REPEAT, CYCLIC, RESET, RESET_ALL, FETCH_VALUE,
-    FLAG_ON, FLAG_OFF, CLEAR, FRAMES, NOOP,                      // monitoring and the like
+    REPEAT, STOP_REPEAT, CYCLIC, RESET, RESET_ALL, FETCH_VALUE, FETCH_ALL,
+    FLAG_ON, FLAG_OFF, CLEAR, FRAMES, TRACE, NOOP,               // monitoring and the like
     LISTEN, UNLISTEN, RELEASE                                    // listeners, handles
 };
 // The type of an export's out parameter.
@@ -117,7 +119,7 @@ enum : uint16_t {
 };
 
 // --- dts_run.cpp: com primitives and events ---
-void* dts_run(Call& c, Obj* o);   // the kinds EXEC to FETCH_VALUE; called without dts_lock
+void* dts_run(Call& c, Obj* o);   // the kinds EXEC to FETCH_ALL; called without dts_lock
 void dts_prepare(Obj* o);           // the run-time defaults of a com primitive (State, ...)
 
 // --- dts_exports.cpp: generated ---

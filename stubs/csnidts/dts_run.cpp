@@ -5,7 +5,9 @@
 // State 0 (PrimitiveState_Constructed), RepetitionState 0 and UniqueRuntimeID = its ObjectID.
 // Its request parameters are the items of the object its Request property refers to; each has a
 // ShortName, a Value (text, or @<id> of an object whose Value is used) and may have a Default
-// (resetToDefaultValue(s) copy it to Value) and an InterfaceValue (fetchValueFromInterface does).
+// (resetToDefaultValue(s) copy it to Value) and an InterfaceValue (fetchValueFromInterface and
+// fetchValuesFromInterface do; a global protocol parameter set's update does it for the items of
+// its Parameters).
 // Executing it answers, computed from those parameters and the primitive's properties:
 //   - NegativeResponse=<text> set: the run fails; executeSync* return an eDTS_EXCEPTION (code 6)
 //     with that text, the events are Error (an eDTS_ERROR record) and Terminated, State 5;
@@ -14,6 +16,7 @@
 //     Primitive) and an eDTS_RESULT_STATE (ExecutionState, Result), stored in ResultState, and
 //     the events are ProgressInfo 50, ProgressInfo 100, JobInfo "<primitive>: <response>",
 //     HasResult and Terminated (with the result state); State 2 (PrimitiveState_Executed).
+// The last progress and job info a run reported stay as the primitive's Progress and JobInfo.
 // executeSync returns the result, executeSyncWithResultState the result state,
 // executeSyncWithResults an eDTS_RESULTS holding the result. executeAsync queues the run (State
 // 1) and runs it TimeDelay ms later (0 if not set) on the stand-in's event thread; its result
@@ -96,6 +99,8 @@ static long long number(Obj* o, const char* prop) {
 }
 
 static void event(Events& events, Obj* o, EventKind kind, Obj* about = nullptr, int32_t progress = 0, const std::string& text = "") {
+    if (kind == EV_PROGRESS_INFO) o->props["Progress"] = std::to_string(progress); // what getProgress and getJobInfo read
+    if (kind == EV_JOB_INFO) o->props["JobInfo"] = text;
     if (!o->listeners.empty()) events.push_back({o, kind, about, progress, dts_u16(text)});
 }
 
@@ -298,6 +303,10 @@ void* dts_run(Call& c, Obj* o) {
     }
     case RESET_ALL:
         for (Obj* p : requestParameters(o)) copyValue(p, "Default");
+        break;
+    case FETCH_ALL: // the items of the list the property refers to (Request, Parameters)
+        if (Obj* list = dts_ref(o, c.prop))
+            for (Obj* p : list->items) copyValue(p, "InterfaceValue");
         break;
     default: break;
     }

@@ -15,21 +15,32 @@
 // The first obj is the root, whose handle and type CSNIDTS_loadObjectTable returns. A value
 // `@<id>` refers to another object of the file; an empty value is a null object. Numbers are
 // decimal or 0x hex; bool is true/false (or 1/0); an enum is its number; a string list is
-// written comma-separated (`Semantics=a,b`); a byte field in hex (`FillByte=FF`).
+// written comma-separated (`DbRelationTypes=read,write`); a byte field in hex (`FillByte=FF`), each
+// space-separated word naming whole bytes (`7E0 03` is 07 E0 03).
 //
 // Each export reads or writes the property its name gives: CSNIDTS_<Interface>_get<P> (and
 // is<P>) reads P, set<P> writes it, so the next get returns it; has<P> reads Has<P> if the
 // object has it, otherwise whether P is set. A getter with arguments reads `<P>.<argument>`
 // (e.g. getParameterLevel("P2") reads ParameterLevel.P2; an object argument is written @<id>).
+// setStringValue makes a value object (eDTS_VALUE) with that Value, which getValue then gives.
 // Collections answer from their items: getCount, get(Object)ItemByIndex, getItemByName and
 // getNames (ShortName, else Name, else the id names an item), getItemBy<P>(v) the item whose P is
 // v (getItemBySemanticAttribute: Semantic), getItemByType the first item of the type; createItem
 // appends a new item (named by its argument, if any), add/remove/removeByIndex/removeAll change
-// the list. A monitoring link's fetch*Frames take frames from its Frames list once started.
+// the list. Look-ups worked out from the items, with nothing stored for them in the file:
+//   DtsDbEcuStateCharts getSemantics          the charts' Semantic values, each once
+//   DtsDbFlashSessions getFlashKeyPriority(k) the Priority of the session whose FlashKey is k
+//   DtsDbFaultMemory (its items: the DTCs)    getDbDiagTroubleCodes(low, high) a new collection of
+//                                             the DTCs whose TroubleCode is in [low, high];
+//                                             getDbDiagTroubleCodeByTroubleCode(c) the one with c
+// A monitoring link's fetch*Frames take frames from its Frames list once started (a frame is
+// its text, e.g. `7E0 03 22 F1 90`: identifier and data bytes); openFileTrace(name) makes the file
+// and, between startFileTrace and stopFileTrace, the frames taken are added to it, one a line.
 // A getter of a property the object does not have gives an error, and so do an unknown handle,
 // index or name (the error record's Code, with a VendorCode from MCDVendorErrorCodes where one
 // fits):
 //   unknown handle; a file that cannot be loaded    -> eDTS_SYSTEM_EXCEPTION, code 1; 7
+//   (or a trace file that cannot be written)
 //   index out of range; unknown name, key or        -> eDTS_PROGRAM_VIOLATION_EXCEPTION, code 2; 3;
 //   listener; a primitive in the wrong state           5
 //   property not set or not readable as the type    -> eDTS_EXCEPTION, code 4
@@ -184,9 +195,14 @@ static std::vector<std::string> splitList(const std::string& text) {
 static std::vector<uint8_t> hexBytes(const std::string& text) {
     std::vector<uint8_t> bytes;
     std::string digits;
-    for (size_t i = 0; i < text.size(); i++) {
-        if (text[i] == '0' && i + 1 < text.size() && (text[i + 1] == 'x' || text[i + 1] == 'X')) i++;
-        else if (isxdigit((unsigned char)text[i])) digits += text[i];
+    size_t word = 0; // where the digits of the current word start
+    for (size_t i = 0; i <= text.size(); i++) {
+        if (i < text.size() && text[i] == '0' && i + 1 < text.size() && (text[i + 1] == 'x' || text[i + 1] == 'X')) i++;
+        else if (i < text.size() && isxdigit((unsigned char)text[i])) digits += text[i];
+        else {
+            if ((digits.size() - word) % 2) digits.insert(word, "0"); // a word names whole bytes: 7E0 is 07 E0
+            word = digits.size();
+        }
     }
     for (size_t i = 0; i + 1 < digits.size(); i += 2) bytes.push_back((uint8_t)strtoul(digits.substr(i, 2).c_str(), nullptr, 16));
     return bytes;
@@ -296,11 +312,16 @@ static void* itemAt(Call& c, Obj* o, long long index) {
     return dts_give(c, o->items[index]);
 }
 
-// The item whose property `prop` (its name for "") is `key`.
+static bool sameNumber(const std::string& a, const std::string& b) {
+    long long x, y;
+    return dts_number(a, &x) && dts_number(b, &y) && x == y;
+}
+
+// The item whose property `prop` (its name for "") is `key` (the same number counts: 0x100 is 256).
 static Obj* itemBy(Obj* o, const std::string& prop, const std::string& key) {
     for (Obj* item : o->items) {
         const std::string* value = prop.empty() ? nullptr : dts_prop(item, prop);
-        if (prop.empty() ? dts_name(item) == key : value && (*value == key || (key[0] == '@' && dts_ref(item, prop) == resolve(o->table, key))))
+        if (prop.empty() ? dts_name(item) == key : value && (*value == key || sameNumber(*value, key) || (key[0] == '@' && dts_ref(item, prop) == resolve(o->table, key))))
             return item;
     }
     return nullptr;
@@ -340,6 +361,12 @@ void* dts_call(Call& c) {
         return nullptr;
     }
     case SET: o->props[key] = args.back(); return nullptr;
+    case SET_VALUE: { // a new value object (type c.arg) whose Value is the argument
+        Obj* value = dts_new(o->table, c.arg);
+        value->props["Value"] = args[0];
+        o->props[c.prop] = dts_refTo(value);
+        return nullptr;
+    }
     case FLAG_ON: o->props[c.prop] = "1"; return nullptr;
     case FLAG_OFF: o->props[c.prop] = "0"; return nullptr;
     case CLEAR: o->props.erase(c.prop); return nullptr;
@@ -371,6 +398,35 @@ void* dts_call(Call& c) {
         for (Obj* item : o->items)
             if (item->type == n) return dts_give(c, item);
         return notFound(o, "type", args[0]);
+    case VALUES: { // the items' values of the property, each once, in order
+        std::vector<std::string> values;
+        std::set<std::string> seen;
+        for (Obj* item : o->items)
+            if (const std::string* value = dts_prop(item, c.prop))
+                if (seen.insert(*value).second) values.push_back(*value);
+        const auto& list = keep(values);
+        *(StringArrayOut*)c.out = {(uint32_t)list.size(), list.data()};
+        return nullptr;
+    }
+    case RANGE: { // a new collection (type c.arg) of the items whose property lies in [low, high]
+        long long high = 0, value = 0;
+        dts_number(args[1], &high);
+        Obj* list = dts_new(o->table, c.arg);
+        for (Obj* item : o->items) {
+            const std::string* text = dts_prop(item, c.prop);
+            if (text && dts_number(*text, &value) && value >= n && value <= high) list->items.push_back(item);
+        }
+        return dts_give(c, list);
+    }
+    case ITEM_GET: { // "<K>/<P>": the P of the item whose K is the argument
+        std::string by = c.prop, prop = by.substr(by.find('/') + 1);
+        by.erase(by.find('/'));
+        Obj* item = itemBy(o, by, args[0]);
+        if (!item) return notFound(o, by, args[0]);
+        const std::string* text = dts_prop(item, prop);
+        if (!text) return DTS_ERROR(E_GENERAL, C_PROPERTY, VC_PROPERTY_UNKNOWN, "property " + prop + " of " + item->id + " is not set");
+        return giveText(c, item, prop, *text);
+    }
     case CREATE:
     case CREATE_ITEM: {
         if (!args.empty() && itemBy(o, "", args[0]))
@@ -433,8 +489,18 @@ void* dts_call(Call& c) {
         o->props["Frames"] = rest;
         std::string all;
         for (const std::string& f : taken) all += (all.empty() ? "" : ",") + f;
+        const std::string* trace = dts_prop(o, "TraceFile");
+        const std::string* tracing = dts_prop(o, "FileTrace");
+        if (trace && tracing && dts_truthy(*tracing)) {
+            std::ofstream file(*trace, std::ios::app);
+            for (const std::string& f : taken) file << f << "\n";
+        }
         return giveText(c, o, "Frames", all);
     }
+    case TRACE: // openFileTrace: makes the file (empty); frames taken while FileTrace is on go to it
+        if (!std::ofstream(args[0])) return DTS_ERROR(E_SYSTEM, C_FILE, 0, args[0] + ": cannot write the file");
+        o->props[c.prop] = args[0];
+        return nullptr;
     case NOOP: return nullptr;
     case LISTEN: {
         static uint32_t lastListener = 0;

@@ -71,14 +71,14 @@ namespace Calrito.Tests
         {
             DtsCollection root = DtsKernel.Load<DtsCollection>("obj root eDTS_COLLECTION", "items root memories variables",
                 "obj memories eDTS_DB_FAULT_MEMORIES", "items memories primary",
-                "obj primary eDTS_DB_FAULT_MEMORY ShortName=Primary DbDiagTroubleCodes.0.10=@dtcs",
-                "obj dtcs eDTS_DB_DIAG_TROUBLE_CODES", "items dtcs p0100 p0200",
-                "obj p0100 eDTS_DB_DIAG_TROUBLE_CODE ShortName=P0100", "obj p0200 eDTS_DB_DIAG_TROUBLE_CODE ShortName=P0200",
+                "obj primary eDTS_DB_FAULT_MEMORY ShortName=Primary", "items primary p0100 p0200",
+                "obj p0100 eDTS_DB_DIAG_TROUBLE_CODE ShortName=P0100 TroubleCode=0x0100",
+                "obj p0200 eDTS_DB_DIAG_TROUBLE_CODE ShortName=P0200 TroubleCode=0x0200",
                 "obj variables eDTS_DB_DIAG_VARIABLES", "items variables mileage",
                 "obj mileage eDTS_DB_DIAG_VARIABLE ShortName=Mileage ReadBeforeWrite=true DbRelationTypes=read,write");
 
             DtsDbFaultMemory primary = (DtsDbFaultMemory)((DtsDbFaultMemories)root.GetObjectItemByIndex(0)).GetItemByName("Primary");
-            Assert.Equal(new[] { "P0100", "P0200" }, ((DtsDbDiagTroubleCodes)primary.GetDbDiagTroubleCodes(0, 10)).Names);
+            Assert.Equal(new[] { "P0100", "P0200" }, ((DtsDbDiagTroubleCodes)primary.GetDbDiagTroubleCodes(0, 0x200)).Names);
             DtsDbDiagVariable mileage = (DtsDbDiagVariable)((DtsDbDiagVariables)root.GetObjectItemByIndex(1)).GetItemByIndex(0);
             Assert.True(mileage.IsReadBeforeWrite);
             Assert.Equal(new[] { "read", "write" }, mileage.DbRelationTypes);

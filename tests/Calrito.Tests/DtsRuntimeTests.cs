@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Threading;
 using Calrito.Dts;
 using Xunit;
@@ -58,7 +60,8 @@ namespace Calrito.Tests
                 "obj canParameters eDTS_GLOBAL_PROTOCOL_PARAMETERS", "items canParameters baud",
                 "obj baud eDTS_GLOBAL_PROTOCOL_PARAMETER ShortName=CP_Baudrate",
                 "obj timing eDTS_PROTOCOL_PARAMETER_SET ShortName=Timing Request=@request ParameterLevel.CP_P2=2",
-                "obj request eDTS_REQUEST", "items request p2", "obj p2 eDTS_PROTOCOL_PARAMETER ShortName=CP_P2 Value=50 InterfaceValue=25 Unit=ms");
+                "obj request eDTS_REQUEST", "items request p2 p6", "obj p2 eDTS_PROTOCOL_PARAMETER ShortName=CP_P2 Value=50 InterfaceValue=25 Unit=ms",
+                "obj p6 eDTS_PROTOCOL_PARAMETER ShortName=CP_P6 Value=500 InterfaceValue=5000");
 
             DtsGlobalProtocolParameterSet can = ((DtsGlobalProtocolParameterSets)root.GetObjectItemByIndex(0)).GetItemByName("CAN");
             can.Update();
@@ -72,7 +75,11 @@ namespace Calrito.Tests
             timing.FetchValueFromInterface("CP_P2");
             timing.ExecuteSync();
             DtsKernel.Wait(done);
-            Assert.Equal("Timing: CP_P2=25", info);
+            Assert.Equal("Timing: CP_P2=25 CP_P6=500", info);
+            timing.FetchValuesFromInterface();
+            timing.ExecuteSync();
+            DtsKernel.Wait(done);
+            Assert.Equal("Timing: CP_P2=25 CP_P6=5000", info);
             Assert.Equal(MCDDiagComPrimitiveState.PrimitiveState_Executed, timing.State);
         }
 
@@ -80,7 +87,7 @@ namespace Calrito.Tests
         public void MonitoringLink()
         {
             DtsCollection root = DtsKernel.Load<DtsCollection>("obj root eDTS_COLLECTION", "items root link parameters",
-                "obj link eDTS_MONITORING_LINK ShortName=CanMonitor \"Frames=07E0 02 10 01,07E8 02 50 01,07E0 02 3E 00\"",
+                "obj link eDTS_MONITORING_LINK ShortName=CanMonitor \"Frames=07E0 02 10 01,07E8 02 50 01,7E0 03 22 F1 90\"",
                 "obj parameters eDTS_MONITOR_PARAMETERS");
             DtsMonitoringLink link = (DtsMonitoringLink)root.GetObjectItemByIndex(0);
             DtsMonitorParameters parameters = (DtsMonitorParameters)root.GetObjectItemByIndex(1);
@@ -88,10 +95,17 @@ namespace Calrito.Tests
             Assert.ThrowsAny<DtsProgramViolationException>(() => link.FetchMonitoringFrames(1));
             parameters.Baudrate = 500000;
             link.Parameters = parameters;
+            string trace = Path.Combine(Path.GetTempPath(), "calrito-trace-" + Guid.NewGuid().ToString("N") + ".txt");
+            link.OpenFileTrace(trace);
             link.Start();
+            link.StartFileTrace();
             Assert.Equal(new[] { "07E0 02 10 01", "07E8 02 50 01" }, link.FetchMonitoringFrames(2));
-            Assert.Equal(new byte[] { 0x07, 0xE0, 0x02, 0x3E, 0x00 }, link.FetchDtsMonitorFrames(5));
+            link.StopFileTrace();
+            Assert.Equal(new byte[] { 0x07, 0xE0, 0x03, 0x22, 0xF1, 0x90 }, link.FetchDtsMonitorFrames(5));
             link.Stop();
+            link.CloseFileTrace();
+            Assert.Equal(new[] { "07E0 02 10 01", "07E8 02 50 01" }, File.ReadAllLines(trace));
+            File.Delete(trace);
         }
 
         [Fact]
