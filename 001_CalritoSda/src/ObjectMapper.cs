@@ -95,9 +95,10 @@ namespace Calrito.Sda
         {
             lock (m_objectTable)
             {
-                // The handle must be registered, or the indexer throws KeyNotFoundException.
-                var weakRef = m_objectTable[handle];
-                if (weakRef != null)
+                // A handle whose entry is gone (another wrapper of it, also collected, released it
+                // first) is not released again.
+                System.WeakReference<object> weakRef;
+                if (m_objectTable.TryGetValue(handle, out weakRef) && weakRef != null)
                 {
                     object target = null;
                     // Removal and native release run under the table lock, so createObject cannot
