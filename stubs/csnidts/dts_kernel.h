@@ -31,7 +31,7 @@ enum Kind {
     CREATE, CREATE_ITEM, CREATE_RESULT, ADD, ADD_N, ADD_RESULT,  // collections: changes
     REMOVE, REMOVE_ALL, REMOVE_AT,
     EXEC, EXEC_STATE, EXEC_RESULTS, ASYNC, FETCH, CANCEL,        // com primitives (dts_run.cpp)
-    REPEAT, STOP_REPEAT, CYCLIC, RESET, RESET_ALL, FETCH_VALUE, FETCH_ALL,
+    REPEAT, UPDATE_REPEAT, STOP_REPEAT, CYCLIC, RESET, RESET_ALL, FETCH_VALUE, FETCH_ALL,
     FLAG_ON, FLAG_OFF, CLEAR, FRAMES, TRACE, NOOP,               // monitoring and the like
     LISTEN, UNLISTEN, RELEASE                                    // listeners, handles
 };

@@ -21,9 +21,10 @@
 // executeSyncWithResults an eDTS_RESULTS holding the result. executeAsync queues the run (State
 // 1) and runs it TimeDelay ms later (0 if not set) on the stand-in's event thread; its result
 // goes to the result buffer that fetchResults(n) empties (n <= 0: all). startRepetition runs it
-// every RepetitionTime ms (startCyclicSend(time, n): every time ms, n times; n <= 0: until
-// stopped) with a HasIntermediateResult per run, RepetitionState 1; a buffer that grows past
-// ResultBufferSize (if set) drops its oldest result and reports BufferOverflow; stopRepetition
+// every RepetitionTime ms (updateRepetitionParameters takes a new one; startCyclicSend(time,
+// n): every time ms, n times; n <= 0: until stopped) with a HasIntermediateResult per run,
+// RepetitionState 1; a buffer that grows past ResultBufferSize (if set) drops its oldest result
+// and reports BufferOverflow; stopRepetition
 // (or the last cycle) reports RepetitionStopped and Terminated. cancel takes a queued run off
 // the queue (CanceledFromQueue) or stops a repetition (CanceledDuringExecution, Terminated).
 // Starting a primitive that runs already is a program violation (code 5).
@@ -272,6 +273,11 @@ void* dts_run(Call& c, Obj* o) {
         failure = start(o, RUN_REPEAT, cycles > 0 ? cycles : -1, (uint32_t)std::max(1LL, n));
         break;
     }
+    case UPDATE_REPEAT: // the running repetition's next runs follow the RepetitionTime set now
+        for (auto& queued : jobs)
+            if (queued.second.o == o && queued.second.what == RUN_REPEAT && queued.second.run == o->runs)
+                queued.second.period = (uint32_t)std::max(1LL, number(o, "RepetitionTime"));
+        break;
     case STOP_REPEAT:
         if (number(o, "RepetitionState") != 1)
             return DTS_ERROR(E_VIOLATION, C_STATE, 0, dts_name(o) + " does not repeat");

@@ -50,6 +50,7 @@
 // Objects are never freed, so CSNIDTS_releaseObject does nothing (also for a handle the stand-in
 // never gave out).
 #include "dts_kernel.h"
+#include "../utf16.h"
 #include <cctype>
 #include <cstdio>
 #include <cstdlib>
@@ -64,36 +65,8 @@ static auto& bySerial = *new std::unordered_map<std::string, Obj*>; // "#<serial
 static Table& errorTable = *new Table;
 static uint32_t lastSerial = 0;
 
-std::u16string dts_u16(const std::string& text) {
-    std::u16string result;
-    for (size_t i = 0; i < text.size();) {
-        unsigned char c = text[i];
-        uint32_t cp = c;
-        int more = c >= 0xF0 ? 3 : c >= 0xE0 ? 2 : c >= 0xC0 ? 1 : 0;
-        if (more) cp = c & (0x3F >> more);
-        for (i++; more-- > 0 && i < text.size(); i++) cp = (cp << 6) | (text[i] & 0x3F);
-        if (cp >= 0x10000) {
-            result += (char16_t)(0xD800 + ((cp - 0x10000) >> 10));
-            result += (char16_t)(0xDC00 + ((cp - 0x10000) & 0x3FF));
-        } else {
-            result += (char16_t)cp;
-        }
-    }
-    return result;
-}
-
-std::string dts_u8(const char16_t* text) {
-    std::string result;
-    for (size_t i = 0; text && text[i]; i++) {
-        uint32_t cp = text[i];
-        if (cp >= 0xD800 && cp < 0xDC00 && text[i + 1]) cp = 0x10000 + ((cp - 0xD800) << 10) + (text[++i] - 0xDC00);
-        if (cp < 0x80) result += (char)cp;
-        else if (cp < 0x800) { result += (char)(0xC0 | cp >> 6); result += (char)(0x80 | (cp & 0x3F)); }
-        else if (cp < 0x10000) { result += (char)(0xE0 | cp >> 12); result += (char)(0x80 | ((cp >> 6) & 0x3F)); result += (char)(0x80 | (cp & 0x3F)); }
-        else { result += (char)(0xF0 | cp >> 18); result += (char)(0x80 | ((cp >> 12) & 0x3F)); result += (char)(0x80 | ((cp >> 6) & 0x3F)); result += (char)(0x80 | (cp & 0x3F)); }
-    }
-    return result;
-}
+std::u16string dts_u16(const std::string& text) { return stub_u16(text); }
+std::string dts_u8(const char16_t* text) { return stub_u8(text); }
 
 void Call::put(const char16_t* v) { in.push_back({dts_u8(v), nullptr, false}); }
 void* Call::ret(void* o, OutT t) {
