@@ -478,21 +478,15 @@ namespace Calrito.Dts
         /// The error record of an exception (MCDException.Error) or of a PrimitiveError event. It
         /// stays registered, like the exceptions that carry it.
         /// </summary>
-        private sealed class ErrorImpl : MappedObject, DtsError
+        private sealed class ErrorImpl : DtsItemImpl, DtsError
         {
-            private readonly IntPtr m_handle;
+            public ErrorImpl(IntPtr handle) : base(handle) { }
 
-            public ErrorImpl(IntPtr handle)
-            {
-                m_handle = handle;
-                registerObject(handle, this);
-            }
-
-            public MCDErrorCodes Code { get { MCDErrorCodes v; check(CSWrap.CSNIDTS_DtsError_getCode(m_handle, out v)); return v; } }
-            public string CodeDescription { get { String_Struct v; check(CSWrap.CSNIDTS_DtsError_getCodeDescription(m_handle, out v)); return v.makeString(); } }
-            public MCDSeverity Severity { get { MCDSeverity v; check(CSWrap.CSNIDTS_DtsError_getSeverity(m_handle, out v)); return v; } }
-            public ushort VendorCode { get { ushort v; check(CSWrap.CSNIDTS_DtsError_getVendorCode(m_handle, out v)); return v; } }
-            public string VendorCodeDescription { get { String_Struct v; check(CSWrap.CSNIDTS_DtsError_getVendorCodeDescription(m_handle, out v)); return v.makeString(); } }
+            public MCDErrorCodes Code { get { MCDErrorCodes v; check(CSWrap.CSNIDTS_DtsError_getCode(Handle, out v)); return v; } }
+            public string CodeDescription { get { String_Struct v; check(CSWrap.CSNIDTS_DtsError_getCodeDescription(Handle, out v)); return v.makeString(); } }
+            public MCDSeverity Severity { get { MCDSeverity v; check(CSWrap.CSNIDTS_DtsError_getSeverity(Handle, out v)); return v; } }
+            public ushort VendorCode { get { ushort v; check(CSWrap.CSNIDTS_DtsError_getVendorCode(Handle, out v)); return v; } }
+            public string VendorCodeDescription { get { String_Struct v; check(CSWrap.CSNIDTS_DtsError_getVendorCodeDescription(Handle, out v)); return v.makeString(); } }
 
             private static void check(IntPtr error)
             {

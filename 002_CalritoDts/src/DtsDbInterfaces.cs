@@ -21,7 +21,7 @@ namespace Calrito.Dts
         List<MCDDbAdditionalAudience> ToList();
         MCDDbAdditionalAudience[] ToArray();
     }
-    public interface DtsDbCodeInformation : MCDDbCodeInformation { }
+    public interface DtsDbCodeInformation : DtsObject, MCDDbCodeInformation { }
     public interface DtsDbCodeInformations : DtsCollection, DtsObject, MCDDbCodeInformations
     {
         MCDDbCodeInformation GetItemByIndex(uint uIndex);
@@ -34,8 +34,8 @@ namespace Calrito.Dts
         string FileName { get; }
         bool IsLateBound { get; }
     }
-    public interface DtsDbComponentConnectors : MCDDbComponentConnectors { }
-    public interface DtsDbCompuMethod { }
+    public interface DtsDbComponentConnectors : DtsObject, MCDDbComponentConnectors { }
+    public interface DtsDbCompuMethod : DtsObject { }
     public interface DtsDbCompuScale : DtsObject
     {
         string ShortLabel { get; }
@@ -86,7 +86,7 @@ namespace Calrito.Dts
         MCDDbConfigurationData[] ToArray();
     }
     public interface DtsDbConfigurationIdItem : DtsDbConfigurationItem, DtsDbObject, DtsNamedObject, DtsObject { }
-    public interface DtsDbConfigurationRecord : MCDDbConfigurationRecord { }
+    public interface DtsDbConfigurationRecord : DtsObject, MCDDbConfigurationRecord { }
     public interface DtsDbConfigurationRecords : DtsCollection, DtsNamedCollection, DtsObject, MCDDbConfigurationRecords
     {
         MCDDbConfigurationRecord GetItemByConfigurationID(MCDValue configurationID);
@@ -95,7 +95,7 @@ namespace Calrito.Dts
         List<MCDDbConfigurationRecord> ToList();
         MCDDbConfigurationRecord[] ToArray();
     }
-    public interface DtsDbControlPrimitive : MCDDbControlPrimitive { }
+    public interface DtsDbControlPrimitive : DtsObject, MCDDbControlPrimitive { }
     public interface DtsDbControlPrimitives : DtsCollection, DtsNamedCollection, DtsObject, MCDDbControlPrimitives
     {
         MCDDbControlPrimitive GetItemByIndex(uint index);
@@ -124,7 +124,7 @@ namespace Calrito.Dts
         List<MCDDbDataPrimitive> ToList();
         MCDDbDataPrimitive[] ToArray();
     }
-    public interface DtsDbDataRecord : MCDDbDataRecord { }
+    public interface DtsDbDataRecord : DtsObject, MCDDbDataRecord { }
     public interface DtsDbDataRecords : DtsCollection, DtsNamedCollection, DtsObject
     {
         MCDDbDataRecord GetItemByIndex(uint index);
@@ -157,7 +157,7 @@ namespace Calrito.Dts
         List<MCDDbDiagService> ToList();
         MCDDbDiagService[] ToArray();
     }
-    public interface DtsDbDiagTroubleCode : MCDDbDiagTroubleCode { }
+    public interface DtsDbDiagTroubleCode : DtsObject, MCDDbDiagTroubleCode { }
     public interface DtsDbDiagTroubleCodeConnector : DtsDbObject, DtsNamedObject, DtsObject, MCDDbDiagTroubleCodeConnector
     {
         MCDDbDiagTroubleCode DbDiagTroubleCode { get; }
@@ -252,7 +252,7 @@ namespace Calrito.Dts
         List<MCDDbEcuStateChart> ToList();
         MCDDbEcuStateChart[] ToArray();
     }
-    public interface DtsDbEcuStateTransition : MCDDbEcuStateTransition { }
+    public interface DtsDbEcuStateTransition : DtsObject, MCDDbEcuStateTransition { }
     public interface DtsDbEcuStateTransitionAction : DtsObject, MCDDbEcuStateTransitionAction
     {
         MCDDbDiagComPrimitive DbDiagComPrimitive { get; }
@@ -331,7 +331,7 @@ namespace Calrito.Dts
         MCDDbDiagTroubleCode GetDbDiagTroubleCodeByTroubleCode(uint troublecode);
         MCDDbDiagTroubleCodes GetDbDiagTroubleCodes(ushort levelLowerLimit, ushort levelUpperLimit);
     }
-    public interface DtsDbFlashChecksum : MCDDbFlashChecksum { }
+    public interface DtsDbFlashChecksum : DtsObject, MCDDbFlashChecksum { }
     public interface DtsDbFlashChecksums : DtsCollection, DtsNamedCollection, DtsObject
     {
         MCDDbFlashChecksum GetItemByIndex(uint index);
@@ -339,7 +339,7 @@ namespace Calrito.Dts
         List<MCDDbFlashChecksum> ToList();
         MCDDbFlashChecksum[] ToArray();
     }
-    public interface DtsDbFlashDataBlock : MCDDbFlashDataBlock { }
+    public interface DtsDbFlashDataBlock : DtsObject, MCDDbFlashDataBlock { }
     public interface DtsDbFlashDataBlocks : DtsCollection, DtsNamedCollection, DtsObject
     {
         MCDDbFlashDataBlock GetItemByIndex(uint index);
@@ -389,7 +389,7 @@ namespace Calrito.Dts
         MCDValue FlashwareSignature { get; }
         MCDValue FlashwareChecksum { get; }
     }
-    public interface DtsDbFlashSegment : MCDDbFlashSegment { }
+    public interface DtsDbFlashSegment : DtsObject, MCDDbFlashSegment { }
     public interface DtsDbFlashSegments : DtsCollection, DtsNamedCollection, DtsObject
     {
         MCDDbFlashSegment GetItemByIndex(uint index);
@@ -397,7 +397,7 @@ namespace Calrito.Dts
         List<MCDDbFlashSegment> ToList();
         MCDDbFlashSegment[] ToArray();
     }
-    public interface DtsDbFlashSession : MCDDbFlashSession { }
+    public interface DtsDbFlashSession : DtsObject, MCDDbFlashSession { }
     public interface DtsDbFlashSessionClass : DtsDbObject, DtsNamedObject, DtsObject, MCDDbFlashSessionClass
     {
         MCDDbFlashSessions DbFlashSessions { get; }
@@ -458,7 +458,7 @@ namespace Calrito.Dts
         MCDDbAdditionalAudiences DbEnabledAdditionalAudiences { get; }
         MCDDbAdditionalAudiences DbDisabledAdditionalAudiences { get; }
     }
-    public interface DtsDbFunctionNodeGroup : MCDDbFunctionNodeGroup { }
+    public interface DtsDbFunctionNodeGroup : DtsObject, MCDDbFunctionNodeGroup { }
     public interface DtsDbFunctionNodeGroups : DtsCollection, DtsNamedCollection, DtsObject, MCDDbFunctionNodeGroups
     {
         MCDDbFunctionNodeGroup GetItemByIndex(uint index);
@@ -480,7 +480,7 @@ namespace Calrito.Dts
         MCDDbResponseParameter DbResponseParameter { get; }
         MCDDbUnit DbUnit { get; }
     }
-    public interface DtsDbFunctionOutParameters : MCDDbFunctionOutParameters { }
+    public interface DtsDbFunctionOutParameters : DtsObject, MCDDbFunctionOutParameters { }
     public interface DtsDbFunctionalClass : DtsDbObject, DtsNamedObject, DtsObject, MCDDbFunctionalClass
     {
         MCDDbLocation DbLocation { get; }
@@ -507,7 +507,7 @@ namespace Calrito.Dts
     public interface DtsDbGotoOffline : DtsDbControlPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
     public interface DtsDbGotoOnline : DtsDbControlPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
     public interface DtsDbHexService : DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbDiagService, DtsDbObject, DtsNamedObject, DtsObject { }
-    public interface DtsDbIdentDescription : MCDDbIdentDescription { }
+    public interface DtsDbIdentDescription : DtsObject, MCDDbIdentDescription { }
     public interface DtsDbInterfaceCable : DtsDbObject, DtsNamedObject, DtsObject, MCDDbInterfaceCable
     {
         MCDDbInterfaceConnectorPins DbInterfaceConnectorPins { get; }
@@ -533,7 +533,7 @@ namespace Calrito.Dts
         List<MCDDbInterfaceConnectorPin> ToList();
         MCDDbInterfaceConnectorPin[] ToArray();
     }
-    public interface DtsDbItemValue : MCDDbItemValue { }
+    public interface DtsDbItemValue : DtsObject, MCDDbItemValue { }
     public interface DtsDbItemValues : DtsCollection, DtsObject
     {
         MCDDbItemValue GetItemByIndex(uint index);
@@ -549,8 +549,8 @@ namespace Calrito.Dts
         List<MCDDbJob> ToList();
         MCDDbJob[] ToArray();
     }
-    public interface DtsDbLimit { }
-    public interface DtsDbLocation : MCDDbLocation { }
+    public interface DtsDbLimit : DtsObject { }
+    public interface DtsDbLocation : DtsObject, MCDDbLocation { }
     public interface DtsDbLocations : DtsCollection, DtsNamedCollection, DtsObject, MCDDbLocations
     {
         MCDDbLocation GetItemByIndex(uint index);
@@ -558,7 +558,7 @@ namespace Calrito.Dts
         List<MCDDbLocation> ToList();
         MCDDbLocation[] ToArray();
     }
-    public interface DtsDbLogicalLink : MCDDbLogicalLink { }
+    public interface DtsDbLogicalLink : DtsObject, MCDDbLogicalLink { }
     public interface DtsDbLogicalLinks : DtsCollection, DtsNamedCollection, DtsObject, MCDDbLogicalLinks
     {
         MCDDbLogicalLink GetItemByIndex(uint index);
@@ -566,7 +566,7 @@ namespace Calrito.Dts
         List<MCDDbLogicalLink> ToList();
         MCDDbLogicalLink[] ToArray();
     }
-    public interface DtsDbMatchingParameter : MCDDbMatchingParameter { }
+    public interface DtsDbMatchingParameter : DtsObject, MCDDbMatchingParameter { }
     public interface DtsDbMatchingParameters : DtsCollection, DtsObject, MCDDbMatchingParameters
     {
         MCDDbMatchingParameter GetItemByIndex(uint index);
@@ -599,7 +599,7 @@ namespace Calrito.Dts
         List<DtsDbODXFile> ToList();
         DtsDbODXFile[] ToArray();
     }
-    public interface DtsDbOptionItem : MCDDbOptionItem { }
+    public interface DtsDbOptionItem : DtsDbConfigurationItem, DtsDbObject, DtsNamedObject, DtsObject, MCDDbOptionItem { }
     public interface DtsDbOptionItems : DtsCollection, DtsNamedCollection, DtsObject
     {
         MCDDbOptionItem GetItemByIndex(uint index);
@@ -614,7 +614,7 @@ namespace Calrito.Dts
         List<MCDDbParameter> ToList();
         MCDDbParameter[] ToArray();
     }
-    public interface DtsDbPhysicalDimension : MCDDbPhysicalDimension { }
+    public interface DtsDbPhysicalDimension : DtsObject, MCDDbPhysicalDimension { }
     public interface DtsDbPhysicalMemories : DtsCollection, DtsNamedCollection, DtsObject
     {
         MCDDbPhysicalMemory GetItemByIndex(uint index);
@@ -662,7 +662,7 @@ namespace Calrito.Dts
         List<MCDDbPhysicalVehicleLinkOrInterface> ToList();
         MCDDbPhysicalVehicleLinkOrInterface[] ToArray();
     }
-    public interface DtsDbPreconditionDefinition : MCDDbPreconditionDefinition { }
+    public interface DtsDbPreconditionDefinition : DtsObject, MCDDbPreconditionDefinition { }
     public interface DtsDbPreconditionDefinitions : DtsCollection, DtsObject, MCDDbPreconditionDefinitions
     {
         MCDDbPreconditionDefinition GetItemByIndex(uint index);
@@ -677,7 +677,7 @@ namespace Calrito.Dts
         List<MCDDbProjectDescription> ToList();
         MCDDbProjectDescription[] ToArray();
     }
-    public interface DtsDbProtocolParameter { }
+    public interface DtsDbProtocolParameter : DtsDbObject, DtsDbParameter, DtsNamedObject, DtsObject { }
     public interface DtsDbProtocolParameterSet : DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject { }
     public interface DtsDbProtocolParameters : DtsCollection, DtsNamedCollection, DtsObject
     {
@@ -695,7 +695,7 @@ namespace Calrito.Dts
         MCDDbRequestParameters DbRequestParameters { get; }
         MCDDbSpecialDataGroups DbSDGs { get; }
     }
-    public interface DtsDbRequestParameter : MCDDbRequestParameter { }
+    public interface DtsDbRequestParameter : DtsDbObject, DtsDbParameter, DtsNamedObject, DtsObject, MCDDbRequestParameter { }
     public interface DtsDbRequestParameters : DtsCollection, DtsNamedCollection, DtsObject, MCDDbRequestParameters
     {
         MCDDbRequestParameter GetItemByIndex(uint index);
@@ -703,7 +703,7 @@ namespace Calrito.Dts
         List<MCDDbRequestParameter> ToList();
         MCDDbRequestParameter[] ToArray();
     }
-    public interface DtsDbResponse : MCDDbResponse { }
+    public interface DtsDbResponse : DtsObject, MCDDbResponse { }
     public interface DtsDbResponseParameter : DtsDbObject, DtsDbParameter, DtsNamedObject, DtsObject, MCDDbResponseParameter
     {
         MCDValues NrcConstValues { get; }
@@ -723,7 +723,7 @@ namespace Calrito.Dts
         List<MCDDbResponse> ToList();
         MCDDbResponse[] ToArray();
     }
-    public interface DtsDbService : MCDDbService { }
+    public interface DtsDbService : DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbDiagService, DtsDbObject, DtsNamedObject, DtsObject, MCDDbService { }
     public interface DtsDbServices : DtsCollection, DtsNamedCollection, DtsObject
     {
         MCDDbService GetItemByIndex(uint index);
@@ -732,7 +732,7 @@ namespace Calrito.Dts
         MCDDbService[] ToArray();
     }
     public interface DtsDbSingleEcuJob : DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbJob, DtsDbObject, DtsNamedObject, DtsObject { }
-    public interface DtsDbSpecialDataGroup : MCDDbSpecialDataGroup { }
+    public interface DtsDbSpecialDataGroup : DtsObject, MCDDbSpecialDataGroup { }
     public interface DtsDbSpecialDataGroupCaption : DtsDbObject, DtsNamedObject, DtsObject { }
     public interface DtsDbSpecialDataGroups : DtsCollection, DtsObject, MCDDbSpecialDataGroups
     {
@@ -775,7 +775,7 @@ namespace Calrito.Dts
         List<MCDDbSystemItem> ToList();
         MCDDbSystemItem[] ToArray();
     }
-    public interface DtsDbTable : MCDDbTable { }
+    public interface DtsDbTable : DtsObject, MCDDbTable { }
     public interface DtsDbTableParameter : DtsDbObject, DtsDbParameter, DtsNamedObject, DtsObject, MCDDbTableParameter
     {
         MCDValue Key { get; }
@@ -820,7 +820,7 @@ namespace Calrito.Dts
         double OffsetSItoUnit { get; }
         bool HasDbPhysicalDimension { get; }
     }
-    public interface DtsDbUnitGroup : MCDDbUnitGroup { }
+    public interface DtsDbUnitGroup : DtsObject, MCDDbUnitGroup { }
     public interface DtsDbUnitGroups : DtsCollection, DtsNamedCollection, DtsObject, MCDDbUnitGroups
     {
         MCDDbUnitGroup GetItemByIndex(uint index);
@@ -869,7 +869,7 @@ namespace Calrito.Dts
         List<DtsDbVariantCodingFragment> ToList();
         DtsDbVariantCodingFragment[] ToArray();
     }
-    public interface DtsDbVariantCodingString { }
+    public interface DtsDbVariantCodingString : DtsObject { }
     public interface DtsDbVariantCodingStrings : DtsCollection, DtsNamedCollection, DtsObject
     {
         DtsDbVariantCodingString GetItemByIndex(uint index);

@@ -4,11 +4,13 @@ namespace Calrito.Dts
 {
     /// <summary>
     /// The handle part of the item wrappers below (MCDObjectType 1001-1057): registered under its
-    /// handle when built, unregistered by Dispose or the finalizer, like every other wrapper. The
-    /// items' interfaces declare no members yet, so a wrapper is what the mapper builds and
-    /// getHandle hands back to the kernel.
+    /// handle when built, unregistered by Dispose or the finalizer, like every other wrapper. Every
+    /// item is a DtsObject, whose two members are written here; beyond that, only the parameter
+    /// items (DtsDbParameterImpl), the service (DtsDbRawServiceImpl) and the option item
+    /// (DtsDbDataIdItemImpl) carry their family's members; the other items' interfaces declare none
+    /// yet, so a wrapper is what the mapper builds and getHandle hands back to the kernel.
     /// </summary>
-    abstract class DtsItemImpl : MappedObject
+    abstract class DtsItemImpl : MappedObject, DtsObject
     {
         protected IntPtr m_dtsHandle = IntPtr.Zero;
 
@@ -40,6 +42,36 @@ namespace Calrito.Dts
         {
             get { return m_dtsHandle; }
             set { m_dtsHandle = value; }
+        }
+
+        public MCDObjectType ObjectType
+        {
+            get
+            {
+                GC.KeepAlive(this);
+                MCDObjectType paramOut;
+                IntPtr retVal = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out paramOut);
+                if (retVal != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(retVal);
+                }
+                return paramOut;
+            }
+        }
+
+        public UInt32 ObjectID
+        {
+            get
+            {
+                GC.KeepAlive(this);
+                UInt32 paramOut;
+                IntPtr retVal = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out paramOut);
+                if (retVal != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(retVal);
+                }
+                return paramOut;
+            }
         }
     }
 
@@ -139,7 +171,7 @@ namespace Calrito.Dts
     {
         public DtsDbMatchingParameterImpl(IntPtr handle) : base(handle) { }
     }
-    class DtsDbOptionItemImpl : DtsItemImpl, DtsDbOptionItem
+    class DtsDbOptionItemImpl : DtsDbDataIdItemImpl, DtsDbOptionItem
     {
         public DtsDbOptionItemImpl(IntPtr handle) : base(handle) { }
     }
@@ -151,11 +183,11 @@ namespace Calrito.Dts
     {
         public DtsDbPreconditionDefinitionImpl(IntPtr handle) : base(handle) { }
     }
-    class DtsDbProtocolParameterImpl : DtsItemImpl, DtsDbProtocolParameter
+    class DtsDbProtocolParameterImpl : DtsDbParameterImpl, DtsDbProtocolParameter
     {
         public DtsDbProtocolParameterImpl(IntPtr handle) : base(handle) { }
     }
-    class DtsDbRequestParameterImpl : DtsItemImpl, DtsDbRequestParameter
+    class DtsDbRequestParameterImpl : DtsDbParameterImpl, DtsDbRequestParameter
     {
         public DtsDbRequestParameterImpl(IntPtr handle) : base(handle) { }
     }
@@ -163,7 +195,7 @@ namespace Calrito.Dts
     {
         public DtsDbResponseImpl(IntPtr handle) : base(handle) { }
     }
-    class DtsDbServiceImpl : DtsItemImpl, DtsDbService
+    class DtsDbServiceImpl : DtsDbRawServiceImpl, DtsDbService
     {
         public DtsDbServiceImpl(IntPtr handle) : base(handle) { }
     }

@@ -7,15 +7,15 @@ namespace Calrito.Dts
     // The Dts interfaces of the runtime objects (primitives, results, parameters, links,
     // system), one per wrapper or item type, each with the members its wrappers implement through
     // CSNIDTS_<Interface>_*.
-    public interface DtsAccessKey : MCDAccessKey { }
+    public interface DtsAccessKey : DtsObject, MCDAccessKey { }
     public interface DtsAccessKeys : DtsCollection, DtsObject
     {
         MCDAccessKey GetItemByIndex(uint index);
         List<MCDAccessKey> ToList();
         MCDAccessKey[] ToArray();
     }
-    public interface DtsAudience : MCDAudience { }
-    public interface DtsCanFilter { }
+    public interface DtsAudience : DtsObject, MCDAudience { }
+    public interface DtsCanFilter : DtsObject { }
     public interface DtsCanFilterEntries : DtsCollection, DtsObject
     {
         DtsCanFilterEntry GetItemByIndex(uint index);
@@ -40,7 +40,7 @@ namespace Calrito.Dts
     }
     public interface DtsComPrimitiveEvent : DtsEvent, DtsObject { }
     public interface DtsConfigurationIdItem : DtsConfigurationItem, DtsNamedObject, DtsObject { }
-    public interface DtsConfigurationRecord : MCDConfigurationRecord { }
+    public interface DtsConfigurationRecord : DtsObject, MCDConfigurationRecord { }
     public interface DtsConstraint : DtsObject, MCDConstraint
     {
         MCDInterval Interval { get; }
@@ -74,15 +74,15 @@ namespace Calrito.Dts
         MCDValue DynId { get; set; }
         string DefinitionMode { get; set; }
     }
-    public interface DtsError : MCDError { }
-    public interface DtsErrors : MCDErrors { }
+    public interface DtsError : DtsObject, MCDError { }
+    public interface DtsErrors : DtsObject, MCDErrors { }
     public interface DtsFlashJob : DtsDataPrimitive, DtsDiagComPrimitive, DtsJob, DtsObject
     {
         string SessionByFlashKey { set; }
         string SessionByName { set; }
         MCDDbFlashSession Session { set; }
     }
-    public interface DtsGlobalProtocolParameter { }
+    public interface DtsGlobalProtocolParameter : DtsObject { }
     public interface DtsGlobalProtocolParameterSet : DtsNamedObject, DtsObject
     {
         void Update();
@@ -108,15 +108,15 @@ namespace Calrito.Dts
     {
         uint ServiceID { get; set; }
     }
-    public interface DtsInterface : MCDInterface { }
-    public interface DtsInterfaceInformation { }
+    public interface DtsInterface : DtsObject, MCDInterface { }
+    public interface DtsInterfaceInformation : DtsObject { }
     public interface DtsInterfaceInformations : DtsCollection, DtsObject
     {
         DtsInterfaceInformation GetItemByIndex(uint index);
         List<DtsInterfaceInformation> ToList();
         DtsInterfaceInformation[] ToArray();
     }
-    public interface DtsInterfaceLinkInformation { }
+    public interface DtsInterfaceLinkInformation : DtsObject { }
     public interface DtsInterfaceLinkInformations : DtsCollection, DtsObject
     {
         DtsInterfaceLinkInformation GetItemByIndex(uint index);
@@ -145,21 +145,21 @@ namespace Calrito.Dts
         List<MCDInterface> ToList();
         MCDInterface[] ToArray();
     }
-    public interface DtsInterval : MCDInterval { }
+    public interface DtsInterval : DtsObject, MCDInterval { }
     public interface DtsIntervals : DtsCollection, DtsObject, MCDIntervals
     {
         MCDInterval GetItemByIndex(uint index);
         List<MCDInterval> ToList();
         MCDInterval[] ToArray();
     }
-    public interface DtsLicenseInfo { }
+    public interface DtsLicenseInfo : DtsObject { }
     public interface DtsLicenseInfos : DtsCollection, DtsObject
     {
         DtsLicenseInfo GetItemByIndex(uint index);
         List<DtsLicenseInfo> ToList();
         DtsLicenseInfo[] ToArray();
     }
-    public interface DtsLinkMapping { }
+    public interface DtsLinkMapping : DtsObject { }
     public interface DtsLinkMappings : DtsCollection, DtsObject
     {
         DtsLinkMapping GetItemByIndex(uint index);
@@ -168,8 +168,8 @@ namespace Calrito.Dts
         List<DtsLinkMapping> ToList();
         DtsLinkMapping[] ToArray();
     }
-    public interface DtsLogicalLink : MCDLogicalLink { }
-    public interface DtsLogicalLinkConfig { }
+    public interface DtsLogicalLink : DtsObject, MCDLogicalLink { }
+    public interface DtsLogicalLinkConfig : DtsObject { }
     public interface DtsLogicalLinkConfigs : DtsCollection, DtsObject
     {
         DtsLogicalLinkConfig GetItemByIndex(uint index);
@@ -177,7 +177,7 @@ namespace Calrito.Dts
         DtsLogicalLinkConfig[] ToArray();
     }
     public interface DtsLogicalLinkEvent : DtsEvent, DtsObject { }
-    public interface DtsLogicalLinkFilterConfig { }
+    public interface DtsLogicalLinkFilterConfig : DtsObject { }
     public interface DtsLogicalLinkFilterConfigs : DtsCollection, DtsObject
     {
         DtsLogicalLinkFilterConfig GetItemByIndex(uint index);
@@ -194,7 +194,7 @@ namespace Calrito.Dts
         void RemoveByIndex(uint index);
         void Add(MCDValue filterValue);
     }
-    public interface DtsMessageFilters : MCDMessageFilters { }
+    public interface DtsMessageFilters : DtsObject, MCDMessageFilters { }
     public interface DtsMonitorParameters : DtsObject
     {
         uint Baudrate { set; }
@@ -234,8 +234,8 @@ namespace Calrito.Dts
         List<MCDOptionItem> ToList();
         MCDOptionItem[] ToArray();
     }
-    public interface DtsParameterMetaInfo { }
-    public interface DtsPduApiInformation { }
+    public interface DtsParameterMetaInfo : DtsObject { }
+    public interface DtsPduApiInformation : DtsObject { }
     public interface DtsPduApiInformations : DtsCollection, DtsObject
     {
         DtsPduApiInformation GetItemByIndex(uint index);
@@ -259,7 +259,7 @@ namespace Calrito.Dts
         List<MCDDiagComPrimitive> ToList();
         MCDDiagComPrimitive[] ToArray();
     }
-    public interface DtsRequest : MCDRequest { }
+    public interface DtsRequest : DtsObject, MCDRequest { }
     public interface DtsRequestParameters : DtsCollection, DtsNamedCollection, DtsObject, MCDRequestParameters
     {
         MCDRequestParameter GetItemByIndex(uint index);
@@ -267,9 +267,9 @@ namespace Calrito.Dts
         List<MCDRequestParameter> ToList();
         MCDRequestParameter[] ToArray();
     }
-    public interface DtsResponse : MCDResponse { }
-    public interface DtsResult : MCDResult { }
-    public interface DtsResultState : MCDResultState { }
+    public interface DtsResponse : DtsObject, MCDResponse { }
+    public interface DtsResult : DtsObject, MCDResult { }
+    public interface DtsResultState : DtsObject, MCDResultState { }
     public interface DtsResults : DtsCollection, DtsObject, MCDResults
     {
         MCDResult GetItemByIndex(uint index);
@@ -278,7 +278,7 @@ namespace Calrito.Dts
         List<MCDResult> ToList();
         MCDResult[] ToArray();
     }
-    public interface DtsScaleConstraint : MCDScaleConstraint { }
+    public interface DtsScaleConstraint : DtsObject, MCDScaleConstraint { }
     public interface DtsScaleConstraints : DtsCollection, DtsObject, MCDScaleConstraints
     {
         MCDScaleConstraint GetItemByIndex(uint index);
@@ -343,7 +343,7 @@ namespace Calrito.Dts
         List<MCDTextTableElement> ToList();
         MCDTextTableElement[] ToArray();
     }
-    public interface DtsValue : MCDValue { }
+    public interface DtsValue : DtsObject, MCDValue { }
     public interface DtsValues : DtsCollection, DtsObject, MCDValues
     {
         MCDValue GetItemByIndex(uint index);
@@ -352,5 +352,5 @@ namespace Calrito.Dts
     }
     public interface DtsVariantIdentification : DtsDiagComPrimitive, DtsObject { }
     public interface DtsVariantIdentificationAndSelection : DtsDiagComPrimitive, DtsObject { }
-    public interface DtsVersion : MCDVersion { }
+    public interface DtsVersion : DtsObject, MCDVersion { }
 }

@@ -33,7 +33,7 @@
 //   DtsDbEcuStateCharts getSemantics          the charts' Semantic values, each once
 //   DtsDbFlashSessions getFlashKeyPriority(k) the Priority of the session whose FlashKey is k
 //   DtsDbFaultMemory (its items: the DTCs)    getDbDiagTroubleCodes(low, high) a new collection of
-//                                             the DTCs whose TroubleCode is in [low, high];
+//                                             the DTCs whose Level is in [low, high];
 //                                             getDbDiagTroubleCodeByTroubleCode(c) the one with c
 // A monitoring link's fetch*Frames take frames from its Frames list once started (a frame is
 // its text, e.g. `7E0 03 22 F1 90`: identifier and data bytes); openFileTrace(name) makes the file

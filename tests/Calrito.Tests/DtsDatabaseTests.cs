@@ -75,14 +75,17 @@ namespace Calrito.Tests
         {
             DtsCollection root = DtsKernel.Load<DtsCollection>("obj root eDTS_COLLECTION", "items root memories variables",
                 "obj memories eDTS_DB_FAULT_MEMORIES", "items memories primary",
-                "obj primary eDTS_DB_FAULT_MEMORY ShortName=Primary", "items primary p0100 p0200",
-                "obj p0100 eDTS_DB_DIAG_TROUBLE_CODE ShortName=P0100 TroubleCode=0x0100",
-                "obj p0200 eDTS_DB_DIAG_TROUBLE_CODE ShortName=P0200 TroubleCode=0x0200",
+                "obj primary eDTS_DB_FAULT_MEMORY ShortName=Primary", "items primary p0100 p0200 p0300",
+                "obj p0100 eDTS_DB_DIAG_TROUBLE_CODE ShortName=P0100 TroubleCode=0x0100 Level=1",
+                "obj p0200 eDTS_DB_DIAG_TROUBLE_CODE ShortName=P0200 TroubleCode=0x0200 Level=2",
+                "obj p0300 eDTS_DB_DIAG_TROUBLE_CODE ShortName=P0300 TroubleCode=0x0300 Level=7",
                 "obj variables eDTS_DB_DIAG_VARIABLES", "items variables mileage",
                 "obj mileage eDTS_DB_DIAG_VARIABLE ShortName=Mileage ReadBeforeWrite=true DbRelationTypes=read,write");
 
             DtsDbFaultMemory primary = (DtsDbFaultMemory)((DtsDbFaultMemories)root.GetObjectItemByIndex(0)).GetItemByName("Primary");
-            Assert.Equal(new[] { "P0100", "P0200" }, ((DtsDbDiagTroubleCodes)primary.GetDbDiagTroubleCodes(0, 0x200)).Names);
+            DtsDbDiagTroubleCodes byLevel = (DtsDbDiagTroubleCodes)primary.GetDbDiagTroubleCodes(2, 7);
+            Assert.Equal(new[] { "P0200", "P0300" }, byLevel.Names);
+            Assert.Equal(MCDObjectType.eDTS_DB_DIAG_TROUBLE_CODE, ((DtsDbDiagTroubleCode)byLevel.GetObjectItemByIndex(1)).ObjectType);
             DtsDbDiagVariable mileage = (DtsDbDiagVariable)((DtsDbDiagVariables)root.GetObjectItemByIndex(1)).GetItemByIndex(0);
             Assert.True(mileage.IsReadBeforeWrite);
             Assert.Equal(new[] { "read", "write" }, mileage.DbRelationTypes);

@@ -7,16 +7,19 @@ namespace Calrito.Tests
 {
     public class DtsExecutionTests
     {
-        // The root holds ReadVIN, its DID parameter and the DID parameter of ReadSW.
+        // The root holds ReadVIN, its DID parameter and the DID parameter of ReadSW; ReadVIN's
+        // parent is its logical link.
         private static readonly string[] Ecu =
         {
             "obj ecu eDTS_COLLECTION",
             "items ecu readVin did sw",
-            "obj readVin eDTS_SERVICE ShortName=ReadVIN Request=@req LogicalLink=@link",
+            "obj readVin eDTS_SERVICE ShortName=ReadVIN Request=@req LogicalLink=@link Parent=@link DbObject=@dbReadVin",
+            "obj dbReadVin eDTS_DB_SERVICE ShortName=ReadVIN Semantic=IDENTIFICATION",
             "obj link eDTS_LOGICAL_LINK ShortName=Engine_UDS",
             "obj req eDTS_REQUEST",
             "items req did",
-            "obj did eDTS_REQUEST_PARAMETER ShortName=DID Value=0xF190 Default=0xF18C",
+            "obj did eDTS_REQUEST_PARAMETER ShortName=DID Value=0xF190 Default=0xF18C DbObject=@dbDid",
+            "obj dbDid eDTS_DB_REQUEST_PARAMETER ShortName=DID BytePos=1",
             "obj readSw eDTS_SERVICE ShortName=ReadSW Request=@swReq",
             "obj swReq eDTS_REQUEST",
             "items swReq sw",
@@ -28,6 +31,8 @@ namespace Calrito.Tests
         {
             DtsCollection ecu = DtsKernel.Load<DtsCollection>(Ecu);
             DtsService service = (DtsService)ecu.GetObjectItemByIndex(0);
+            Assert.Equal(MCDObjectType.eDTS_LOGICAL_LINK, ((DtsLogicalLink)service.Parent).ObjectType);
+            Assert.Equal("IDENTIFICATION", ((DtsDbService)service.DbObject).Semantic);
             List<string> seen = new List<string>();
             ManualResetEventSlim done = new ManualResetEventSlim();
             service.PrimitiveProgressInfo += (s, e) => seen.Add("progress " + e.Progress);
@@ -55,6 +60,7 @@ namespace Calrito.Tests
 
             // ReadSW's DID value handed to ReadVIN changes what ReadVIN answers.
             DtsRequestParameter did = (DtsRequestParameter)ecu.GetObjectItemByIndex(1);
+            Assert.Equal(1u, ((DtsDbRequestParameter)did.DbObject).BytePos);
             did.Value = ((DtsRequestParameter)ecu.GetObjectItemByIndex(2)).Value;
             service.SuppressPositiveResponse = false;
             service.ExecuteSync();
