@@ -5,10 +5,10 @@ namespace Calrito.Dts
     /// <summary>
     /// The handle part of the item wrappers below (MCDObjectType 1001-1057): registered under its
     /// handle when built, unregistered by Dispose or the finalizer, like every other wrapper. Every
-    /// item is a DtsObject, whose two members are written here; beyond that, only the parameter
-    /// items (DtsDbParameterImpl), the service (DtsDbRawServiceImpl) and the option item
-    /// (DtsDbDataIdItemImpl) carry their family's members; the other items' interfaces declare none
-    /// yet, so a wrapper is what the mapper builds and getHandle hands back to the kernel.
+    /// item is a DtsObject, whose two members are written here. The two parameter items take their
+    /// family's members from DtsDbParameterImpl; the service and the option item derive from
+    /// DtsDbRawServiceImpl and DtsDbDataIdItemImpl instead. The other items' interfaces declare no
+    /// members of their own yet, so a wrapper is what the mapper builds and getHandle hands back.
     /// </summary>
     abstract class DtsItemImpl : MappedObject, DtsObject
     {
