@@ -929,74 +929,12 @@ void cp(const FlashSessionsClassInfo& s, FlashSessionsClassInfo& d) {
 RECORD_EXPORTS(FlashSessionsClassInfo)
 
 void rel(GlobalProtocolParameter& r) {
-    rel(r.m_Name);
-    rel(r.m_DisplayName);
-    rel(r.m_Description);
-    rel(r.m_DisplayNameId);
-    rel(r.m_Type);
-    rel(r.m_Unit);
-    rel(r.m_Parameters);
-    rel(r.m_LowerLimit);
-    rel(r.m_UpperLimit);
-    rel(r.m_DefaultValue);
-    rel(r.m_ValueList);
-    rel(r.m_SupportsCoded);
-    rel(r.m_CodedType);
-    rel(r.m_Error);
-    rel(r.m_Const);
-    rel(r.m_MinLength);
-    rel(r.m_MaxLength);
-    rel(r.m_ByteLength);
-    rel(r.m_BytePosition);
-    rel(r.m_BitPosition);
-    rel(r.m_BitLength);
-    rel(r.m_McdType);
-    rel(r.m_DecimalPlaces);
-    rel(r.m_Radix);
-    rel(r.m_PhysicalConstraint);
-    rel(r.m_InternalConstraint);
-    rel(r.m_Semantic);
-    rel(r.m_Path);
-    rel(r.m_SwitchKeyParam);
-    rel(r.m_HasDefaultValue);
-    rel(r.m_UnitDimension);
-    rel(r.m_Service);
+    rel(static_cast<ParameterInfo&>(r));
     rel(r.m_Active);
     rel(r.m_Value);
 }
 void cp(const GlobalProtocolParameter& s, GlobalProtocolParameter& d) {
-    cp(s.m_Name, d.m_Name);
-    cp(s.m_DisplayName, d.m_DisplayName);
-    cp(s.m_Description, d.m_Description);
-    cp(s.m_DisplayNameId, d.m_DisplayNameId);
-    cp(s.m_Type, d.m_Type);
-    cp(s.m_Unit, d.m_Unit);
-    cp(s.m_Parameters, d.m_Parameters);
-    cp(s.m_LowerLimit, d.m_LowerLimit);
-    cp(s.m_UpperLimit, d.m_UpperLimit);
-    cp(s.m_DefaultValue, d.m_DefaultValue);
-    cp(s.m_ValueList, d.m_ValueList);
-    cp(s.m_SupportsCoded, d.m_SupportsCoded);
-    cp(s.m_CodedType, d.m_CodedType);
-    cp(s.m_Error, d.m_Error);
-    cp(s.m_Const, d.m_Const);
-    cp(s.m_MinLength, d.m_MinLength);
-    cp(s.m_MaxLength, d.m_MaxLength);
-    cp(s.m_ByteLength, d.m_ByteLength);
-    cp(s.m_BytePosition, d.m_BytePosition);
-    cp(s.m_BitPosition, d.m_BitPosition);
-    cp(s.m_BitLength, d.m_BitLength);
-    cp(s.m_McdType, d.m_McdType);
-    cp(s.m_DecimalPlaces, d.m_DecimalPlaces);
-    cp(s.m_Radix, d.m_Radix);
-    cp(s.m_PhysicalConstraint, d.m_PhysicalConstraint);
-    cp(s.m_InternalConstraint, d.m_InternalConstraint);
-    cp(s.m_Semantic, d.m_Semantic);
-    cp(s.m_Path, d.m_Path);
-    cp(s.m_SwitchKeyParam, d.m_SwitchKeyParam);
-    cp(s.m_HasDefaultValue, d.m_HasDefaultValue);
-    cp(s.m_UnitDimension, d.m_UnitDimension);
-    cp(s.m_Service, d.m_Service);
+    cp(static_cast<const ParameterInfo&>(s), static_cast<ParameterInfo&>(d));
     cp(s.m_Active, d.m_Active);
     cp(s.m_Value, d.m_Value);
 }

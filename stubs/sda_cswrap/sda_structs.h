@@ -1,5 +1,6 @@
 // Stand-in (not the real engine): the C++ mirror of the 140 Calrito.Sda *_Struct records,
-// field by field, packed to 4 bytes like the managed side. Generated from the managed classes.
+// field by field, packed to 4 bytes like the managed side. Generated from the managed classes;
+// GlobalProtocolParameter, whose class adds two fields to ParameterInfo, derives from its struct.
 #pragma once
 #include "sda_base.h"
 
@@ -559,42 +560,6 @@ struct FlashSessionsClassInfo {
     char16_t* m_DisplayNameId;
     SdaError* m_Error;
 };
-struct GlobalProtocolParameter {
-    char16_t* m_Name;
-    char16_t* m_DisplayName;
-    char16_t* m_Description;
-    char16_t* m_DisplayNameId;
-    int32_t m_Type;
-    char16_t* m_Unit;
-    Arr<ParameterInfo> m_Parameters;
-    char16_t* m_LowerLimit;
-    char16_t* m_UpperLimit;
-    char16_t* m_DefaultValue;
-    StringArray m_ValueList;
-    int32_t m_SupportsCoded;
-    int32_t m_CodedType;
-    SdaError* m_Error;
-    int32_t m_Const;
-    int32_t m_MinLength;
-    int32_t m_MaxLength;
-    int32_t m_ByteLength;
-    int32_t m_BytePosition;
-    int32_t m_BitPosition;
-    int32_t m_BitLength;
-    int32_t m_McdType;
-    uint32_t m_DecimalPlaces;
-    uint8_t m_Radix;
-    ConstraintInfo* m_PhysicalConstraint;
-    ConstraintInfo* m_InternalConstraint;
-    char16_t* m_Semantic;
-    char16_t* m_Path;
-    char16_t* m_SwitchKeyParam;
-    int32_t m_HasDefaultValue;
-    UnitInfo* m_UnitDimension;
-    char16_t* m_Service;
-    int32_t m_Active;
-    char16_t* m_Value;
-};
 struct GlobalProtocolParameterSet {
     char16_t* m_Name;
     char16_t* m_DisplayName;
@@ -783,6 +748,10 @@ struct ParameterInfo {
     int32_t m_HasDefaultValue;
     UnitInfo* m_UnitDimension;
     char16_t* m_Service;
+};
+struct GlobalProtocolParameter : ParameterInfo {
+    int32_t m_Active;
+    char16_t* m_Value;
 };
 struct ParameterInfoConfig {
     char16_t* m_Target;
