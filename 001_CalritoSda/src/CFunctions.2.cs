@@ -33,7 +33,10 @@ namespace Calrito.Sda
             src = IntPtr.Add(src, 4);
 
             IntPtr[] ptrArr = new IntPtr[size];
-            Marshal.Copy(src, ptrArr, 0, size);
+            if (size > 0)
+            {
+                Marshal.Copy(Marshal.ReadIntPtr(src), ptrArr, 0, size);
+            }
             src = IntPtr.Add(src, IntPtr.Size);
 
             String[] _Result = new String[size];
