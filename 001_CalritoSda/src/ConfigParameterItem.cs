@@ -200,7 +200,7 @@ namespace Calrito.Sda {
                     for(int i = 0; i < this.RawValue.Length; ++i)
                     {
                         // compare
-                        cmpResult = this.RawValue[i].CompareTo(s.RawValue[i]);
+                        cmpResult = Math.Sign(this.RawValue[i].CompareTo(s.RawValue[i]));
                         switch (cmpResult)
                         {
                             case -1: return -1; 
