@@ -71,7 +71,7 @@ namespace Calrito.Sda {
                     for(int i = 0; i < this.ConfigRecordValue.Length; ++i)
                     {
                         // compare
-                        cmpResult = this.ConfigRecordValue[i].CompareTo(s.ConfigRecordValue[i]);
+                        cmpResult = Math.Sign(this.ConfigRecordValue[i].CompareTo(s.ConfigRecordValue[i]));
                         switch (cmpResult)
                         {
                             case -1: return -1; 

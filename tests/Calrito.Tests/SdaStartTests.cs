@@ -36,6 +36,9 @@ namespace Calrito.Tests
         public void MarshalTestPasses()
         {
             Statics.marshalTest();
+            // The self-test's round-trip check is CompareTo == 0, so bytes that differ by more
+            // than one must not tie.
+            Assert.Equal(-1, new ConfigRecord { ConfigRecordValue = new byte[] { 1 } }.CompareTo(new ConfigRecord { ConfigRecordValue = new byte[] { 5 } }));
         }
 
         [Fact]
