@@ -58,7 +58,7 @@ namespace Calrito.Sda
                     for(int i = 0; i < this.CodingString.Length; ++i)
                     {
                         // compare
-                        cmpResult = this.CodingString[i].CompareTo(s.CodingString[i]);
+                        cmpResult = Math.Sign(this.CodingString[i].CompareTo(s.CodingString[i]));
                         switch (cmpResult)
                         {
                             case -1: return -1; 
