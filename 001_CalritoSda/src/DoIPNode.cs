@@ -93,9 +93,9 @@ namespace Calrito.Sda
 			// The logical address is compared as text, not as a number, so "0x1E" and "0x001E"
 			// differ, and "0x001E" sorts first.
 			__res = this.LogicalAddress.CompareTo(__tmp.LogicalAddress);
-			if (__res != -1)
+			if (__res >= 0)
 			{
-				if (__res == 1)
+				if (__res > 0)
 				{
 					return 1;
 				}
