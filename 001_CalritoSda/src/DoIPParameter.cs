@@ -150,9 +150,9 @@ namespace Calrito.Sda
                 for (int __i = 0; __i < this.IPAddresses.Length; __i++)
                 {
                     __res = this.IPAddresses[__i].CompareTo(__tmp.IPAddresses[__i]);
-                    if (__res != -1)
+                    if (__res >= 0)
                     {
-                        if (__res == 1)
+                        if (__res > 0)
                         {
                             return 1;
                         }
