@@ -60,7 +60,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = DisplayName.CompareTo(otherObj.DisplayName);
+            result = Math.Sign(DisplayName.CompareTo(otherObj.DisplayName));
             switch(result)
             {
                 case -1: return -1;
