@@ -66,9 +66,9 @@ namespace Calrito.Sda
 
             // Name decides first. An empty name, the default, sorts before any non-empty one.
             __res = this.Name.CompareTo(__tmp.Name);
-            if (__res != -1)
+            if (__res >= 0)
             {
-                if (__res == 1)
+                if (__res > 0)
                 {
                     return 1;
                 }
@@ -95,9 +95,9 @@ namespace Calrito.Sda
                 }
 
                 __res = this.Error.CompareTo(__tmp.Error);
-                if (__res != -1)
+                if (__res >= 0)
                 {
-                    if (__res == 1)
+                    if (__res > 0)
                     {
                         return 1;
                     }
@@ -111,9 +111,9 @@ namespace Calrito.Sda
             // false sorts before true, so with equal name and error, a directory entry (IsFile
             // false) sorts before a file.
             __res = this.IsFile.CompareTo(__tmp.IsFile);
-            if (__res != -1)
+            if (__res >= 0)
             {
-                if (__res == 1)
+                if (__res > 0)
                 {
                     return 1;
                 }
@@ -125,9 +125,9 @@ namespace Calrito.Sda
 
             // Enum values compare by their underlying numbers, not by their names.
             __res = this.AccessRights.CompareTo(__tmp.AccessRights);
-            if (__res != -1)
+            if (__res >= 0)
             {
-                if (__res == 1)
+                if (__res > 0)
                 {
                     return 1;
                 }
@@ -138,9 +138,9 @@ namespace Calrito.Sda
             }
 
             __res = this.Path.CompareTo(__tmp.Path);
-            if (__res != -1)
+            if (__res >= 0)
             {
-                if (__res == 1)
+                if (__res > 0)
                 {
                     return 1;
                 }
@@ -151,9 +151,9 @@ namespace Calrito.Sda
             }
 
             __res = this.Project.CompareTo(__tmp.Project);
-            if (__res != -1)
+            if (__res >= 0)
             {
-                if (__res == 1)
+                if (__res > 0)
                 {
                     return 1;
                 }
