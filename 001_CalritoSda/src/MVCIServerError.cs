@@ -77,7 +77,7 @@ public class MVCIServerError: System.IComparable
 
     // String.CompareTo compares by the current culture, so the order of the text fields can change
     // with the culture.
-    compareOperatorResult = this.ErrorText.CompareTo(rhsObject.ErrorText);
+    compareOperatorResult = string.Compare(this.ErrorText, rhsObject.ErrorText);
     if (-1 == compareOperatorResult)
     {
       return -1;
@@ -97,7 +97,7 @@ public class MVCIServerError: System.IComparable
       return 1;
     }
 
-    compareOperatorResult = this.VendorCodeText.CompareTo(rhsObject.VendorCodeText);
+    compareOperatorResult = string.Compare(this.VendorCodeText, rhsObject.VendorCodeText);
     if (-1 == compareOperatorResult)
     {
       return -1;
@@ -107,7 +107,7 @@ public class MVCIServerError: System.IComparable
       return 1;
     }
 
-    compareOperatorResult = this.Source.CompareTo(rhsObject.Source);
+    compareOperatorResult = string.Compare(this.Source, rhsObject.Source);
     if (-1 == compareOperatorResult)
     {
       return -1;
