@@ -31,8 +31,8 @@ namespace Calrito.Sda
 			random.Line = (uint)RandomGenerator.Next(0, 50_000);
 			// Single optional members are either null or a freshly generated object. The nested
 			// generator gets false, so that object may fill its own arrays.
-			random.MVCIServerError = RandomGenerator.Next(0, 1) == 0 ? null : randomMvciServerError(false);
-			random.NegativeResponse = RandomGenerator.Next(0, 1) == 0 ? null : randomNegativeResponse(false);
+			random.MVCIServerError = RandomGenerator.Next(0, 2) == 0 ? null : randomMvciServerError(false);
+			random.NegativeResponse = RandomGenerator.Next(0, 2) == 0 ? null : randomNegativeResponse(false);
 			// All generated-object arrays follow this pattern: a random count that is forced to 0
 			// when norecursives is set. Elements are built with norecursives=true, so an element's
 			// own generated arrays stay empty and nesting through arrays stops after one level.
@@ -63,7 +63,7 @@ namespace Calrito.Sda
 		{
 			VariantIdentResult random = new VariantIdentResult();
 			random.Variant = getRandomString();
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			random.Target = getRandomString();
 
 			return random;
@@ -77,7 +77,7 @@ namespace Calrito.Sda
 		{
 			ReadDtcResult random = new ReadDtcResult();
 			random.Target = getRandomString();
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			int anonymous = norecursives ? 0 : RandomGenerator.Next(0, 5);
 			if (anonymous > 0)
 			{
@@ -92,7 +92,7 @@ namespace Calrito.Sda
 				random.CurrentDtcs = new DtcResult[0];
 			}
 
-			random.DtcSupported = RandomGenerator.Next(0, 1) == 1;
+			random.DtcSupported = RandomGenerator.Next(0, 2) == 1;
 			return random;
 		}
 
@@ -149,10 +149,10 @@ namespace Calrito.Sda
 			// unchanged.
 			random.LogicalAddress = (uint)RandomGenerator.Next(0, 50_000);
 			random.LastSeenVariant = getRandomString();
-			random.Temporary = RandomGenerator.Next(0, 1) == 1;
+			random.Temporary = RandomGenerator.Next(0, 2) == 1;
 			// LinkInfo is generated with false, so a Target inside a Variants or similar list can
 			// still carry a fully populated link object.
-			random.LinkInfo = RandomGenerator.Next(0, 1) == 0 ? null : randomLinkInfo(false);
+			random.LinkInfo = RandomGenerator.Next(0, 2) == 0 ? null : randomLinkInfo(false);
 
 			return random;
 		}
@@ -292,10 +292,10 @@ namespace Calrito.Sda
 			// non-negative int range given.
 			random.CanLinkTimeout = RandomGenerator.Next(0, 50_000);
 			random.CanLinkRepetition = RandomGenerator.Next(0, 50_000);
-			random.MeasurementValueInfoCaching = RandomGenerator.Next(0, 1) == 1;
-			random.HasEcuOrder = RandomGenerator.Next(0, 1) == 1;
-			random.WriteSimFile = RandomGenerator.Next(0, 1) == 1;
-			random.SimFileAppend = RandomGenerator.Next(0, 1) == 1;
+			random.MeasurementValueInfoCaching = RandomGenerator.Next(0, 2) == 1;
+			random.HasEcuOrder = RandomGenerator.Next(0, 2) == 1;
+			random.WriteSimFile = RandomGenerator.Next(0, 2) == 1;
+			random.SimFileAppend = RandomGenerator.Next(0, 2) == 1;
 
 			return random;
 		}
@@ -304,7 +304,7 @@ namespace Calrito.Sda
 		{
 			TargetFilter random = new TargetFilter();
 			random.RegexString = getRandomString();
-			random.Stop = RandomGenerator.Next(0, 1) == 1;
+			random.Stop = RandomGenerator.Next(0, 2) == 1;
 			random.LogicalAddress = (uint)RandomGenerator.Next(0, 50_000);
 
 			return random;
@@ -344,7 +344,7 @@ namespace Calrito.Sda
 			random.DisplayName = getRandomString();
 			random.Description = getRandomString();
 			random.DisplayNameId = getRandomString();
-			random.SupportsPdu = RandomGenerator.Next(0, 1) == 1;
+			random.SupportsPdu = RandomGenerator.Next(0, 2) == 1;
 			int anonymous = norecursives ? 0 : RandomGenerator.Next(0, 5);
 			if (anonymous > 0)
 			{
@@ -390,7 +390,7 @@ namespace Calrito.Sda
 
 			// The optional error is built with false, so it may carry its own
 			// AdditionalInformation list.
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			random.ServiceID = (uint)RandomGenerator.Next(0, 50_000);
 			random.DataID = (uint)RandomGenerator.Next(0, 50_000);
 			random.DataIDLength = (uint)RandomGenerator.Next(0, 50_000);
@@ -439,9 +439,9 @@ namespace Calrito.Sda
 				random.ValueList[i] = getRandomString();
 			}
 
-			random.SupportsCoded = RandomGenerator.Next(0, 1) == 1;
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
-			random.Const = RandomGenerator.Next(0, 1) == 1;
+			random.SupportsCoded = RandomGenerator.Next(0, 2) == 1;
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
+			random.Const = RandomGenerator.Next(0, 2) == 1;
 			random.MinLength = RandomGenerator.Next(0, 50_000);
 			random.MaxLength = RandomGenerator.Next(0, 50_000);
 			random.ByteLength = RandomGenerator.Next(0, 50_000);
@@ -455,12 +455,12 @@ namespace Calrito.Sda
 			random.Radix = (byte)RandomGenerator.Next(0, 255);
 			// The physical and internal constraints are drawn separately. Either, both or neither
 			// may be present.
-			random.PhysicalConstraint = RandomGenerator.Next(0, 1) == 0 ? null : randomConstraintInfo(false);
-			random.InternalConstraint = RandomGenerator.Next(0, 1) == 0 ? null : randomConstraintInfo(false);
+			random.PhysicalConstraint = RandomGenerator.Next(0, 2) == 0 ? null : randomConstraintInfo(false);
+			random.InternalConstraint = RandomGenerator.Next(0, 2) == 0 ? null : randomConstraintInfo(false);
 			random.Path = getRandomString();
 			random.SwitchKeyParam = getRandomString();
-			random.HasDefaultValue = RandomGenerator.Next(0, 1) == 1;
-			random.UnitDimension = RandomGenerator.Next(0, 1) == 0 ? null : randomUnitInfo(false);
+			random.HasDefaultValue = RandomGenerator.Next(0, 2) == 1;
+			random.UnitDimension = RandomGenerator.Next(0, 2) == 0 ? null : randomUnitInfo(false);
 			random.Service = getRandomString();
 
 			return random;
@@ -491,12 +491,12 @@ namespace Calrito.Sda
 			}
 
 			random.Target = getRandomString();
-			random.CurrentDtcResult = RandomGenerator.Next(0, 1) == 0 ? null : randomReadDtcResult(false);
-			random.IdentValuesResult = RandomGenerator.Next(0, 1) == 0 ? null : randomIdentValuesResult(false);
-			random.SupportedDtcResult = RandomGenerator.Next(0, 1) == 0 ? null : randomSupportedDtcResult(false);
-			random.CodingResult = RandomGenerator.Next(0, 1) == 0 ? null : randomCodingResult(false);
-			random.VariantIdentResult = RandomGenerator.Next(0, 1) == 0 ? null : randomVariantIdentResult(false);
-			random.ClearAllDtcsResult = RandomGenerator.Next(0, 1) == 0 ? null : randomClearDtcResult(false);
+			random.CurrentDtcResult = RandomGenerator.Next(0, 2) == 0 ? null : randomReadDtcResult(false);
+			random.IdentValuesResult = RandomGenerator.Next(0, 2) == 0 ? null : randomIdentValuesResult(false);
+			random.SupportedDtcResult = RandomGenerator.Next(0, 2) == 0 ? null : randomSupportedDtcResult(false);
+			random.CodingResult = RandomGenerator.Next(0, 2) == 0 ? null : randomCodingResult(false);
+			random.VariantIdentResult = RandomGenerator.Next(0, 2) == 0 ? null : randomVariantIdentResult(false);
+			random.ClearAllDtcsResult = RandomGenerator.Next(0, 2) == 0 ? null : randomClearDtcResult(false);
 			random.UsedTime = (uint)RandomGenerator.Next(0, 50_000);
 
 			int anonymous2 = norecursives ? 0 : RandomGenerator.Next(0, 5);
@@ -519,7 +519,7 @@ namespace Calrito.Sda
 			random.LocationName = getRandomString();
 			random.EcuName = getRandomString();
 			random.LocationAccessKey = getRandomString();
-			random.VehicleData = RandomGenerator.Next(0, 1) == 0 ? null : randomVehicleData(false);
+			random.VehicleData = RandomGenerator.Next(0, 2) == 0 ? null : randomVehicleData(false);
 			int anonymous3 = norecursives ? 0 : RandomGenerator.Next(0, 5);
 			if (anonymous3 > 0)
 			{
@@ -579,7 +579,7 @@ namespace Calrito.Sda
 			}
 
 			random.Semantic = getRandomString();
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			random.CodedValue = getRandomString();
 			// The RawValue length is drawn regardless of norecursives, so byte payloads appear at
 			// every depth, including zero-length ones.
@@ -618,7 +618,7 @@ namespace Calrito.Sda
 				random.CodingStrings = new CodingString[0];
 			}
 
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			random.Target = getRandomString();
 
 			return random;
@@ -627,7 +627,7 @@ namespace Calrito.Sda
 		public static QuicktestConfig randomQuicktestConfig(bool norecursives = false)
 		{
 			QuicktestConfig random = new QuicktestConfig();
-			random.DtcConfig = RandomGenerator.Next(0, 1) == 0 ? null : randomDtcReadConfig(false);
+			random.DtcConfig = RandomGenerator.Next(0, 2) == 0 ? null : randomDtcReadConfig(false);
 			random.Stage = new QuickTestStage[RandomGenerator.Next(0, 5)];
 			for (int i = 0; i < random.Stage.Length; ++i)
 			{
@@ -645,7 +645,7 @@ namespace Calrito.Sda
 			IdentValuesResult random = new IdentValuesResult();
 			random.Variant = getRandomString();
 			random.Target = getRandomString();
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			int anonymous = norecursives ? 0 : RandomGenerator.Next(0, 5);
 			if (anonymous > 0)
 			{
@@ -667,7 +667,7 @@ namespace Calrito.Sda
 		{
 			SupportedDtcResult random = new SupportedDtcResult();
 			random.Target = getRandomString();
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			int anonymous = norecursives ? 0 : RandomGenerator.Next(0, 5);
 			if (anonymous > 0)
 			{
@@ -699,7 +699,7 @@ namespace Calrito.Sda
 				random.Message[i] = (byte)RandomGenerator.Next(0, 256);
 			}
 
-			random.MvciError = RandomGenerator.Next(0, 1) == 0 ? null : randomMvciServerError(false);
+			random.MvciError = RandomGenerator.Next(0, 2) == 0 ? null : randomMvciServerError(false);
 			random.Source = getRandomString();
 			random.Service = getRandomString();
 			random.Timestamp = (ulong)RandomGenerator.Next(0, 500_000);
@@ -734,9 +734,9 @@ namespace Calrito.Sda
 		public static DtcReadConfig randomDtcReadConfig(bool norecursives = false)
 		{
 			DtcReadConfig random = new DtcReadConfig();
-			random.MirrorMemory = RandomGenerator.Next(0, 1) == 1;
-			random.EnvData = RandomGenerator.Next(0, 1) == 1;
-			random.ReadSnapshotData = RandomGenerator.Next(0, 1) == 1;
+			random.MirrorMemory = RandomGenerator.Next(0, 2) == 1;
+			random.EnvData = RandomGenerator.Next(0, 2) == 1;
+			random.ReadSnapshotData = RandomGenerator.Next(0, 2) == 1;
 			return random;
 		}
 
@@ -762,7 +762,7 @@ namespace Calrito.Sda
 			random.SegmentNumber = getRandomString();
 			random.ServiceId = (uint)RandomGenerator.Next(0, 50_000);
 			random.RecordDataIdentifier = (uint)RandomGenerator.Next(0, 50_000);
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			return random;
 		}
 
@@ -770,7 +770,7 @@ namespace Calrito.Sda
 		{
 			ClearDtcResult random = new ClearDtcResult();
 			random.Target = getRandomString();
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			return random;
 		}
 
@@ -803,7 +803,7 @@ namespace Calrito.Sda
 			}
 
 			random.OtxWndHandle = (ulong)RandomGenerator.Next(0, 500_000);
-			random.Offline = RandomGenerator.Next(0, 1) == 1;
+			random.Offline = RandomGenerator.Next(0, 2) == 1;
 			random.Variant = getRandomString();
 			return random;
 		}
@@ -860,8 +860,8 @@ namespace Calrito.Sda
 			}
 
 			random.Target = getRandomString();
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
-			random.Request = RandomGenerator.Next(0, 1) == 0 ? null : randomRequestResult(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
+			random.Request = RandomGenerator.Next(0, 2) == 0 ? null : randomRequestResult(false);
 			return random;
 		}
 
@@ -875,8 +875,8 @@ namespace Calrito.Sda
 			random.DisplayName = getRandomString();
 			random.Description = getRandomString();
 			random.DisplayNameId = getRandomString();
-			random.Acknowledged = RandomGenerator.Next(0, 1) == 1;
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Acknowledged = RandomGenerator.Next(0, 2) == 1;
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			random.Pdu = new byte[RandomGenerator.Next(0, 1000)];
 			for (int i = 0; i < random.Pdu.Length; ++i)
 			{
@@ -907,7 +907,7 @@ namespace Calrito.Sda
 		{
 			ServiceFilter random = new ServiceFilter();
 			random.RegexString = getRandomString();
-			random.Stop = RandomGenerator.Next(0, 1) == 1;
+			random.Stop = RandomGenerator.Next(0, 2) == 1;
 
 			return random;
 		}
@@ -928,14 +928,14 @@ namespace Calrito.Sda
 
 			random.Timestamp = (ulong)RandomGenerator.Next(0, 500_000);
 			random.Identifier = (uint)RandomGenerator.Next(0, 50_000);
-			random.Receive = RandomGenerator.Next(0, 1) == 1;
+			random.Receive = RandomGenerator.Next(0, 2) == 1;
 			// Here Error is a plain bool flag, not an SdaError object like the Error members
 			// elsewhere.
-			random.Error = RandomGenerator.Next(0, 1) == 1;
-			random.Extended = RandomGenerator.Next(0, 1) == 1;
+			random.Error = RandomGenerator.Next(0, 2) == 1;
+			random.Extended = RandomGenerator.Next(0, 2) == 1;
 			random.DataLength = (uint)RandomGenerator.Next(0, 50_000);
 			random.Description = getRandomString();
-			random.DoIPItem = RandomGenerator.Next(0, 1) == 0 ? null : randomDoIPItem(false);
+			random.DoIPItem = RandomGenerator.Next(0, 2) == 0 ? null : randomDoIPItem(false);
 
 			return random;
 		}
@@ -943,7 +943,7 @@ namespace Calrito.Sda
 		public static ServerSettings randomServerSettings(bool norecursives = false)
 		{
 			ServerSettings random = new ServerSettings();
-			random.Restart = RandomGenerator.Next(0, 1) == 1;
+			random.Restart = RandomGenerator.Next(0, 2) == 1;
 			random.ValueMonitorTimeout = (uint)RandomGenerator.Next(0, 50_000);
 			random.TraceMonitorTimeout = (uint)RandomGenerator.Next(0, 50_000);
 			random.ClientDisconnectTimeout = (uint)RandomGenerator.Next(0, 50_000);
@@ -955,7 +955,7 @@ namespace Calrito.Sda
 			ReadDataResult random = new ReadDataResult();
 			random.Name = getRandomString();
 			random.Target = getRandomString();
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			int anonymous = norecursives ? 0 : RandomGenerator.Next(0, 5);
 			if (anonymous > 0)
 			{
@@ -976,7 +976,7 @@ namespace Calrito.Sda
 		public static RegistrationResult randomRegistrationResult(bool norecursives = false)
 		{
 			RegistrationResult random = new RegistrationResult();
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			random.Handle = (ulong)RandomGenerator.Next(0, 500_000);
 			random.CycleTime = (uint)RandomGenerator.Next(0, 50_000);
 			random.Path = getRandomString();
@@ -992,7 +992,7 @@ namespace Calrito.Sda
 			random.CycleTime = (uint)RandomGenerator.Next(0, 50_000);
 			random.CollectCounter = (uint)RandomGenerator.Next(0, 50_000);
 			random.Target = getRandomString();
-			random.OnlyReportChanges = RandomGenerator.Next(0, 1) == 1;
+			random.OnlyReportChanges = RandomGenerator.Next(0, 2) == 1;
 
 			return random;
 		}
@@ -1018,7 +1018,7 @@ namespace Calrito.Sda
 				random.Values = new MeasurementValueResult[0];
 			}
 
-			random.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+			random.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 			random.Handle = (ulong)RandomGenerator.Next(0, 500_000);
 			return random;
 		}
@@ -1030,7 +1030,7 @@ namespace Calrito.Sda
 			random.HardwareTimestamp = (ulong)RandomGenerator.Next(0, 500_000);
 			// MeasurementValue is built with false, so it may hold one level of nested parameters
 			// even inside a Values element.
-			random.MeasurementValue = RandomGenerator.Next(0, 1) == 0 ? null : randomParameterResult(false);
+			random.MeasurementValue = RandomGenerator.Next(0, 2) == 0 ? null : randomParameterResult(false);
 			random.Target = getRandomString();
 
 			return random;
