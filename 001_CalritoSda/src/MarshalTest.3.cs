@@ -38,12 +38,12 @@ namespace Calrito.Sda
             // Every draw advances the shared generator. Inserting, removing or reordering a field
             // assignment shifts the values that all later fields receive from the same generator
             // state.
-            s.RestartRequested = RandomGenerator.Next(0, 1) == 1;
+            s.RestartRequested = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
                         
-            s.StopRequested = RandomGenerator.Next(0, 1) == 1;
+            s.StopRequested = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
@@ -152,7 +152,7 @@ namespace Calrito.Sda
             // One branch leaves Error null and the other assigns a new SdaError, so both the null
             // path and the object path of the marshaler are reachable. The error is built with
             // false, so this method's flag does not limit its contents.
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 
             
             
@@ -209,17 +209,17 @@ namespace Calrito.Sda
                         
                         
                         
-            s.ClientCallTrace = RandomGenerator.Next(0, 1) == 1;
+            s.ClientCallTrace = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
                         
-            s.PduApiTrace = RandomGenerator.Next(0, 1) == 1;
+            s.PduApiTrace = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
                         
-            s.PduApiTraceMergeMode = RandomGenerator.Next(0, 1) == 1;
+            s.PduApiTraceMergeMode = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
@@ -231,17 +231,17 @@ namespace Calrito.Sda
                         
                         
                         
-            s.DebugTraceMergeMode = RandomGenerator.Next(0, 1) == 1;
+            s.DebugTraceMergeMode = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
                         
-            s.JavaJobTrace = RandomGenerator.Next(0, 1) == 1;
+            s.JavaJobTrace = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
                         
-            s.TcpLogging = RandomGenerator.Next(0, 1) == 1;
+            s.TcpLogging = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
@@ -341,7 +341,7 @@ namespace Calrito.Sda
                         
                         
                         
-            s.LoadEnabled = RandomGenerator.Next(0, 1) == 1;
+            s.LoadEnabled = RandomGenerator.Next(0, 2) == 1;
                       
 
             int arraylength = norecursives ? 0 : RandomGenerator.Next(0, 5);
@@ -414,12 +414,12 @@ namespace Calrito.Sda
                         
                         
                         
-            s.Enabled = RandomGenerator.Next(0, 1) == 1;
+            s.Enabled = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
                         
-            s.Detected = RandomGenerator.Next(0, 1) == 1;
+            s.Detected = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
@@ -434,7 +434,7 @@ namespace Calrito.Sda
                         
                         
                         
-            s.Licensed = RandomGenerator.Next(0, 1) == 1;
+            s.Licensed = RandomGenerator.Next(0, 2) == 1;
                       
 
             // The second length is a separate draw, so ResourceAssignments and ResourceInfos can
@@ -538,11 +538,11 @@ namespace Calrito.Sda
             // infos, whose own entries are built with true.
             ScanInterfaceResult s = new ScanInterfaceResult();
 
-            s.Module = RandomGenerator.Next(0, 1) == 0 ? null : randomModule(false);
+            s.Module = RandomGenerator.Next(0, 2) == 0 ? null : randomModule(false);
 
                         
                         
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 
             
              
@@ -576,7 +576,7 @@ namespace Calrito.Sda
                         
             // Error is optional and drawn independently of Values, so a result can have both
             // values and an error.
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 
             
             
@@ -743,13 +743,13 @@ namespace Calrito.Sda
                         
                         
                         
-            s.SupportsCoded = RandomGenerator.Next(0, 1) == 1;
+            s.SupportsCoded = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
             // Error is optional. When present it is built with false, so its own content is not
             // capped by this call.
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 
             
                       
@@ -758,7 +758,7 @@ namespace Calrito.Sda
             
             
             
-            s.Const = RandomGenerator.Next(0, 1) == 1;
+            s.Const = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
@@ -812,10 +812,10 @@ namespace Calrito.Sda
                         
             // PhysicalConstraint and InternalConstraint are drawn separately, so any null or
             // non-null combination of the two can occur.
-            s.PhysicalConstraint = RandomGenerator.Next(0, 1) == 0 ? null : randomConstraintInfo(false);
+            s.PhysicalConstraint = RandomGenerator.Next(0, 2) == 0 ? null : randomConstraintInfo(false);
 
                         
-            s.InternalConstraint = RandomGenerator.Next(0, 1) == 0 ? null : randomConstraintInfo(false);
+            s.InternalConstraint = RandomGenerator.Next(0, 2) == 0 ? null : randomConstraintInfo(false);
 
             
                       
@@ -832,11 +832,11 @@ namespace Calrito.Sda
                         
                         
                         
-            s.HasDefaultValue = RandomGenerator.Next(0, 1) == 1;
+            s.HasDefaultValue = RandomGenerator.Next(0, 2) == 1;
                       
                         
             // UnitDimension is optional like Error. When present it is built with false.
-            s.UnitDimension = RandomGenerator.Next(0, 1) == 0 ? null : randomUnitInfo(false);
+            s.UnitDimension = RandomGenerator.Next(0, 2) == 0 ? null : randomUnitInfo(false);
 
             
                       
@@ -848,7 +848,7 @@ namespace Calrito.Sda
                         
                         
                         
-            s.Active = RandomGenerator.Next(0, 1) == 1;
+            s.Active = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
@@ -936,7 +936,7 @@ namespace Calrito.Sda
             // ParameterResult array. The array is empty when norecursives is true.
             RequestResult s = new RequestResult();
 
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 
             
             
@@ -1053,7 +1053,7 @@ namespace Calrito.Sda
             // Builds a CyclicStartConfig. Service is optional and, when present, built with false.
             CyclicStartConfig s = new CyclicStartConfig();
 
-            s.Service = RandomGenerator.Next(0, 1) == 0 ? null : randomServiceInput(false);
+            s.Service = RandomGenerator.Next(0, 2) == 0 ? null : randomServiceInput(false);
 
                         
                         
@@ -1093,7 +1093,7 @@ namespace Calrito.Sda
             // used in the config builder.
             CyclicStartResult s = new CyclicStartResult();
 
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 
             
             
@@ -1118,7 +1118,7 @@ namespace Calrito.Sda
             s.Target = getRandomString();
                       
                         
-            s.Service = RandomGenerator.Next(0, 1) == 0 ? null : randomServiceInput(false);
+            s.Service = RandomGenerator.Next(0, 2) == 0 ? null : randomServiceInput(false);
 
             
                       
@@ -1158,7 +1158,7 @@ namespace Calrito.Sda
                       
                         
                         
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 
             
             
@@ -1421,7 +1421,7 @@ namespace Calrito.Sda
             s.Size = (ulong)(RandomGenerator.Next(0, 500000));
                       
                         
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 
             
             
@@ -1456,7 +1456,7 @@ namespace Calrito.Sda
                         
                         
                         
-            s.Temporary = RandomGenerator.Next(0, 1) == 1;
+            s.Temporary = RandomGenerator.Next(0, 2) == 1;
                       
                         
                         
@@ -1492,7 +1492,7 @@ namespace Calrito.Sda
             s.DisplayNameId = getRandomString();
             s.Size = (ulong)(RandomGenerator.Next(0, 500000));
             s.StartAddress = (ulong)(RandomGenerator.Next(0, 500000));
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 
             return s;
         }
@@ -1525,7 +1525,7 @@ namespace Calrito.Sda
             else s.Segments = new FlashSegmentInfo[0];
 
             s.Type = getRandomString();
-            s.LateBound = RandomGenerator.Next(0, 1) == 1;
+            s.LateBound = RandomGenerator.Next(0, 2) == 1;
             s.NamePattern = getRandomString();
             s.DataFormat = getRandomString();
 
@@ -1539,7 +1539,7 @@ namespace Calrito.Sda
 
             // ActiveFileName is a separate draw, so it need not be one of MatchingFiles.
             s.ActiveFileName = getRandomString();
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
 
             return s;
         }
@@ -1558,7 +1558,7 @@ namespace Calrito.Sda
             s.Description = getRandomString();
             s.DisplayNameId = getRandomString();
             s.Version = getRandomString();
-            s.LoadEnabled = RandomGenerator.Next(0, 1) == 1;
+            s.LoadEnabled = RandomGenerator.Next(0, 2) == 1;
 
             return s;
         }
@@ -1589,12 +1589,12 @@ namespace Calrito.Sda
             // percentage.
             FlashResult s = new FlashResult();
 
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
             s.Progress = (ushort)(RandomGenerator.Next(0, 50000));
-            s.Started = RandomGenerator.Next(0, 1) == 1;
+            s.Started = RandomGenerator.Next(0, 2) == 1;
             s.Target = getRandomString();
             s.Session = getRandomString();
-            s.Finished = RandomGenerator.Next(0, 1) == 1;
+            s.Finished = RandomGenerator.Next(0, 2) == 1;
             s.Time = (uint)(RandomGenerator.Next(0, 50000));
 
             // Infos can be empty. Each entry is a separate random string.
@@ -1641,8 +1641,8 @@ namespace Calrito.Sda
             FileSystemElement s = new FileSystemElement();
 
             s.Name = getRandomString();
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
-            s.IsFile = RandomGenerator.Next(0, 1) == 1;
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
+            s.IsFile = RandomGenerator.Next(0, 2) == 1;
             s.Path = getRandomString();
             s.Project = getRandomString();
 
@@ -1659,8 +1659,8 @@ namespace Calrito.Sda
             DirectoryInfo s = new DirectoryInfo();
 
             s.Name = getRandomString();
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
-            s.IsFile = RandomGenerator.Next(0, 1) == 1;
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
+            s.IsFile = RandomGenerator.Next(0, 2) == 1;
             s.Path = getRandomString();
             s.Project = getRandomString();
 
@@ -1693,7 +1693,7 @@ namespace Calrito.Sda
             }
             else s.Directories = new DirectoryInfo[0];
 
-            s.Initialized = RandomGenerator.Next(0, 1) == 1;
+            s.Initialized = RandomGenerator.Next(0, 2) == 1;
 
             return s;
         }
@@ -1707,8 +1707,8 @@ namespace Calrito.Sda
             FileInfo s = new FileInfo();
 
             s.Name = getRandomString();
-            s.Error = RandomGenerator.Next(0, 1) == 0 ? null : randomSdaError(false);
-            s.IsFile = RandomGenerator.Next(0, 1) == 1;
+            s.Error = RandomGenerator.Next(0, 2) == 0 ? null : randomSdaError(false);
+            s.IsFile = RandomGenerator.Next(0, 2) == 1;
             s.Path = getRandomString();
             s.Project = getRandomString();
             s.Size = (ulong)(RandomGenerator.Next(0, 500000));
@@ -1795,7 +1795,7 @@ namespace Calrito.Sda
 
             // ParallelLimit may be zero. Nothing here keeps it positive.
             s.ParallelLimit = (uint)(RandomGenerator.Next(0, 50000));
-            s.IsLin = RandomGenerator.Next(0, 1) == 1;
+            s.IsLin = RandomGenerator.Next(0, 2) == 1;
 
             return s;
         }
@@ -1817,8 +1817,8 @@ namespace Calrito.Sda
             // DoIPModule is built with false even when this call has true, so a child module can
             // still carry DoIP nodes. DoIPCapable is drawn separately and need not match whether
             // DoIPModule is set.
-            s.DoIPModule = RandomGenerator.Next(0, 1) == 0 ? null : randomDoIPModule(false);
-            s.DoIPCapable = RandomGenerator.Next(0, 1) == 1;
+            s.DoIPModule = RandomGenerator.Next(0, 2) == 0 ? null : randomDoIPModule(false);
+            s.DoIPCapable = RandomGenerator.Next(0, 2) == 1;
             s.Type = getRandomString();
             s.SerialNumber = getRandomString();
             s.VendorName = getRandomString();
@@ -1838,8 +1838,8 @@ namespace Calrito.Sda
             else s.ChildModules = new ModuleDyn[0];
 
             // BrokerInfo is optional, and its null path is exercised like the Error fields.
-            s.BrokerInfo = RandomGenerator.Next(0, 1) == 0 ? null : randomBrokerInfo(false);
-            s.Connected = RandomGenerator.Next(0, 1) == 1;
+            s.BrokerInfo = RandomGenerator.Next(0, 2) == 0 ? null : randomBrokerInfo(false);
+            s.Connected = RandomGenerator.Next(0, 2) == 1;
             s.VersionNumber = getRandomString();
 
             return s;
@@ -1899,15 +1899,15 @@ namespace Calrito.Sda
             SmartApiConfig s = new SmartApiConfig();
 
             s.MeasurementValueTimeout = (uint)(RandomGenerator.Next(0, 50000));
-            s.TraceEnabled = RandomGenerator.Next(0, 1) == 1;
-            s.LoadOtx = RandomGenerator.Next(0, 1) == 1;
+            s.TraceEnabled = RandomGenerator.Next(0, 2) == 1;
+            s.LoadOtx = RandomGenerator.Next(0, 2) == 1;
             s.OtxLogLevel = (uint)(RandomGenerator.Next(0, 50000));
             // ServerConfig is always a new object and never null.
             s.ServerConfig = randomServerConfig(false);
             s.IntermediateReportTimeout = (uint)(RandomGenerator.Next(0, 50000));
             s.CallbackTimeout = (uint)(RandomGenerator.Next(0, 50000));
             s.ThreadPoolSize = (uint)(RandomGenerator.Next(0, 50000));
-            s.LogProcessStatus = RandomGenerator.Next(0, 1) == 1;
+            s.LogProcessStatus = RandomGenerator.Next(0, 2) == 1;
             s.DefaultMaximumParallelLinks = (uint)(RandomGenerator.Next(0, 50000));
             // The port is below 50000, so it fits a ushort. It may be zero.
             s.OtxGuiPort = (ushort)(RandomGenerator.Next(0, 50000));
