@@ -21,13 +21,13 @@ namespace Calrito.Sda {
             s.BrokerUrl = getRandomString();
             s.PortForwardingLocal = (((uint)(RandomGenerator.Next(0, 50000))));
             s.PortForwardingRemote = (((uint)(RandomGenerator.Next(0, 50000))));
-            s.EnableAutomaticSocketBridge = (RandomGenerator.Next(0, 1) == 1);
+            s.EnableAutomaticSocketBridge = (RandomGenerator.Next(0, 2) == 1);
             s.PortForwardingAddress = getRandomString();
             s.PreconfiguredBrokerAddress = getRandomString();
             // Always set here and never left null. The nested instance is built with false
             // whatever flag this call received.
             s.TokenHandlerConfiguration = randomTokenHandlerConfiguration(false);
-            s.CheckToken = (RandomGenerator.Next(0, 1) == 1);
+            s.CheckToken = (RandomGenerator.Next(0, 2) == 1);
             s.MaxTokenTime = RandomGenerator.Next(0, 50000);
             s.MaxTokenCount = RandomGenerator.Next(0, 50000);
             return s;
@@ -56,7 +56,7 @@ namespace Calrito.Sda {
                 // this method. The other array members below follow the same rule.
                 s.Users = new UserInfo[0];
             }
-            s.UserManagement = (RandomGenerator.Next(0, 1) == 1);
+            s.UserManagement = (RandomGenerator.Next(0, 2) == 1);
             s.ServerWatchdogCycle = (((uint)(RandomGenerator.Next(0, 50000))));
             s.ServerStartupScript = getRandomString();
             s.ServerShutdownScript = getRandomString();
@@ -105,13 +105,13 @@ namespace Calrito.Sda {
             s.ModelRange = getRandomString();
             s.VehicleReportNumber = getRandomString();
             s.Comment = getRandomString();
-            s.Upload = (RandomGenerator.Next(0, 1) == 1);
+            s.Upload = (RandomGenerator.Next(0, 2) == 1);
             s.ToolName = getRandomString();
             s.ToolVersion = getRandomString();
             s.CustomReportType = getRandomString();
             // Left null when the draw is 0. Otherwise a nested instance is built with norecursives
             // false, so its own arrays may hold entries.
-            s.UploadConfiguration = (RandomGenerator.Next(0, 1) == 0) ? null : randomUploadReportConfiguration(false);
+            s.UploadConfiguration = (RandomGenerator.Next(0, 2) == 0) ? null : randomUploadReportConfiguration(false);
             // Passed false whatever flag this call received. Single nested members do not inherit
             // the flag, so ProjectDetails can carry filled arrays even when this object was asked
             // for none.
@@ -132,7 +132,7 @@ namespace Calrito.Sda {
                 s.FlashSessionInfos = new FlashSessionInfo[0];
             }
             s.CustomID = getRandomString();
-            s.ReturnContent = (RandomGenerator.Next(0, 1) == 1);
+            s.ReturnContent = (RandomGenerator.Next(0, 2) == 1);
             s.FileName = getRandomString();
             return s;
         }
@@ -164,7 +164,7 @@ namespace Calrito.Sda {
             var s = new FileCopyResult();
             s.FileName = getRandomString();
             // Null when the draw is 0. Otherwise an SdaError built with false.
-            s.Error = (RandomGenerator.Next(0, 1) == 0) ? null : randomSdaError(false);
+            s.Error = (RandomGenerator.Next(0, 2) == 0) ? null : randomSdaError(false);
             // Always present. Because it is built with false, this FileInfo does not inherit the
             // caller's flag.
             s.FileInfo = randomFileInfo(false);
@@ -187,11 +187,11 @@ namespace Calrito.Sda {
             }
             // Always set, so TargetDirectory is never null in generated configs.
             s.TargetDirectory = randomDirectoryInfo(false);
-            s.overwrite = (RandomGenerator.Next(0, 1) == 1);
-            s.isSrcRemote = (RandomGenerator.Next(0, 1) == 1);
-            s.isTargetRemote = (RandomGenerator.Next(0, 1) == 1);
-            s.cancelOnFirstError = (RandomGenerator.Next(0, 1) == 1);
-            s.checksum = (RandomGenerator.Next(0, 1) == 1);
+            s.overwrite = (RandomGenerator.Next(0, 2) == 1);
+            s.isSrcRemote = (RandomGenerator.Next(0, 2) == 1);
+            s.isTargetRemote = (RandomGenerator.Next(0, 2) == 1);
+            s.cancelOnFirstError = (RandomGenerator.Next(0, 2) == 1);
+            s.checksum = (RandomGenerator.Next(0, 2) == 1);
             return s;
         }
         public static DirectoryCopyConfig randomDirectoryCopyConfig(bool norecursives = false) {
@@ -209,17 +209,17 @@ namespace Calrito.Sda {
             // Same rule as in randomFileCopyConfig: the target is always present and built with
             // false, while the source entries above are built with true.
             s.TargetDirectory = randomDirectoryInfo(false);
-            s.overwrite = (RandomGenerator.Next(0, 1) == 1);
-            s.isSrcRemote = (RandomGenerator.Next(0, 1) == 1);
-            s.isTargetRemote = (RandomGenerator.Next(0, 1) == 1);
-            s.cancelOnFirstError = (RandomGenerator.Next(0, 1) == 1);
-            s.recursive = (RandomGenerator.Next(0, 1) == 1);
+            s.overwrite = (RandomGenerator.Next(0, 2) == 1);
+            s.isSrcRemote = (RandomGenerator.Next(0, 2) == 1);
+            s.isTargetRemote = (RandomGenerator.Next(0, 2) == 1);
+            s.cancelOnFirstError = (RandomGenerator.Next(0, 2) == 1);
+            s.recursive = (RandomGenerator.Next(0, 2) == 1);
             return s;
         }
         public static DirectoryCopyResult randomDirectoryCopyResult(bool norecursives = false) {
             var s = new DirectoryCopyResult();
             s.Name = getRandomString();
-            s.Error = (RandomGenerator.Next(0, 1) == 0) ? null : randomSdaError(false);
+            s.Error = (RandomGenerator.Next(0, 2) == 0) ? null : randomSdaError(false);
             // Always present and built with false. Only Error in this type can be null.
             s.FileSystemElement = randomFileSystemElement(false);
             return s;
@@ -277,7 +277,7 @@ namespace Calrito.Sda {
             // Same range as UnlockHandle: below 500000, with the upper bits of the 64-bit value
             // zero.
             s.RegistrationTimeLocal = (((ulong)(RandomGenerator.Next(0, 500000))));
-            s.EnableAutomaticSocketBridge = (RandomGenerator.Next(0, 1) == 1);
+            s.EnableAutomaticSocketBridge = (RandomGenerator.Next(0, 2) == 1);
             s.StatusText = getRandomString();
             s.RemoteConnectionCount = (((uint)(RandomGenerator.Next(0, 50000))));
             s.VciConnectionStatus = getRandomString();
@@ -307,7 +307,7 @@ namespace Calrito.Sda {
             s.Version = getRandomString();
             s.Architecture = getRandomString();
             s.OperatingSystem = getRandomString();
-            s.Mandatory = (RandomGenerator.Next(0, 1) == 1);
+            s.Mandatory = (RandomGenerator.Next(0, 2) == 1);
             s.URL = getRandomString();
             s.Path = getRandomString();
             return s;
@@ -353,8 +353,8 @@ namespace Calrito.Sda {
         public static FileFilter randomFileFilter(bool norecursives = false) {
             var s = new FileFilter();
             s.Mask = getRandomString();
-            s.Pass = (RandomGenerator.Next(0, 1) == 1);
-            s.Recursive = (RandomGenerator.Next(0, 1) == 1);
+            s.Pass = (RandomGenerator.Next(0, 2) == 1);
+            s.Recursive = (RandomGenerator.Next(0, 2) == 1);
             return s;
         }
         public static DirectoryMapping randomDirectoryMapping(bool norecursives = false) {
@@ -412,13 +412,13 @@ namespace Calrito.Sda {
                 s.PostFlashResults = new ServiceResult[0];
             }
             s.AccessKey = getRandomString();
-            s.Finished = (RandomGenerator.Next(0, 1) == 1);
+            s.Finished = (RandomGenerator.Next(0, 2) == 1);
             s.UsedTime = (((uint)(RandomGenerator.Next(0, 50000))));
             // ExecutionTime is a ulong below 500000, so its upper bits stay zero.
             s.ExecutionTime = (((ulong)(RandomGenerator.Next(0, 500000))));
             // Null when the draw is 0. Otherwise built with false, so its own arrays may hold
             // entries.
-            s.VariantIdentResult = (RandomGenerator.Next(0, 1) == 0) ? null : randomVariantIdentResult(false);
+            s.VariantIdentResult = (RandomGenerator.Next(0, 2) == 0) ? null : randomVariantIdentResult(false);
             int jPreCodingResultsLength17 = (norecursives ? 0 : RandomGenerator.Next(0, 5));
             if ((jPreCodingResultsLength17 > 0)) {
                 s.PreCodingResults = new ServiceResult[jPreCodingResultsLength17];
@@ -463,7 +463,7 @@ namespace Calrito.Sda {
             s.CurrentVariant = getRandomString();
             // Null when the draw is 0. The four counters below are independent draws with no
             // relation to each other.
-            s.Error = (RandomGenerator.Next(0, 1) == 0) ? null : randomSdaError(false);
+            s.Error = (RandomGenerator.Next(0, 2) == 0) ? null : randomSdaError(false);
             s.OpenCounter = (((uint)(RandomGenerator.Next(0, 50000))));
             s.OnlineCounter = (((uint)(RandomGenerator.Next(0, 50000))));
             s.StartCommCounter = (((uint)(RandomGenerator.Next(0, 50000))));
@@ -500,7 +500,7 @@ namespace Calrito.Sda {
             s.Description = getRandomString();
             s.DisplayNameId = getRandomString();
             // Null when the draw is 0. The string members above are always set.
-            s.Error = (RandomGenerator.Next(0, 1) == 0) ? null : randomSdaError(false);
+            s.Error = (RandomGenerator.Next(0, 2) == 0) ? null : randomSdaError(false);
             return s;
         }
         public static VehicleData randomVehicleData(bool norecursives = false) {
@@ -516,8 +516,8 @@ namespace Calrito.Sda {
         public static LoadDatabaseResult randomLoadDatabaseResult(bool norecursives = false) {
             var s = new LoadDatabaseResult();
             s.Path = getRandomString();
-            s.Success = (RandomGenerator.Next(0, 1) == 1);
-            s.Error = (RandomGenerator.Next(0, 1) == 0) ? null : randomSdaError(false);
+            s.Success = (RandomGenerator.Next(0, 2) == 1);
+            s.Error = (RandomGenerator.Next(0, 2) == 0) ? null : randomSdaError(false);
             return s;
         }
         public static DoIPItem randomDoIPItem(bool norecursives = false) {
@@ -537,8 +537,8 @@ namespace Calrito.Sda {
             s.DestPort = (((ushort)(RandomGenerator.Next(0, 50000))));
             // DoIPInfo and TcpInfo are decided by separate draws, so either one, both or neither
             // may be null.
-            s.DoIPInfo = (RandomGenerator.Next(0, 1) == 0) ? null : randomDoIPInfo(false);
-            s.TcpInfo = (RandomGenerator.Next(0, 1) == 0) ? null : randomTcpInfo(false);
+            s.DoIPInfo = (RandomGenerator.Next(0, 2) == 0) ? null : randomDoIPInfo(false);
+            s.TcpInfo = (RandomGenerator.Next(0, 2) == 0) ? null : randomTcpInfo(false);
             // DataLength is drawn independently and is not derived from any array length in this
             // item.
             s.DataLength = (((uint)(RandomGenerator.Next(0, 50000))));
@@ -565,7 +565,7 @@ namespace Calrito.Sda {
             for (int i = 0; i < s.References.Length; i++) {
                 s.References[i] = getRandomString();
             }
-            s.Error = (RandomGenerator.Next(0, 1) == 0) ? null : randomSdaError(false);
+            s.Error = (RandomGenerator.Next(0, 2) == 0) ? null : randomSdaError(false);
             return s;
         }
         public static TokenHandlerConfiguration randomTokenHandlerConfiguration(bool norecursives = false) {
@@ -591,7 +591,7 @@ namespace Calrito.Sda {
             var s = new ConstraintInfo();
             s.LowerLimit = getRandomString();
             s.UpperLimit = getRandomString();
-            s.IsComputed = (RandomGenerator.Next(0, 1) == 1);
+            s.IsComputed = (RandomGenerator.Next(0, 2) == 1);
             int jScaleConstraintsLength21 = (norecursives ? 0 : RandomGenerator.Next(0, 5));
             if ((jScaleConstraintsLength21 > 0)) {
                 s.ScaleConstraints = new ScaleConstraintInfo[jScaleConstraintsLength21];
@@ -612,7 +612,7 @@ namespace Calrito.Sda {
             s.DisplayNameId = getRandomString();
             s.LowerLimit = getRandomString();
             s.UpperLimit = getRandomString();
-            s.IsComputed = (RandomGenerator.Next(0, 1) == 1);
+            s.IsComputed = (RandomGenerator.Next(0, 2) == 1);
             return s;
         }
         public static WLanSignalData randomWLanSignalData(bool norecursives = false) {
@@ -659,17 +659,17 @@ namespace Calrito.Sda {
             else {
                 s.CopyConfigs = new CopyConfig[0];
             }
-            s.IsSourceRemote = (RandomGenerator.Next(0, 1) == 1);
-            s.IsTargetRemote = (RandomGenerator.Next(0, 1) == 1);
-            s.CancelOnFirstError = (RandomGenerator.Next(0, 1) == 1);
-            s.Checksum = (RandomGenerator.Next(0, 1) == 1);
+            s.IsSourceRemote = (RandomGenerator.Next(0, 2) == 1);
+            s.IsTargetRemote = (RandomGenerator.Next(0, 2) == 1);
+            s.CancelOnFirstError = (RandomGenerator.Next(0, 2) == 1);
+            s.Checksum = (RandomGenerator.Next(0, 2) == 1);
             // ChunkSize is a plain int and takes the drawn value with no cast.
             s.ChunkSize = RandomGenerator.Next(0, 50000);
             return s;
         }
         public static PathCopyResult randomPathCopyResult(bool norecursives = false) {
             var s = new PathCopyResult();
-            s.Error = (RandomGenerator.Next(0, 1) == 0) ? null : randomSdaError(false);
+            s.Error = (RandomGenerator.Next(0, 2) == 0) ? null : randomSdaError(false);
             s.Progress = RandomGenerator.Next(0, 50000);
             // Built with false, so this CopyConfig can carry Filters. Inside randomPathCopyConfig
             // the same type is always built without them.
@@ -678,8 +678,8 @@ namespace Calrito.Sda {
         }
         public static CopyConfig randomCopyConfig(bool norecursives = false) {
             var s = new CopyConfig();
-            s.Overwrite = (RandomGenerator.Next(0, 1) == 1);
-            s.Recursive = (RandomGenerator.Next(0, 1) == 1);
+            s.Overwrite = (RandomGenerator.Next(0, 2) == 1);
+            s.Recursive = (RandomGenerator.Next(0, 2) == 1);
             s.SourcePath = getRandomString();
             s.TargetPath = getRandomString();
             // Filters are only filled when this method receives false, which happens in
@@ -694,7 +694,7 @@ namespace Calrito.Sda {
             else {
                 s.Filters = new FileFilter[0];
             }
-            s.ZipBeforeCopy = (RandomGenerator.Next(0, 1) == 1);
+            s.ZipBeforeCopy = (RandomGenerator.Next(0, 2) == 1);
             return s;
         }
         public static Oauth2Config randomOauth2Config(bool norecursives = false) {
@@ -702,7 +702,7 @@ namespace Calrito.Sda {
             s.ServerUrl = getRandomString();
             s.ClientId = getRandomString();
             s.RedirectUrl = getRandomString();
-            s.UseDefaultBrowser = (RandomGenerator.Next(0, 1) == 1);
+            s.UseDefaultBrowser = (RandomGenerator.Next(0, 2) == 1);
             return s;
         }
         public static NameValue randomNameValue(bool norecursives = false) {
@@ -713,13 +713,13 @@ namespace Calrito.Sda {
         }
         public static WriteCodingResult randomWriteCodingResult(bool norecursives = false) {
             var s = new WriteCodingResult();
-            s.Error = (RandomGenerator.Next(0, 1) == 0) ? null : randomSdaError(false);
+            s.Error = (RandomGenerator.Next(0, 2) == 0) ? null : randomSdaError(false);
             s.Progress = (((ushort)(RandomGenerator.Next(0, 50000))));
-            s.Started = (RandomGenerator.Next(0, 1) == 1);
+            s.Started = (RandomGenerator.Next(0, 2) == 1);
             s.Target = getRandomString();
             // Null when the draw is 0. Otherwise a ResponseResult built with false.
-            s.Response = (RandomGenerator.Next(0, 1) == 0) ? null : randomResponseResult(false);
-            s.Finished = (RandomGenerator.Next(0, 1) == 1);
+            s.Response = (RandomGenerator.Next(0, 2) == 0) ? null : randomResponseResult(false);
+            s.Finished = (RandomGenerator.Next(0, 2) == 1);
             s.Time = (((uint)(RandomGenerator.Next(0, 50000))));
             // The info count ignores norecursives. Between zero and the Next(0, 5) bound of
             // strings are generated.
@@ -746,9 +746,9 @@ namespace Calrito.Sda {
                 s.UpdateConfigs = new UpdateConfig[0];
             }
             s.ParallelLimit = (((uint)(RandomGenerator.Next(0, 50000))));
-            s.VariantIdentificationAfterFlash = (RandomGenerator.Next(0, 1) == 1);
-            s.CheckSessions = (RandomGenerator.Next(0, 1) == 1);
-            s.VerifyCoding = (RandomGenerator.Next(0, 1) == 1);
+            s.VariantIdentificationAfterFlash = (RandomGenerator.Next(0, 2) == 1);
+            s.CheckSessions = (RandomGenerator.Next(0, 2) == 1);
+            s.VerifyCoding = (RandomGenerator.Next(0, 2) == 1);
             return s;
         }
         public static UpdateConfig randomUpdateConfig(bool norecursives = false) {
@@ -767,7 +767,7 @@ namespace Calrito.Sda {
             else {
                 s.ConfigSessions = new FlashSessionConfig[0];
             }
-            s.IgnorePriority = (RandomGenerator.Next(0, 1) == 1);
+            s.IgnorePriority = (RandomGenerator.Next(0, 2) == 1);
             int jConfigRecordsLength27 = (norecursives ? 0 : RandomGenerator.Next(0, 5));
             if ((jConfigRecordsLength27 > 0)) {
                 s.ConfigRecords = new ConfigRecord[jConfigRecordsLength27];
@@ -797,7 +797,7 @@ namespace Calrito.Sda {
                 s.inputs = new ExecuteSequenceInput[0];
             }
             s.CycleTime = (((uint)(RandomGenerator.Next(0, 50000))));
-            s.IsCyclic = (RandomGenerator.Next(0, 1) == 1);
+            s.IsCyclic = (RandomGenerator.Next(0, 2) == 1);
             return s;
         }
     }
