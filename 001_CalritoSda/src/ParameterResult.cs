@@ -220,7 +220,7 @@ public class ParameterResult : NamedItem, IComparable
             }
             for (int i = 0; i < RawValue.Length; i++)
             {
-                tmp = RawValue[i].CompareTo(otherObject.RawValue[i]);
+                tmp = Math.Sign(RawValue[i].CompareTo(otherObject.RawValue[i]));
                 if (tmp != -1)
                 {
                     if (1 == tmp)
