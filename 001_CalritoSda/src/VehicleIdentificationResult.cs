@@ -30,7 +30,7 @@ namespace Calrito.Sda
 
             // The comparison is culture-sensitive. The next field is consulted only when the
             // result is neither -1 nor 1.
-            tmp = Vin.CompareTo(o.Vin);
+            tmp = Math.Sign(Vin.CompareTo(o.Vin));
             if (tmp != -1)
             {
                 if (tmp == 1)
