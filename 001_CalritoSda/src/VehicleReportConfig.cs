@@ -48,10 +48,10 @@ namespace Calrito.Sda
             // The comparison is culture-sensitive, so report order can vary with the current
             // culture. A null string here throws.
             tmp = ModelRange.CompareTo(o.ModelRange);
-            // The next field is consulted only when this result is neither -1 nor 1.
-            if (tmp != -1)
+            // The next field is consulted only when this result is zero.
+            if (tmp >= 0)
             {
-                if (tmp == 1)
+                if (tmp > 0)
                 {
                     return 1;
                 }
@@ -61,9 +61,9 @@ namespace Calrito.Sda
                 return -1;
             }
             tmp = VehicleReportNumber.CompareTo(o.VehicleReportNumber);
-            if (tmp != -1)
+            if (tmp >= 0)
             {
-                if (tmp == 1)
+                if (tmp > 0)
                 {
                     return 1;
                 }
@@ -86,9 +86,9 @@ namespace Calrito.Sda
                 return -1;
             }
             tmp = Comment.CompareTo(o.Comment);
-            if (tmp != -1)
+            if (tmp >= 0)
             {
-                if (tmp == 1)
+                if (tmp > 0)
                 {
                     return 1;
                 }
@@ -111,9 +111,9 @@ namespace Calrito.Sda
                 return -1;
             }
             tmp = ToolName.CompareTo(o.ToolName);
-            if (tmp != -1)
+            if (tmp >= 0)
             {
-                if (tmp == 1)
+                if (tmp > 0)
                 {
                     return 1;
                 }
@@ -123,9 +123,9 @@ namespace Calrito.Sda
                 return -1;
             }
             tmp = ToolVersion.CompareTo(o.ToolVersion);
-            if (tmp != -1)
+            if (tmp >= 0)
             {
-                if (tmp == 1)
+                if (tmp > 0)
                 {
                     return 1;
                 }
@@ -135,9 +135,9 @@ namespace Calrito.Sda
                 return -1;
             }
             tmp = CustomReportType.CompareTo(o.CustomReportType);
-            if (tmp != -1)
+            if (tmp >= 0)
             {
-                if (tmp == 1)
+                if (tmp > 0)
                 {
                     return 1;
                 }
@@ -203,9 +203,9 @@ namespace Calrito.Sda
                 }
             }
             tmp = ToolUser.CompareTo(o.ToolUser);
-            if (tmp != -1)
+            if (tmp >= 0)
             {
-                if (tmp == 1)
+                if (tmp > 0)
                 {
                     return 1;
                 }
@@ -260,9 +260,9 @@ namespace Calrito.Sda
             }
             // Compared ahead of ReturnContent, although declared after it.
             tmp = CustomID.CompareTo(o.CustomID);
-            if (tmp != -1)
+            if (tmp >= 0)
             {
-                if (tmp == 1)
+                if (tmp > 0)
                 {
                     return 1;
                 }
@@ -284,9 +284,9 @@ namespace Calrito.Sda
                 return -1;
             }
             tmp = FileName.CompareTo(o.FileName);
-            if (tmp != -1)
+            if (tmp >= 0)
             {
-                if (tmp == 1)
+                if (tmp > 0)
                 {
                     return 1;
                 }
