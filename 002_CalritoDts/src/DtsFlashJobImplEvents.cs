@@ -64,10 +64,11 @@ namespace Calrito.Dts
         uint? listener_to_release = null;
         lock(this)
         {
+          var before = __PrimitiveBufferOverflow;
           __PrimitiveBufferOverflow -= value;
           // The guard keeps the unsigned tally from wrapping below zero. For example, a remove at
           // 0 leaves it at 0 instead of 4294967295.
-          if (handler_count > 0)
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveBufferOverflow))
           {
             handler_count--;
             if (handler_count == 0)
@@ -80,7 +81,7 @@ namespace Calrito.Dts
           }
         }
         // Reached only by the remove that brought the tally from 1 to 0.
-        if (listener_to_release.HasValue)
+        if (listener_to_release.HasValue && listener_to_release.Value != 0)
         {
           IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_to_release.Value);
           if (err != IntPtr.Zero) throw DTS_ObjectMapper.createException(err);
@@ -128,8 +129,9 @@ namespace Calrito.Dts
         uint? listener_to_release = null;
         lock(this)
         {
+          var before = __PrimitiveCanceledDuringExecution;
           __PrimitiveCanceledDuringExecution -= value;
-          if (handler_count > 0)
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution))
           {
             handler_count--;
             if (handler_count == 0)
@@ -139,7 +141,7 @@ namespace Calrito.Dts
             }
           }
         }
-        if (listener_to_release.HasValue)
+        if (listener_to_release.HasValue && listener_to_release.Value != 0)
         {
           IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_to_release.Value);
           if (err != IntPtr.Zero) throw DTS_ObjectMapper.createException(err);
@@ -181,8 +183,9 @@ namespace Calrito.Dts
         uint? listener_to_release = null;
         lock(this)
         {
+          var before = __PrimitiveCanceledFromQueue;
           __PrimitiveCanceledFromQueue -= value;
-          if (handler_count > 0)
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue))
           {
             handler_count--;
             if (handler_count == 0)
@@ -192,7 +195,7 @@ namespace Calrito.Dts
             }
           }
         }
-        if (listener_to_release.HasValue)
+        if (listener_to_release.HasValue && listener_to_release.Value != 0)
         {
           IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_to_release.Value);
           if (err != IntPtr.Zero) throw DTS_ObjectMapper.createException(err);
@@ -238,8 +241,9 @@ namespace Calrito.Dts
         uint? listener_to_release = null;
         lock(this)
         {
+          var before = __PrimitiveError;
           __PrimitiveError -= value;
-          if (handler_count > 0)
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveError))
           {
             handler_count--;
             if (handler_count == 0)
@@ -249,7 +253,7 @@ namespace Calrito.Dts
             }
           }
         }
-        if (listener_to_release.HasValue)
+        if (listener_to_release.HasValue && listener_to_release.Value != 0)
         {
           IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_to_release.Value);
           if (err != IntPtr.Zero) throw DTS_ObjectMapper.createException(err);
@@ -294,8 +298,9 @@ namespace Calrito.Dts
         uint? listener_to_release = null;
         lock(this)
         {
+          var before = __PrimitiveHasIntermediateResult;
           __PrimitiveHasIntermediateResult -= value;
-          if (handler_count > 0)
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult))
           {
             handler_count--;
             if (handler_count == 0)
@@ -305,7 +310,7 @@ namespace Calrito.Dts
             }
           }
         }
-        if (listener_to_release.HasValue)
+        if (listener_to_release.HasValue && listener_to_release.Value != 0)
         {
           IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_to_release.Value);
           if (err != IntPtr.Zero) throw DTS_ObjectMapper.createException(err);
@@ -347,8 +352,9 @@ namespace Calrito.Dts
         uint? listener_to_release = null;
         lock(this)
         {
+          var before = __PrimitiveHasResult;
           __PrimitiveHasResult -= value;
-          if (handler_count > 0)
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult))
           {
             handler_count--;
             if (handler_count == 0)
@@ -358,7 +364,7 @@ namespace Calrito.Dts
             }
           }
         }
-        if (listener_to_release.HasValue)
+        if (listener_to_release.HasValue && listener_to_release.Value != 0)
         {
           IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_to_release.Value);
           if (err != IntPtr.Zero) throw DTS_ObjectMapper.createException(err);
@@ -403,8 +409,9 @@ namespace Calrito.Dts
         uint? listener_to_release = null;
         lock(this)
         {
+          var before = __PrimitiveJobInfo;
           __PrimitiveJobInfo -= value;
-          if (handler_count > 0)
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo))
           {
             handler_count--;
             if (handler_count == 0)
@@ -414,7 +421,7 @@ namespace Calrito.Dts
             }
           }
         }
-        if (listener_to_release.HasValue)
+        if (listener_to_release.HasValue && listener_to_release.Value != 0)
         {
           IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_to_release.Value);
           if (err != IntPtr.Zero) throw DTS_ObjectMapper.createException(err);
@@ -459,8 +466,9 @@ namespace Calrito.Dts
         uint? listener_to_release = null;
         lock(this)
         {
+          var before = __PrimitiveProgressInfo;
           __PrimitiveProgressInfo -= value;
-          if (handler_count > 0)
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo))
           {
             handler_count--;
             if (handler_count == 0)
@@ -470,7 +478,7 @@ namespace Calrito.Dts
             }
           }
         }
-        if (listener_to_release.HasValue)
+        if (listener_to_release.HasValue && listener_to_release.Value != 0)
         {
           IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_to_release.Value);
           if (err != IntPtr.Zero) throw DTS_ObjectMapper.createException(err);
@@ -516,8 +524,9 @@ namespace Calrito.Dts
         uint? listener_to_release = null;
         lock(this)
         {
+          var before = __PrimitiveRepetitionStopped;
           __PrimitiveRepetitionStopped -= value;
-          if (handler_count > 0)
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped))
           {
             handler_count--;
             if (handler_count == 0)
@@ -527,7 +536,7 @@ namespace Calrito.Dts
             }
           }
         }
-        if (listener_to_release.HasValue)
+        if (listener_to_release.HasValue && listener_to_release.Value != 0)
         {
           IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_to_release.Value);
           if (err != IntPtr.Zero) throw DTS_ObjectMapper.createException(err);
@@ -573,8 +582,9 @@ namespace Calrito.Dts
         uint? listener_to_release = null;
         lock(this)
         {
+          var before = __PrimitiveTerminated;
           __PrimitiveTerminated -= value;
-          if (handler_count > 0)
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated))
           {
             handler_count--;
             if (handler_count == 0)
@@ -584,7 +594,7 @@ namespace Calrito.Dts
             }
           }
         }
-        if (listener_to_release.HasValue)
+        if (listener_to_release.HasValue && listener_to_release.Value != 0)
         {
           IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_to_release.Value);
           if (err != IntPtr.Zero) throw DTS_ObjectMapper.createException(err);
