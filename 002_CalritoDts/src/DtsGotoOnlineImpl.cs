@@ -237,11 +237,12 @@ namespace Calrito.Dts
 				UInt32? oldListenerHandle = null;
 				lock(this)
 				{
+					OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
 					__PrimitiveBufferOverflow -= value;
-					// The count is decremented on every remove once it is above 0, whether or not
-					// the delegate was actually attached. Example: two adds followed by two
-					// removes on any events bring the count back to 0 and release the listener.
-					if (handler_count > 0)
+					// The count is decremented only when the delegate was actually attached and
+					// removed. Example: two adds followed by two removes on any events bring the
+					// count back to 0 and release the listener.
+					if (handler_count > 0 && !object.ReferenceEquals(before, __PrimitiveBufferOverflow))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -253,7 +254,7 @@ namespace Calrito.Dts
 				}
 
 				// Set only when this remove took the shared count to 0.
-				if (oldListenerHandle != null)
+				if (oldListenerHandle != null && oldListenerHandle.Value != 0)
 				{
 					// Unlike in Dispose, a failing release throws here. By this point
 					// listener_handle is already 0, so Dispose does not retry.
@@ -303,8 +304,9 @@ namespace Calrito.Dts
 				UInt32? oldListenerHandle = null;
 				lock(this)
 				{
+					OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
 					__PrimitiveCanceledDuringExecution -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !object.ReferenceEquals(before, __PrimitiveCanceledDuringExecution))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -315,7 +317,7 @@ namespace Calrito.Dts
 					}
 				}
 
-				if (oldListenerHandle != null)
+				if (oldListenerHandle != null && oldListenerHandle.Value != 0)
 				{
 					IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)oldListenerHandle);
 					if ( err != IntPtr.Zero )
@@ -363,8 +365,9 @@ namespace Calrito.Dts
 				UInt32? oldListenerHandle = null;
 				lock(this)
 				{
+					OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
 					__PrimitiveCanceledFromQueue -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !object.ReferenceEquals(before, __PrimitiveCanceledFromQueue))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -375,7 +378,7 @@ namespace Calrito.Dts
 					}
 				}
 
-				if (oldListenerHandle != null)
+				if (oldListenerHandle != null && oldListenerHandle.Value != 0)
 				{
 					IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)oldListenerHandle);
 					if ( err != IntPtr.Zero )
@@ -423,8 +426,9 @@ namespace Calrito.Dts
 				UInt32? oldListenerHandle = null;
 				lock(this)
 				{
+					OnPrimitiveError before = __PrimitiveError;
 					__PrimitiveError -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !object.ReferenceEquals(before, __PrimitiveError))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -435,7 +439,7 @@ namespace Calrito.Dts
 					}
 				}
 
-				if (oldListenerHandle != null)
+				if (oldListenerHandle != null && oldListenerHandle.Value != 0)
 				{
 					IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)oldListenerHandle);
 					if ( err != IntPtr.Zero )
@@ -487,8 +491,9 @@ namespace Calrito.Dts
 				UInt32? oldListenerHandle = null;
 				lock(this)
 				{
+					OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
 					__PrimitiveHasIntermediateResult -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !object.ReferenceEquals(before, __PrimitiveHasIntermediateResult))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -499,7 +504,7 @@ namespace Calrito.Dts
 					}
 				}
 
-				if (oldListenerHandle != null)
+				if (oldListenerHandle != null && oldListenerHandle.Value != 0)
 				{
 					IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)oldListenerHandle);
 					if ( err != IntPtr.Zero )
@@ -547,8 +552,9 @@ namespace Calrito.Dts
 				UInt32? oldListenerHandle = null;
 				lock(this)
 				{
+					OnPrimitiveHasResult before = __PrimitiveHasResult;
 					__PrimitiveHasResult -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !object.ReferenceEquals(before, __PrimitiveHasResult))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -559,7 +565,7 @@ namespace Calrito.Dts
 					}
 				}
 
-				if (oldListenerHandle != null)
+				if (oldListenerHandle != null && oldListenerHandle.Value != 0)
 				{
 					IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)oldListenerHandle);
 					if ( err != IntPtr.Zero )
@@ -607,8 +613,9 @@ namespace Calrito.Dts
 				UInt32? oldListenerHandle = null;
 				lock(this)
 				{
+					OnPrimitiveJobInfo before = __PrimitiveJobInfo;
 					__PrimitiveJobInfo -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !object.ReferenceEquals(before, __PrimitiveJobInfo))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -619,7 +626,7 @@ namespace Calrito.Dts
 					}
 				}
 
-				if (oldListenerHandle != null)
+				if (oldListenerHandle != null && oldListenerHandle.Value != 0)
 				{
 					IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)oldListenerHandle);
 					if ( err != IntPtr.Zero )
@@ -670,8 +677,9 @@ namespace Calrito.Dts
 				UInt32? oldListenerHandle = null;
 				lock(this)
 				{
+					OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
 					__PrimitiveProgressInfo -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !object.ReferenceEquals(before, __PrimitiveProgressInfo))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -682,7 +690,7 @@ namespace Calrito.Dts
 					}
 				}
 
-				if (oldListenerHandle != null)
+				if (oldListenerHandle != null && oldListenerHandle.Value != 0)
 				{
 					IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)oldListenerHandle);
 					if ( err != IntPtr.Zero )
@@ -730,8 +738,9 @@ namespace Calrito.Dts
 				UInt32? oldListenerHandle = null;
 				lock(this)
 				{
+					OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
 					__PrimitiveRepetitionStopped -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !object.ReferenceEquals(before, __PrimitiveRepetitionStopped))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -742,7 +751,7 @@ namespace Calrito.Dts
 					}
 				}
 
-				if (oldListenerHandle != null)
+				if (oldListenerHandle != null && oldListenerHandle.Value != 0)
 				{
 					IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)oldListenerHandle);
 					if ( err != IntPtr.Zero )
@@ -794,8 +803,9 @@ namespace Calrito.Dts
 				UInt32? oldListenerHandle = null;
 				lock(this)
 				{
+					OnPrimitiveTerminated before = __PrimitiveTerminated;
 					__PrimitiveTerminated -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !object.ReferenceEquals(before, __PrimitiveTerminated))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -806,7 +816,7 @@ namespace Calrito.Dts
 					}
 				}
 
-				if (oldListenerHandle != null)
+				if (oldListenerHandle != null && oldListenerHandle.Value != 0)
 				{
 					IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)oldListenerHandle);
 					if ( err != IntPtr.Zero )
