@@ -677,9 +677,10 @@ namespace Calrito.Dts
                 uint? hId = null;
                 lock (this)
                 {
+                    OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
                     // The count never drops below zero, so extra removes past zero change nothing.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveBufferOverflow))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -695,7 +696,7 @@ namespace Calrito.Dts
                 // Only the remove that brought the count to zero releases the listener. If that
                 // release fails, the exception is thrown after the handler is already gone and the
                 // id already cleared.
-                if (hId != null)
+                if (hId != null && hId.Value != 0)
                 {
                     IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
                     if (hRes != IntPtr.Zero)
@@ -751,8 +752,9 @@ namespace Calrito.Dts
                 uint? hId = null;
                 lock (this)
                 {
+                    OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -764,7 +766,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (hId != null)
+                if (hId != null && hId.Value != 0)
                 {
                     IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
                     if (hRes != IntPtr.Zero)
@@ -817,8 +819,9 @@ namespace Calrito.Dts
                 uint? hId = null;
                 lock (this)
                 {
+                    OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -829,7 +832,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (hId != null)
+                if (hId != null && hId.Value != 0)
                 {
                     IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
                     if (hRes != IntPtr.Zero)
@@ -882,8 +885,9 @@ namespace Calrito.Dts
                 uint? hId = null;
                 lock (this)
                 {
+                    OnPrimitiveError before = __PrimitiveError;
                     __PrimitiveError -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveError))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -894,7 +898,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (hId != null)
+                if (hId != null && hId.Value != 0)
                 {
                     IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
                     if (hRes != IntPtr.Zero)
@@ -947,8 +951,9 @@ namespace Calrito.Dts
                 uint? hId = null;
                 lock (this)
                 {
+                    OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -959,7 +964,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (hId != null)
+                if (hId != null && hId.Value != 0)
                 {
                     IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
                     if (hRes != IntPtr.Zero)
@@ -1012,8 +1017,9 @@ namespace Calrito.Dts
                 uint? hId = null;
                 lock (this)
                 {
+                    OnPrimitiveHasResult before = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1024,7 +1030,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (hId != null)
+                if (hId != null && hId.Value != 0)
                 {
                     IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
                     if (hRes != IntPtr.Zero)
@@ -1077,8 +1083,9 @@ namespace Calrito.Dts
                 uint? hId = null;
                 lock (this)
                 {
+                    OnPrimitiveJobInfo before = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1089,7 +1096,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (hId != null)
+                if (hId != null && hId.Value != 0)
                 {
                     IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
                     if (hRes != IntPtr.Zero)
@@ -1142,8 +1149,9 @@ namespace Calrito.Dts
                 uint? hId = null;
                 lock (this)
                 {
+                    OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1154,7 +1162,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (hId != null)
+                if (hId != null && hId.Value != 0)
                 {
                     IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
                     if (hRes != IntPtr.Zero)
@@ -1207,8 +1215,9 @@ namespace Calrito.Dts
                 uint? hId = null;
                 lock (this)
                 {
+                    OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1219,7 +1228,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (hId != null)
+                if (hId != null && hId.Value != 0)
                 {
                     IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
                     if (hRes != IntPtr.Zero)
@@ -1272,8 +1281,9 @@ namespace Calrito.Dts
                 uint? hId = null;
                 lock (this)
                 {
+                    OnPrimitiveTerminated before = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1284,7 +1294,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (hId != null)
+                if (hId != null && hId.Value != 0)
                 {
                     IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
                     if (hRes != IntPtr.Zero)
