@@ -303,8 +303,9 @@ public event OnPrimitiveBufferOverflow PrimitiveBufferOverflow {
  // This stays null unless this removal brings the shared count to zero.
  uint? handle = null;
  lock (this) {
+ OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
  __PrimitiveBufferOverflow -= value;
- if (handler_count > 0 ) {
+ if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveBufferOverflow)) {
  handler_count--;
  if (handler_count == 0) {
  // The handle is captured and cleared under the lock, so only one remover ever releases it.
@@ -312,7 +313,7 @@ public event OnPrimitiveBufferOverflow PrimitiveBufferOverflow {
  listener_handle = 0;
  }
  }
-} if(handle != null) {
+} if(handle != null && handle.Value != 0) {
  // The release runs after the lock is dropped. This means the native call never executes while
  // holding the lock that the _on methods take.
  IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
@@ -347,15 +348,16 @@ public event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution
  remove {
  uint? handle = null;
  lock (this) {
+ OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
  __PrimitiveCanceledDuringExecution -= value;
- if (handler_count > 0 ) {
+ if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution)) {
  handler_count--;
  if (handler_count == 0) {
  handle = listener_handle;
  listener_handle = 0;
  }
  }
-} if(handle != null) {
+} if(handle != null && handle.Value != 0) {
  IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
  if (csex0 != IntPtr.Zero) {
  throw DTS_ObjectMapper.createException(csex0);
@@ -388,15 +390,16 @@ public event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue {
  remove {
  uint? handle = null;
  lock (this) {
+ OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
  __PrimitiveCanceledFromQueue -= value;
- if (handler_count > 0 ) {
+ if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue)) {
  handler_count--;
  if (handler_count == 0) {
  handle = listener_handle;
  listener_handle = 0;
  }
  }
-} if(handle != null) {
+} if(handle != null && handle.Value != 0) {
  IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
  if (csex0 != IntPtr.Zero) {
  throw DTS_ObjectMapper.createException(csex0);
@@ -429,15 +432,16 @@ public event OnPrimitiveError PrimitiveError {
  remove {
  uint? handle = null;
  lock (this) {
+ OnPrimitiveError before = __PrimitiveError;
  __PrimitiveError -= value;
- if (handler_count > 0 ) {
+ if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveError)) {
  handler_count--;
  if (handler_count == 0) {
  handle = listener_handle;
  listener_handle = 0;
  }
  }
-} if(handle != null) {
+} if(handle != null && handle.Value != 0) {
  IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
  if (csex0 != IntPtr.Zero) {
  throw DTS_ObjectMapper.createException(csex0);
@@ -470,15 +474,16 @@ public event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult {
  remove {
  uint? handle = null;
  lock (this) {
+ OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
  __PrimitiveHasIntermediateResult -= value;
- if (handler_count > 0 ) {
+ if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult)) {
  handler_count--;
  if (handler_count == 0) {
  handle = listener_handle;
  listener_handle = 0;
  }
  }
-} if(handle != null) {
+} if(handle != null && handle.Value != 0) {
  IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
  if (csex0 != IntPtr.Zero) {
  throw DTS_ObjectMapper.createException(csex0);
@@ -511,15 +516,16 @@ public event OnPrimitiveHasResult PrimitiveHasResult {
  remove {
  uint? handle = null;
  lock (this) {
+ OnPrimitiveHasResult before = __PrimitiveHasResult;
  __PrimitiveHasResult -= value;
- if (handler_count > 0 ) {
+ if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult)) {
  handler_count--;
  if (handler_count == 0) {
  handle = listener_handle;
  listener_handle = 0;
  }
  }
-} if(handle != null) {
+} if(handle != null && handle.Value != 0) {
  IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
  if (csex0 != IntPtr.Zero) {
  throw DTS_ObjectMapper.createException(csex0);
@@ -552,15 +558,16 @@ public event OnPrimitiveJobInfo PrimitiveJobInfo {
  remove {
  uint? handle = null;
  lock (this) {
+ OnPrimitiveJobInfo before = __PrimitiveJobInfo;
  __PrimitiveJobInfo -= value;
- if (handler_count > 0 ) {
+ if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo)) {
  handler_count--;
  if (handler_count == 0) {
  handle = listener_handle;
  listener_handle = 0;
  }
  }
-} if(handle != null) {
+} if(handle != null && handle.Value != 0) {
  IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
  if (csex0 != IntPtr.Zero) {
  throw DTS_ObjectMapper.createException(csex0);
@@ -593,15 +600,16 @@ public event OnPrimitiveProgressInfo PrimitiveProgressInfo {
  remove {
  uint? handle = null;
  lock (this) {
+ OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
  __PrimitiveProgressInfo -= value;
- if (handler_count > 0 ) {
+ if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo)) {
  handler_count--;
  if (handler_count == 0) {
  handle = listener_handle;
  listener_handle = 0;
  }
  }
-} if(handle != null) {
+} if(handle != null && handle.Value != 0) {
  IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
  if (csex0 != IntPtr.Zero) {
  throw DTS_ObjectMapper.createException(csex0);
@@ -634,15 +642,16 @@ public event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped {
  remove {
  uint? handle = null;
  lock (this) {
+ OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
  __PrimitiveRepetitionStopped -= value;
- if (handler_count > 0 ) {
+ if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped)) {
  handler_count--;
  if (handler_count == 0) {
  handle = listener_handle;
  listener_handle = 0;
  }
  }
-} if(handle != null) {
+} if(handle != null && handle.Value != 0) {
  IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
  if (csex0 != IntPtr.Zero) {
  throw DTS_ObjectMapper.createException(csex0);
@@ -675,15 +684,16 @@ public event OnPrimitiveTerminated PrimitiveTerminated {
  remove {
  uint? handle = null;
  lock (this) {
+ OnPrimitiveTerminated before = __PrimitiveTerminated;
  __PrimitiveTerminated -= value;
- if (handler_count > 0 ) {
+ if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated)) {
  handler_count--;
  if (handler_count == 0) {
  handle = listener_handle;
  listener_handle = 0;
  }
  }
-} if(handle != null) {
+} if(handle != null && handle.Value != 0) {
  IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
  if (csex0 != IntPtr.Zero) {
  throw DTS_ObjectMapper.createException(csex0);
