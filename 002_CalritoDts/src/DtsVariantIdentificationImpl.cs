@@ -380,10 +380,11 @@ namespace Calrito.Dts {
                 // native listener released.
                 UInt32? handle = null;
                 lock (this) {
+                    OnPrimitiveBufferOverflow before = this.__PrimitiveBufferOverflow;
                     this.__PrimitiveBufferOverflow -= value;
                     // Guards the unsigned count. More removes than adds cannot wrap it round to a
                     // huge value.
-                    if (this.handler_count > 0) {
+                    if (this.handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveBufferOverflow)) {
                         this.handler_count--;
                         if (this.handler_count == 0) {
                             // The id is taken and the field cleared inside the lock. Dispose and a
@@ -398,7 +399,7 @@ namespace Calrito.Dts {
                 // The native release runs outside the lock, so the notification methods, which
                 // take the same lock, are not held up during the call. A failure is thrown only
                 // after the field has been cleared.
-                if (handle != null) {
+                if (handle != null && handle.Value != 0) {
                     IntPtr error = CSWrap.CSNIDTS_releaseEventListener(this.Handle, handle.Value);
                     if (error != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(error);
@@ -447,8 +448,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? handle = null;
                 lock (this) {
+                    OnPrimitiveCanceledDuringExecution before = this.__PrimitiveCanceledDuringExecution;
                     this.__PrimitiveCanceledDuringExecution -= value;
-                    if (this.handler_count > 0) {
+                    if (this.handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveCanceledDuringExecution)) {
                         this.handler_count--;
                         if (this.handler_count == 0) {
                             handle = this.listener_handle;
@@ -457,7 +459,7 @@ namespace Calrito.Dts {
                     }
                 }
 
-                if (handle != null) {
+                if (handle != null && handle.Value != 0) {
                     IntPtr error = CSWrap.CSNIDTS_releaseEventListener(this.Handle, handle.Value);
                     if (error != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(error);
@@ -505,8 +507,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? handle = null;
                 lock (this) {
+                    OnPrimitiveCanceledFromQueue before = this.__PrimitiveCanceledFromQueue;
                     this.__PrimitiveCanceledFromQueue -= value;
-                    if (this.handler_count > 0) {
+                    if (this.handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveCanceledFromQueue)) {
                         this.handler_count--;
                         if (this.handler_count == 0) {
                             handle = this.listener_handle;
@@ -515,7 +518,7 @@ namespace Calrito.Dts {
                     }
                 }
 
-                if (handle != null) {
+                if (handle != null && handle.Value != 0) {
                     IntPtr error = CSWrap.CSNIDTS_releaseEventListener(this.Handle, handle.Value);
                     if (error != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(error);
@@ -564,8 +567,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? handle = null;
                 lock (this) {
+                    OnPrimitiveError before = this.__PrimitiveError;
                     this.__PrimitiveError -= value;
-                    if (this.handler_count > 0) {
+                    if (this.handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveError)) {
                         this.handler_count--;
                         if (this.handler_count == 0) {
                             handle = this.listener_handle;
@@ -574,7 +578,7 @@ namespace Calrito.Dts {
                     }
                 }
 
-                if (handle != null) {
+                if (handle != null && handle.Value != 0) {
                     IntPtr error = CSWrap.CSNIDTS_releaseEventListener(this.Handle, handle.Value);
                     if (error != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(error);
@@ -621,8 +625,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? handle = null;
                 lock (this) {
+                    OnPrimitiveHasIntermediateResult before = this.__PrimitiveHasIntermediateResult;
                     this.__PrimitiveHasIntermediateResult -= value;
-                    if (this.handler_count > 0) {
+                    if (this.handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveHasIntermediateResult)) {
                         this.handler_count--;
                         if (this.handler_count == 0) {
                             handle = this.listener_handle;
@@ -631,7 +636,7 @@ namespace Calrito.Dts {
                     }
                 }
 
-                if (handle != null) {
+                if (handle != null && handle.Value != 0) {
                     IntPtr error = CSWrap.CSNIDTS_releaseEventListener(this.Handle, handle.Value);
                     if (error != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(error);
@@ -677,8 +682,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? handle = null;
                 lock (this) {
+                    OnPrimitiveHasResult before = this.__PrimitiveHasResult;
                     this.__PrimitiveHasResult -= value;
-                    if (this.handler_count > 0) {
+                    if (this.handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveHasResult)) {
                         this.handler_count--;
                         if (this.handler_count == 0) {
                             handle = this.listener_handle;
@@ -687,7 +693,7 @@ namespace Calrito.Dts {
                     }
                 }
 
-                if (handle != null) {
+                if (handle != null && handle.Value != 0) {
                     IntPtr error = CSWrap.CSNIDTS_releaseEventListener(this.Handle, handle.Value);
                     if (error != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(error);
@@ -734,8 +740,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? handle = null;
                 lock (this) {
+                    OnPrimitiveJobInfo before = this.__PrimitiveJobInfo;
                     this.__PrimitiveJobInfo -= value;
-                    if (this.handler_count > 0) {
+                    if (this.handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveJobInfo)) {
                         this.handler_count--;
                         if (this.handler_count == 0) {
                             handle = this.listener_handle;
@@ -744,7 +751,7 @@ namespace Calrito.Dts {
                     }
                 }
 
-                if (handle != null) {
+                if (handle != null && handle.Value != 0) {
                     IntPtr error = CSWrap.CSNIDTS_releaseEventListener(this.Handle, handle.Value);
                     if (error != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(error);
@@ -791,8 +798,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? handle = null;
                 lock (this) {
+                    OnPrimitiveProgressInfo before = this.__PrimitiveProgressInfo;
                     this.__PrimitiveProgressInfo -= value;
-                    if (this.handler_count > 0) {
+                    if (this.handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveProgressInfo)) {
                         this.handler_count--;
                         if (this.handler_count == 0) {
                             handle = this.listener_handle;
@@ -801,7 +809,7 @@ namespace Calrito.Dts {
                     }
                 }
 
-                if (handle != null) {
+                if (handle != null && handle.Value != 0) {
                     IntPtr error = CSWrap.CSNIDTS_releaseEventListener(this.Handle, handle.Value);
                     if (error != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(error);
@@ -847,8 +855,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? handle = null;
                 lock (this) {
+                    OnPrimitiveRepetitionStopped before = this.__PrimitiveRepetitionStopped;
                     this.__PrimitiveRepetitionStopped -= value;
-                    if (this.handler_count > 0) {
+                    if (this.handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveRepetitionStopped)) {
                         this.handler_count--;
                         if (this.handler_count == 0) {
                             handle = this.listener_handle;
@@ -857,7 +866,7 @@ namespace Calrito.Dts {
                     }
                 }
 
-                if (handle != null) {
+                if (handle != null && handle.Value != 0) {
                     IntPtr error = CSWrap.CSNIDTS_releaseEventListener(this.Handle, handle.Value);
                     if (error != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(error);
@@ -904,8 +913,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? handle = null;
                 lock (this) {
+                    OnPrimitiveTerminated before = this.__PrimitiveTerminated;
                     this.__PrimitiveTerminated -= value;
-                    if (this.handler_count > 0) {
+                    if (this.handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveTerminated)) {
                         this.handler_count--;
                         if (this.handler_count == 0) {
                             handle = this.listener_handle;
@@ -914,7 +924,7 @@ namespace Calrito.Dts {
                     }
                 }
 
-                if (handle != null) {
+                if (handle != null && handle.Value != 0) {
                     IntPtr error = CSWrap.CSNIDTS_releaseEventListener(this.Handle, handle.Value);
                     if (error != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(error);
