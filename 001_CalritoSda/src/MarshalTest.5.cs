@@ -42,9 +42,9 @@ namespace Calrito.Sda
         public static TraceFileConfig randomTraceFileConfig(bool norecursives = false)
         {
             TraceFileConfig _res = new TraceFileConfig();
-            _res.UseSubDirectory = (RandomGenerator.Next(0, 1) == 1) ? true : false;
-            _res.LimitNumberOfTraceFiles = (RandomGenerator.Next(0, 1) == 1) ? true : false;
-            _res.LimitNumberOfTraceSessions = (RandomGenerator.Next(0, 1) == 1) ? true : false;
+            _res.UseSubDirectory = (RandomGenerator.Next(0, 2) == 1) ? true : false;
+            _res.LimitNumberOfTraceFiles = (RandomGenerator.Next(0, 2) == 1) ? true : false;
+            _res.LimitNumberOfTraceSessions = (RandomGenerator.Next(0, 2) == 1) ? true : false;
             // With a lower bound of 0 the drawn value is not negative, so the uint cast keeps it
             // unchanged.
             _res.MaxNumberOfTraceFiles = (uint)RandomGenerator.Next(0, 50000);
@@ -210,7 +210,7 @@ namespace Calrito.Sda
                 _res.Records = new ConfigRecord[0];
             }
             _res.FilePath = getRandomString();
-            _res.IsStructured = (RandomGenerator.Next(0, 1) == 1) ? true : false;
+            _res.IsStructured = (RandomGenerator.Next(0, 2) == 1) ? true : false;
             _res.Filter = getRandomString();
 
             return _res;
@@ -236,13 +236,13 @@ namespace Calrito.Sda
             {
                 _res.ValueList[i25] = getRandomString();
             }
-            _res.Error = (RandomGenerator.Next(0, 1) == 0) ? null : randomSdaError(false);
+            _res.Error = (RandomGenerator.Next(0, 2) == 0) ? null : randomSdaError(false);
             _res.BytePosition = RandomGenerator.Next(0, 50000);
             _res.BitPosition = RandomGenerator.Next(0, 50000);
             _res.BitLength = RandomGenerator.Next(0, 50000);
             _res.DecimalPlaces = (uint)RandomGenerator.Next(0, 50000);
             _res.Radix = (byte)RandomGenerator.Next(0, 255);
-            _res.HasDefaultValue = (RandomGenerator.Next(0, 1) == 1) ? true : false;
+            _res.HasDefaultValue = (RandomGenerator.Next(0, 2) == 1) ? true : false;
             _res.RawValue = new byte[RandomGenerator.Next(0, 1000)];
             for (int i26 = 0; i26 < _res.RawValue.Length; i26++)
             {
@@ -282,9 +282,9 @@ namespace Calrito.Sda
             _res.Temperature = RandomGenerator.Next(0, 50000);
             _res.Time = RandomGenerator.Next(0, 50000);
             _res.SiFactor = RandomGenerator.Next(0, 500000) * RandomGenerator.Next(0, 500000);
-            _res.SiFactorValid = (RandomGenerator.Next(0, 1) == 1) ? true : false;
+            _res.SiFactorValid = (RandomGenerator.Next(0, 2) == 1) ? true : false;
             _res.SiOffset = RandomGenerator.Next(0, 500000) * RandomGenerator.Next(0, 500000);
-            _res.SiOffsetValid = (RandomGenerator.Next(0, 1) == 1) ? true : false;
+            _res.SiOffsetValid = (RandomGenerator.Next(0, 2) == 1) ? true : false;
 
             return _res;
         }
@@ -304,9 +304,9 @@ namespace Calrito.Sda
             {
                 _res.FilteredTargets[i27] = getRandomString();
             }
-            _res.DoFlashing = (RandomGenerator.Next(0, 1) == 1) ? true : false;
-            _res.DoCoding = (RandomGenerator.Next(0, 1) == 1) ? true : false;
-            _res.VerifyCoding = (RandomGenerator.Next(0, 1) == 1) ? true : false;
+            _res.DoFlashing = (RandomGenerator.Next(0, 2) == 1) ? true : false;
+            _res.DoCoding = (RandomGenerator.Next(0, 2) == 1) ? true : false;
+            _res.VerifyCoding = (RandomGenerator.Next(0, 2) == 1) ? true : false;
 
             return _res;
         }
@@ -321,7 +321,7 @@ namespace Calrito.Sda
             _res.Password = getRandomString();
             _res.Username = getRandomString();
             _res.Type = getRandomString();
-            _res.UseDefaultBrowser = (RandomGenerator.Next(0, 1) == 1) ? true : false;
+            _res.UseDefaultBrowser = (RandomGenerator.Next(0, 2) == 1) ? true : false;
             _res.ServerUrl = getRandomString();
             _res.ClientId = getRandomString();
             _res.RedirectUrl = getRandomString();
