@@ -438,10 +438,11 @@ namespace Calrito.Dts {
 					remove {
 						uint? unsubscribe_handle = new uint?();
 						lock (this) {
+						 OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
 						 __PrimitiveBufferOverflow -= value;
 						 // This check keeps the unsigned count from wrapping below zero when
 						 // remove runs with no subscriptions left.
-						 if(handler_count > 0) {
+						 if(handler_count > 0 && !ReferenceEquals(before, __PrimitiveBufferOverflow)) {
 							 handler_count --;
 							 if(handler_count == 0) {
 								 // It is important not to be locked when calling a exported function to prevent dead locks!
@@ -453,7 +454,7 @@ namespace Calrito.Dts {
 							 }
 						 }
 						}
-						if(unsubscribe_handle.HasValue) {
+						if(unsubscribe_handle.HasValue && unsubscribe_handle.Value != 0) {
 							// The id captured inside the lock is used, not the field, because the
 							// field may already hold a newly registered listener's id.
 							IntPtr excptPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)unsubscribe_handle);
@@ -495,8 +496,9 @@ namespace Calrito.Dts {
 					remove {
 						uint? unsubscribe_handle = new uint?();
 						lock (this) {
+						 OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
 						 __PrimitiveCanceledDuringExecution -= value;
-						 if(handler_count > 0) {
+						 if(handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution)) {
 							 handler_count --;
 							 if(handler_count == 0) {
 								 // It is important not to be locked when calling a exported function to prevent dead locks!
@@ -505,7 +507,7 @@ namespace Calrito.Dts {
 							 }
 						 }
 						}
-						if(unsubscribe_handle.HasValue) {
+						if(unsubscribe_handle.HasValue && unsubscribe_handle.Value != 0) {
 							IntPtr excptPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)unsubscribe_handle);
 							if (excptPtr != IntPtr.Zero) {
 								throw DTS_ObjectMapper.createException(excptPtr);
@@ -544,8 +546,9 @@ namespace Calrito.Dts {
 					remove {
 						uint? unsubscribe_handle = new uint?();
 						lock (this) {
+						 OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
 						 __PrimitiveCanceledFromQueue -= value;
-						 if(handler_count > 0) {
+						 if(handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue)) {
 							 handler_count --;
 							 if(handler_count == 0) {
 								 // It is important not to be locked when calling a exported function to prevent dead locks!
@@ -554,7 +557,7 @@ namespace Calrito.Dts {
 							 }
 						 }
 						}
-						if(unsubscribe_handle.HasValue) {
+						if(unsubscribe_handle.HasValue && unsubscribe_handle.Value != 0) {
 							IntPtr excptPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)unsubscribe_handle);
 							if (excptPtr != IntPtr.Zero) {
 								throw DTS_ObjectMapper.createException(excptPtr);
@@ -593,8 +596,9 @@ namespace Calrito.Dts {
 					remove {
 						uint? unsubscribe_handle = new uint?();
 						lock (this) {
+						 OnPrimitiveError before = __PrimitiveError;
 						 __PrimitiveError -= value;
-						 if(handler_count > 0) {
+						 if(handler_count > 0 && !ReferenceEquals(before, __PrimitiveError)) {
 							 handler_count --;
 							 if(handler_count == 0) {
 								 // It is important not to be locked when calling a exported function to prevent dead locks!
@@ -603,7 +607,7 @@ namespace Calrito.Dts {
 							 }
 						 }
 						}
-						if(unsubscribe_handle.HasValue) {
+						if(unsubscribe_handle.HasValue && unsubscribe_handle.Value != 0) {
 							IntPtr excptPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)unsubscribe_handle);
 							if (excptPtr != IntPtr.Zero) {
 								throw DTS_ObjectMapper.createException(excptPtr);
@@ -643,8 +647,9 @@ namespace Calrito.Dts {
 					remove {
 						uint? unsubscribe_handle = new uint?();
 						lock (this) {
+						 OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
 						 __PrimitiveHasIntermediateResult -= value;
-						 if(handler_count > 0) {
+						 if(handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult)) {
 							 handler_count --;
 							 if(handler_count == 0) {
 								 // It is important not to be locked when calling a exported function to prevent dead locks!
@@ -653,7 +658,7 @@ namespace Calrito.Dts {
 							 }
 						 }
 						}
-						if(unsubscribe_handle.HasValue) {
+						if(unsubscribe_handle.HasValue && unsubscribe_handle.Value != 0) {
 							IntPtr excptPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)unsubscribe_handle);
 							if (excptPtr != IntPtr.Zero) {
 								throw DTS_ObjectMapper.createException(excptPtr);
@@ -692,8 +697,9 @@ namespace Calrito.Dts {
 					remove {
 						uint? unsubscribe_handle = new uint?();
 						lock (this) {
+						 OnPrimitiveHasResult before = __PrimitiveHasResult;
 						 __PrimitiveHasResult -= value;
-						 if(handler_count > 0) {
+						 if(handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult)) {
 							 handler_count --;
 							 if(handler_count == 0) {
 								 // It is important not to be locked when calling a exported function to prevent dead locks!
@@ -702,7 +708,7 @@ namespace Calrito.Dts {
 							 }
 						 }
 						}
-						if(unsubscribe_handle.HasValue) {
+						if(unsubscribe_handle.HasValue && unsubscribe_handle.Value != 0) {
 							IntPtr excptPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)unsubscribe_handle);
 							if (excptPtr != IntPtr.Zero) {
 								throw DTS_ObjectMapper.createException(excptPtr);
@@ -741,8 +747,9 @@ namespace Calrito.Dts {
 					remove {
 						uint? unsubscribe_handle = new uint?();
 						lock (this) {
+						 OnPrimitiveJobInfo before = __PrimitiveJobInfo;
 						 __PrimitiveJobInfo -= value;
-						 if(handler_count > 0) {
+						 if(handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo)) {
 							 handler_count --;
 							 if(handler_count == 0) {
 								 // It is important not to be locked when calling a exported function to prevent dead locks!
@@ -751,7 +758,7 @@ namespace Calrito.Dts {
 							 }
 						 }
 						}
-						if(unsubscribe_handle.HasValue) {
+						if(unsubscribe_handle.HasValue && unsubscribe_handle.Value != 0) {
 							IntPtr excptPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)unsubscribe_handle);
 							if (excptPtr != IntPtr.Zero) {
 								throw DTS_ObjectMapper.createException(excptPtr);
@@ -793,8 +800,9 @@ namespace Calrito.Dts {
 					remove {
 						uint? unsubscribe_handle = new uint?();
 						lock (this) {
+						 OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
 						 __PrimitiveProgressInfo -= value;
-						 if(handler_count > 0) {
+						 if(handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo)) {
 							 handler_count --;
 							 if(handler_count == 0) {
 								 // It is important not to be locked when calling a exported function to prevent dead locks!
@@ -803,7 +811,7 @@ namespace Calrito.Dts {
 							 }
 						 }
 						}
-						if(unsubscribe_handle.HasValue) {
+						if(unsubscribe_handle.HasValue && unsubscribe_handle.Value != 0) {
 							IntPtr excptPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)unsubscribe_handle);
 							if (excptPtr != IntPtr.Zero) {
 								throw DTS_ObjectMapper.createException(excptPtr);
@@ -841,8 +849,9 @@ namespace Calrito.Dts {
 					remove {
 						uint? unsubscribe_handle = new uint?();
 						lock (this) {
+						 OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
 						 __PrimitiveRepetitionStopped -= value;
-						 if(handler_count > 0) {
+						 if(handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped)) {
 							 handler_count --;
 							 if(handler_count == 0) {
 								 // It is important not to be locked when calling a exported function to prevent dead locks!
@@ -851,7 +860,7 @@ namespace Calrito.Dts {
 							 }
 						 }
 						}
-						if(unsubscribe_handle.HasValue) {
+						if(unsubscribe_handle.HasValue && unsubscribe_handle.Value != 0) {
 							IntPtr excptPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)unsubscribe_handle);
 							if (excptPtr != IntPtr.Zero) {
 								throw DTS_ObjectMapper.createException(excptPtr);
@@ -890,8 +899,9 @@ namespace Calrito.Dts {
 					remove {
 						uint? unsubscribe_handle = new uint?();
 						lock (this) {
+						 OnPrimitiveTerminated before = __PrimitiveTerminated;
 						 __PrimitiveTerminated -= value;
-						 if(handler_count > 0) {
+						 if(handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated)) {
 							 handler_count --;
 							 if(handler_count == 0) {
 								 // It is important not to be locked when calling a exported function to prevent dead locks!
@@ -900,7 +910,7 @@ namespace Calrito.Dts {
 							 }
 						 }
 						}
-						if(unsubscribe_handle.HasValue) {
+						if(unsubscribe_handle.HasValue && unsubscribe_handle.Value != 0) {
 							IntPtr excptPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)unsubscribe_handle);
 							if (excptPtr != IntPtr.Zero) {
 								throw DTS_ObjectMapper.createException(excptPtr);

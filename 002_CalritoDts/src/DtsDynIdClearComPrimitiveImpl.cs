@@ -618,11 +618,12 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock(this)
                 {
+                    OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
                     // The guard keeps the unsigned count from wrapping below zero when there are
                     // more removals than additions. Without it, 0 - 1 would become 4294967295 and
                     // the listener would never be released.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveBufferOverflow))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -636,7 +637,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (status != IntPtr.Zero)
@@ -686,8 +687,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock(this)
                 {
+                    OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -699,7 +701,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (status != IntPtr.Zero)
@@ -747,8 +749,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock(this)
                 {
+                    OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -758,7 +761,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (status != IntPtr.Zero)
@@ -806,8 +809,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock(this)
                 {
+                    OnPrimitiveError before = __PrimitiveError;
                     __PrimitiveError -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveError))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -817,7 +821,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (status != IntPtr.Zero)
@@ -865,8 +869,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock(this)
                 {
+                    OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -876,7 +881,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (status != IntPtr.Zero)
@@ -924,8 +929,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock(this)
                 {
+                    OnPrimitiveHasResult before = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -935,7 +941,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (status != IntPtr.Zero)
@@ -983,8 +989,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock(this)
                 {
+                    OnPrimitiveJobInfo before = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -994,7 +1001,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (status != IntPtr.Zero)
@@ -1045,8 +1052,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock(this)
                 {
+                    OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1056,7 +1064,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (status != IntPtr.Zero)
@@ -1104,8 +1112,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock(this)
                 {
+                    OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1115,7 +1124,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (status != IntPtr.Zero)
@@ -1165,8 +1174,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock(this)
                 {
+                    OnPrimitiveTerminated before = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1176,7 +1186,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (status != IntPtr.Zero)

@@ -651,10 +651,11 @@ namespace Calrito.Dts
                 UInt32? release_handle_id = null;
                 lock (this)
                 {
+                    OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
                     // Guards the uint against wrapping below zero. An extra remove at count 0
                     // changes nothing.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveBufferOverflow))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -668,7 +669,7 @@ namespace Calrito.Dts
                 }
                 // The native release runs outside the lock so that the lock is not held across the
                 // native call. The dispatchers take the same lock.
-                if (release_handle_id != null)
+                if (release_handle_id != null && release_handle_id.Value != 0)
                 {
                     IntPtr retVal = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle_id.Value);
                     if (retVal != IntPtr.Zero)
@@ -723,8 +724,9 @@ namespace Calrito.Dts
                 UInt32? release_handle_id = null;
                 lock (this)
                 {
+                    OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -734,7 +736,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release_handle_id != null)
+                if (release_handle_id != null && release_handle_id.Value != 0)
                 {
                     IntPtr retVal = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle_id.Value);
                     if (retVal != IntPtr.Zero)
@@ -781,8 +783,9 @@ namespace Calrito.Dts
                 UInt32? release_handle_id = null;
                 lock (this)
                 {
+                    OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -792,7 +795,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release_handle_id != null)
+                if (release_handle_id != null && release_handle_id.Value != 0)
                 {
                     IntPtr retVal = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle_id.Value);
                     if (retVal != IntPtr.Zero)
@@ -842,8 +845,9 @@ namespace Calrito.Dts
                 UInt32? release_handle_id = null;
                 lock (this)
                 {
+                    OnPrimitiveError before = __PrimitiveError;
                     __PrimitiveError -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveError))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -853,7 +857,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release_handle_id != null)
+                if (release_handle_id != null && release_handle_id.Value != 0)
                 {
                     IntPtr retVal = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle_id.Value);
                     if (retVal != IntPtr.Zero)
@@ -903,8 +907,9 @@ namespace Calrito.Dts
                 UInt32? release_handle_id = null;
                 lock (this)
                 {
+                    OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -914,7 +919,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release_handle_id != null)
+                if (release_handle_id != null && release_handle_id.Value != 0)
                 {
                     IntPtr retVal = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle_id.Value);
                     if (retVal != IntPtr.Zero)
@@ -961,8 +966,9 @@ namespace Calrito.Dts
                 UInt32? release_handle_id = null;
                 lock (this)
                 {
+                    OnPrimitiveHasResult before = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -972,7 +978,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release_handle_id != null)
+                if (release_handle_id != null && release_handle_id.Value != 0)
                 {
                     IntPtr retVal = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle_id.Value);
                     if (retVal != IntPtr.Zero)
@@ -1022,8 +1028,9 @@ namespace Calrito.Dts
                 UInt32? release_handle_id = null;
                 lock (this)
                 {
+                    OnPrimitiveJobInfo before = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1033,7 +1040,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release_handle_id != null)
+                if (release_handle_id != null && release_handle_id.Value != 0)
                 {
                     IntPtr retVal = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle_id.Value);
                     if (retVal != IntPtr.Zero)
@@ -1083,8 +1090,9 @@ namespace Calrito.Dts
                 UInt32? release_handle_id = null;
                 lock (this)
                 {
+                    OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1094,7 +1102,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release_handle_id != null)
+                if (release_handle_id != null && release_handle_id.Value != 0)
                 {
                     IntPtr retVal = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle_id.Value);
                     if (retVal != IntPtr.Zero)
@@ -1141,8 +1149,9 @@ namespace Calrito.Dts
                 UInt32? release_handle_id = null;
                 lock (this)
                 {
+                    OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1152,7 +1161,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release_handle_id != null)
+                if (release_handle_id != null && release_handle_id.Value != 0)
                 {
                     IntPtr retVal = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle_id.Value);
                     if (retVal != IntPtr.Zero)
@@ -1206,8 +1215,9 @@ namespace Calrito.Dts
                 UInt32? release_handle_id = null;
                 lock (this)
                 {
+                    OnPrimitiveTerminated before = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1217,7 +1227,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release_handle_id != null)
+                if (release_handle_id != null && release_handle_id.Value != 0)
                 {
                     IntPtr retVal = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle_id.Value);
                     if (retVal != IntPtr.Zero)

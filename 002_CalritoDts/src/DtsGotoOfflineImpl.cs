@@ -331,10 +331,11 @@ namespace Calrito.Dts
                 Nullable<UInt32> anchorHandle = null;
                 lock (this)
                 {
+                    OnPrimitiveBufferOverflow before = this.__PrimitiveBufferOverflow;
                     this.__PrimitiveBufferOverflow -= value;
                     // The guard keeps the unsigned count from wrapping: at 0, decrementing would
                     // give 4294967295.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveBufferOverflow))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -352,7 +353,7 @@ namespace Calrito.Dts
                 // The release runs after the lock is left, so it does not hold up event delivery,
                 // which takes the same lock. A count going 1→0 releases the listener; 2→1 keeps
                 // it.
-                if (anchorHandle != null)
+                if (anchorHandle != null && anchorHandle.Value != 0)
                 {
                     var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
                     // A failed release is thrown to the caller. listener_handle is already 0 at
@@ -414,10 +415,11 @@ namespace Calrito.Dts
                 Nullable<UInt32> anchorHandle = null;
                 lock (this)
                 {
+                    OnPrimitiveCanceledDuringExecution before = this.__PrimitiveCanceledDuringExecution;
                     this.__PrimitiveCanceledDuringExecution -= value;
                     // The count is decremented only while above zero. Reaching zero hands the
                     // listener id out of the lock for release.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveCanceledDuringExecution))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -429,7 +431,7 @@ namespace Calrito.Dts
                     }
                 }
 
-                if (anchorHandle != null)
+                if (anchorHandle != null && anchorHandle.Value != 0)
                 {
                     // The release happens outside the lock, as for the other events.
                     var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
@@ -490,9 +492,10 @@ namespace Calrito.Dts
                 Nullable<UInt32> anchorHandle = null;
                 lock (this)
                 {
+                    OnPrimitiveCanceledFromQueue before = this.__PrimitiveCanceledFromQueue;
                     this.__PrimitiveCanceledFromQueue -= value;
                     // Reaching zero here releases the listener for all events, not just this one.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveCanceledFromQueue))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -504,7 +507,7 @@ namespace Calrito.Dts
                     }
                 }
 
-                if (anchorHandle != null)
+                if (anchorHandle != null && anchorHandle.Value != 0)
                 {
                     var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
@@ -563,9 +566,10 @@ namespace Calrito.Dts
                 Nullable<UInt32> anchorHandle = null;
                 lock (this)
                 {
+                    OnPrimitiveError before = this.__PrimitiveError;
                     this.__PrimitiveError -= value;
                     // A remove at count 0 leaves the native listener untouched.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveError))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -577,7 +581,7 @@ namespace Calrito.Dts
                     }
                 }
 
-                if (anchorHandle != null)
+                if (anchorHandle != null && anchorHandle.Value != 0)
                 {
                     // Releasing outside the lock keeps the native call from blocking concurrent
                     // event delivery.
@@ -639,8 +643,9 @@ namespace Calrito.Dts
                 Nullable<UInt32> anchorHandle = null;
                 lock (this)
                 {
+                    OnPrimitiveHasIntermediateResult before = this.__PrimitiveHasIntermediateResult;
                     this.__PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveHasIntermediateResult))
                     {
                         handler_count--;
                         // The last remove of any event releases the shared listener.
@@ -653,7 +658,7 @@ namespace Calrito.Dts
                     }
                 }
 
-                if (anchorHandle != null)
+                if (anchorHandle != null && anchorHandle.Value != 0)
                 {
                     var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
@@ -713,8 +718,9 @@ namespace Calrito.Dts
                 Nullable<UInt32> anchorHandle = null;
                 lock (this)
                 {
+                    OnPrimitiveHasResult before = this.__PrimitiveHasResult;
                     this.__PrimitiveHasResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveHasResult))
                     {
                         handler_count--;
                         // Reaching zero moves the listener id out of the lock and clears the
@@ -728,7 +734,7 @@ namespace Calrito.Dts
                     }
                 }
 
-                if (anchorHandle != null)
+                if (anchorHandle != null && anchorHandle.Value != 0)
                 {
                     var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
@@ -787,8 +793,9 @@ namespace Calrito.Dts
                 Nullable<UInt32> anchorHandle = null;
                 lock (this)
                 {
+                    OnPrimitiveJobInfo before = this.__PrimitiveJobInfo;
                     this.__PrimitiveJobInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveJobInfo))
                     {
                         handler_count--;
                         // At zero, the id is copied out and the field cleared before the release
@@ -802,7 +809,7 @@ namespace Calrito.Dts
                     }
                 }
 
-                if (anchorHandle != null)
+                if (anchorHandle != null && anchorHandle.Value != 0)
                 {
                     var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
@@ -862,8 +869,9 @@ namespace Calrito.Dts
                 Nullable<UInt32> anchorHandle = null;
                 lock (this)
                 {
+                    OnPrimitiveProgressInfo before = this.__PrimitiveProgressInfo;
                     this.__PrimitiveProgressInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveProgressInfo))
                     {
                         handler_count--;
                         // The last remove across all events releases the listener outside the
@@ -877,7 +885,7 @@ namespace Calrito.Dts
                     }
                 }
 
-                if (anchorHandle != null)
+                if (anchorHandle != null && anchorHandle.Value != 0)
                 {
                     var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
@@ -935,8 +943,9 @@ namespace Calrito.Dts
                 Nullable<UInt32> anchorHandle = null;
                 lock (this)
                 {
+                    OnPrimitiveRepetitionStopped before = this.__PrimitiveRepetitionStopped;
                     this.__PrimitiveRepetitionStopped -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveRepetitionStopped))
                     {
                         handler_count--;
                         // Reaching zero hands the listener id out of the lock so it is released
@@ -950,7 +959,7 @@ namespace Calrito.Dts
                     }
                 }
 
-                if (anchorHandle != null)
+                if (anchorHandle != null && anchorHandle.Value != 0)
                 {
                     var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
@@ -1008,8 +1017,9 @@ namespace Calrito.Dts
                 Nullable<UInt32> anchorHandle = null;
                 lock (this)
                 {
+                    OnPrimitiveTerminated before = this.__PrimitiveTerminated;
                     this.__PrimitiveTerminated -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, this.__PrimitiveTerminated))
                     {
                         handler_count--;
                         // At zero, the field is cleared under the lock, so neither a concurrent
@@ -1023,7 +1033,7 @@ namespace Calrito.Dts
                     }
                 }
 
-                if (anchorHandle != null)
+                if (anchorHandle != null && anchorHandle.Value != 0)
                 {
                     // A release failure is thrown to the caller, after the id has already been
                     // cleared.

@@ -570,9 +570,10 @@ namespace Calrito.Dts
                 lock (this)
                 {
                     // remove the event handler from list of event handlers
+                    OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
                     // test if successfully remove an event handler from event handler list
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveBufferOverflow))
                     {
                         // decremenet the event handler counter
                         handler_count--;
@@ -593,7 +594,7 @@ namespace Calrito.Dts
                 // only try to realease the server side event listener handle 
                 // if the last handler was removed from the event handler
                 // list.
-                if (release_listener != null)
+                if (release_listener != null && release_listener.Value != 0)
                 {
                     // Count and field are already reset when this runs. If the release fails, the
                     // exception reports it, but no later removal will retry it.
@@ -659,9 +660,10 @@ namespace Calrito.Dts
                 lock (this)
                 {
                     // remove the event handler from list of event handlers
+                    OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
                     // test if successfully remove an event handler from event handler list
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution))
                     {
                         // decremenet the event handler counter
                         handler_count--;
@@ -681,7 +683,7 @@ namespace Calrito.Dts
                 // only try to realease the server side event listener handle 
                 // if the last handler was removed from the event handler
                 // list.
-                if (release_listener != null)
+                if (release_listener != null && release_listener.Value != 0)
                 {
                     var err = CSWrap.CSNIDTS_releaseEventListener(Handle, release_listener.Value);
                     if (err != System.IntPtr.Zero)
@@ -744,9 +746,10 @@ namespace Calrito.Dts
                 lock (this)
                 {
                     // remove the event handler from list of event handlers
+                    OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
                     // test if successfully remove an event handler from event handler list
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue))
                     {
                         // decremenet the event handler counter
                         handler_count--;
@@ -765,7 +768,7 @@ namespace Calrito.Dts
                 // only try to realease the server side event listener handle 
                 // if the last handler was removed from the event handler
                 // list.
-                if (release_listener != null)
+                if (release_listener != null && release_listener.Value != 0)
                 {
                     var err = CSWrap.CSNIDTS_releaseEventListener(Handle, release_listener.Value);
                     if (err != System.IntPtr.Zero)
@@ -828,9 +831,10 @@ namespace Calrito.Dts
                 lock (this)
                 {
                     // remove the event handler from list of event handlers
+                    OnPrimitiveError before = __PrimitiveError;
                     __PrimitiveError -= value;
                     // test if successfully remove an event handler from event handler list
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveError))
                     {
                         // decremenet the event handler counter
                         handler_count--;
@@ -850,7 +854,7 @@ namespace Calrito.Dts
                 // only try to realease the server side event listener handle 
                 // if the last handler was removed from the event handler
                 // list.
-                if (release_listener != null)
+                if (release_listener != null && release_listener.Value != 0)
                 {
                     var err = CSWrap.CSNIDTS_releaseEventListener(Handle, release_listener.Value);
                     if (err != System.IntPtr.Zero)
@@ -914,9 +918,10 @@ namespace Calrito.Dts
                 lock (this)
                 {
                     // remove the event handler from list of event handlers
+                    OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
                     // test if successfully remove an event handler from event handler list
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult))
                     {
                         // decremenet the event handler counter
                         handler_count--;
@@ -935,7 +940,7 @@ namespace Calrito.Dts
                 // only try to realease the server side event listener handle 
                 // if the last handler was removed from the event handler
                 // list.
-                if (release_listener != null)
+                if (release_listener != null && release_listener.Value != 0)
                 {
                     var err = CSWrap.CSNIDTS_releaseEventListener(Handle, release_listener.Value);
                     if (err != System.IntPtr.Zero)
@@ -998,9 +1003,10 @@ namespace Calrito.Dts
                 lock (this)
                 {
                     // remove the event handler from list of event handlers
+                    OnPrimitiveHasResult before = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
                     // test if successfully remove an event handler from event handler list
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult))
                     {
                         // decremenet the event handler counter
                         handler_count--;
@@ -1019,7 +1025,7 @@ namespace Calrito.Dts
                 // only try to realease the server side event listener handle 
                 // if the last handler was removed from the event handler
                 // list.
-                if (release_listener != null)
+                if (release_listener != null && release_listener.Value != 0)
                 {
                     var err = CSWrap.CSNIDTS_releaseEventListener(Handle, release_listener.Value);
                     if (err != System.IntPtr.Zero)
@@ -1082,9 +1088,10 @@ namespace Calrito.Dts
                 lock (this)
                 {
                     // remove the event handler from list of event handlers
+                    OnPrimitiveJobInfo before = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
                     // test if successfully remove an event handler from event handler list
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo))
                     {
                         // decremenet the event handler counter
                         handler_count--;
@@ -1104,7 +1111,7 @@ namespace Calrito.Dts
                 // only try to realease the server side event listener handle 
                 // if the last handler was removed from the event handler
                 // list.
-                if (release_listener != null)
+                if (release_listener != null && release_listener.Value != 0)
                 {
                     var err = CSWrap.CSNIDTS_releaseEventListener(Handle, release_listener.Value);
                     if (err != System.IntPtr.Zero)
@@ -1168,9 +1175,10 @@ namespace Calrito.Dts
                 lock (this)
                 {
                     // remove the event handler from list of event handlers
+                    OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
                     // test if successfully remove an event handler from event handler list
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo))
                     {
                         // decremenet the event handler counter
                         handler_count--;
@@ -1189,7 +1197,7 @@ namespace Calrito.Dts
                 // only try to realease the server side event listener handle 
                 // if the last handler was removed from the event handler
                 // list.
-                if (release_listener != null)
+                if (release_listener != null && release_listener.Value != 0)
                 {
                     var err = CSWrap.CSNIDTS_releaseEventListener(Handle, release_listener.Value);
                     if (err != System.IntPtr.Zero)
@@ -1251,9 +1259,10 @@ namespace Calrito.Dts
                 lock (this)
                 {
                     // remove the event handler from list of event handlers
+                    OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
                     // test if successfully remove an event handler from event handler list
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped))
                     {
                         // decremenet the event handler counter
                         handler_count--;
@@ -1272,7 +1281,7 @@ namespace Calrito.Dts
                 // only try to realease the server side event listener handle 
                 // if the last handler was removed from the event handler
                 // list.
-                if (release_listener != null)
+                if (release_listener != null && release_listener.Value != 0)
                 {
                     var err = CSWrap.CSNIDTS_releaseEventListener(Handle, release_listener.Value);
                     if (err != System.IntPtr.Zero)
@@ -1336,9 +1345,10 @@ namespace Calrito.Dts
                 lock (this)
                 {
                     // remove the event handler from list of event handlers
+                    OnPrimitiveTerminated before = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
                     // test if successfully remove an event handler from event handler list
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated))
                     {
                         // decremenet the event handler counter
                         handler_count--;
@@ -1357,7 +1367,7 @@ namespace Calrito.Dts
                 // only try to realease the server side event listener handle 
                 // if the last handler was removed from the event handler
                 // list.
-                if (release_listener != null)
+                if (release_listener != null && release_listener.Value != 0)
                 {
                     var err = CSWrap.CSNIDTS_releaseEventListener(Handle, release_listener.Value);
                     if (err != System.IntPtr.Zero)

@@ -657,11 +657,12 @@ internal bool _onPrimitiveBufferOverflow(MCDDiagComPrimitive primitive, MCDLogic
 		uint? native_handle=null;
 		lock(this) 
 		{ 
+			OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
 			__PrimitiveBufferOverflow -= value; 
 			// Guards the unsigned counter. A remove with the count already at 0 would otherwise
 			// wrap it to 4294967295, and later adds would then never see 0 and never register a
 			// listener.
-			if(handler_count>0)
+			if(handler_count>0 && !ReferenceEquals(before, __PrimitiveBufferOverflow))
 			{
 				handler_count--; 			
 				if(handler_count==0)
@@ -678,7 +679,7 @@ internal bool _onPrimitiveBufferOverflow(MCDDiagComPrimitive primitive, MCDLogic
 		// dispatching events do not wait on the native call. If it fails, the exception is thrown
 		// after the local state was already cleared, so this id is not handed out for release a
 		// second time.
-		if(native_handle!=null)
+		if(native_handle!=null && native_handle.Value != 0)
 		{
 			IntPtr dtserror=CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)native_handle);
 			if (dtserror != IntPtr.Zero) 
@@ -731,8 +732,9 @@ internal bool _onPrimitiveCanceledDuringExecution(MCDDiagComPrimitive primitive,
 		{ 
 			// Removing from this event can release the listener that other events still rely on
 			// only when the shared count reaches 0.
+			OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
 			__PrimitiveCanceledDuringExecution -= value; 
-			if(handler_count>0)
+			if(handler_count>0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution))
 			{
 				handler_count--; 			
 				if(handler_count==0)
@@ -742,7 +744,7 @@ internal bool _onPrimitiveCanceledDuringExecution(MCDDiagComPrimitive primitive,
 				}
 			} 
 		}
-		if(native_handle!=null)
+		if(native_handle!=null && native_handle.Value != 0)
 		{
 			IntPtr dtserror=CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)native_handle);
 			if (dtserror != IntPtr.Zero) 
@@ -793,8 +795,9 @@ internal bool _onPrimitiveCanceledFromQueue(MCDDiagComPrimitive primitive, MCDLo
 		uint? native_handle=null;
 		lock(this) 
 		{ 
+			OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
 			__PrimitiveCanceledFromQueue -= value; 
-			if(handler_count>0)
+			if(handler_count>0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue))
 			{
 				handler_count--; 			
 				if(handler_count==0)
@@ -804,7 +807,7 @@ internal bool _onPrimitiveCanceledFromQueue(MCDDiagComPrimitive primitive, MCDLo
 				}
 			} 
 		}
-		if(native_handle!=null)
+		if(native_handle!=null && native_handle.Value != 0)
 		{
 			IntPtr dtserror=CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)native_handle);
 			if (dtserror != IntPtr.Zero) 
@@ -855,8 +858,9 @@ internal bool _onPrimitiveError(MCDDiagComPrimitive primitive, MCDLogicalLink li
 		uint? native_handle=null;
 		lock(this) 
 		{ 
+			OnPrimitiveError before = __PrimitiveError;
 			__PrimitiveError -= value; 
-			if(handler_count>0)
+			if(handler_count>0 && !ReferenceEquals(before, __PrimitiveError))
 			{
 				handler_count--; 			
 				if(handler_count==0)
@@ -866,7 +870,7 @@ internal bool _onPrimitiveError(MCDDiagComPrimitive primitive, MCDLogicalLink li
 				}
 			} 
 		}
-		if(native_handle!=null)
+		if(native_handle!=null && native_handle.Value != 0)
 		{
 			IntPtr dtserror=CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)native_handle);
 			if (dtserror != IntPtr.Zero) 
@@ -919,8 +923,9 @@ internal bool _onPrimitiveHasIntermediateResult(MCDDiagComPrimitive primitive, M
 		uint? native_handle=null;
 		lock(this) 
 		{ 
+			OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
 			__PrimitiveHasIntermediateResult -= value; 
-			if(handler_count>0)
+			if(handler_count>0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult))
 			{
 				handler_count--; 			
 				if(handler_count==0)
@@ -930,7 +935,7 @@ internal bool _onPrimitiveHasIntermediateResult(MCDDiagComPrimitive primitive, M
 				}
 			} 
 		}
-		if(native_handle!=null)
+		if(native_handle!=null && native_handle.Value != 0)
 		{
 			IntPtr dtserror=CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)native_handle);
 			if (dtserror != IntPtr.Zero) 
@@ -983,8 +988,9 @@ internal bool _onPrimitiveHasResult(MCDDiagComPrimitive primitive, MCDLogicalLin
 		uint? native_handle=null;
 		lock(this) 
 		{ 
+			OnPrimitiveHasResult before = __PrimitiveHasResult;
 			__PrimitiveHasResult -= value; 
-			if(handler_count>0)
+			if(handler_count>0 && !ReferenceEquals(before, __PrimitiveHasResult))
 			{
 				handler_count--; 			
 				if(handler_count==0)
@@ -994,7 +1000,7 @@ internal bool _onPrimitiveHasResult(MCDDiagComPrimitive primitive, MCDLogicalLin
 				}
 			} 
 		}
-		if(native_handle!=null)
+		if(native_handle!=null && native_handle.Value != 0)
 		{
 			IntPtr dtserror=CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)native_handle);
 			if (dtserror != IntPtr.Zero) 
@@ -1048,8 +1054,9 @@ internal bool _onPrimitiveJobInfo(MCDDiagComPrimitive primitive, MCDLogicalLink 
 		uint? native_handle=null;
 		lock(this) 
 		{ 
+			OnPrimitiveJobInfo before = __PrimitiveJobInfo;
 			__PrimitiveJobInfo -= value; 
-			if(handler_count>0)
+			if(handler_count>0 && !ReferenceEquals(before, __PrimitiveJobInfo))
 			{
 				handler_count--; 			
 				if(handler_count==0)
@@ -1059,7 +1066,7 @@ internal bool _onPrimitiveJobInfo(MCDDiagComPrimitive primitive, MCDLogicalLink 
 				}
 			} 
 		}
-		if(native_handle!=null)
+		if(native_handle!=null && native_handle.Value != 0)
 		{
 			IntPtr dtserror=CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)native_handle);
 			if (dtserror != IntPtr.Zero) 
@@ -1110,8 +1117,9 @@ internal bool _onPrimitiveProgressInfo(MCDDiagComPrimitive primitive, MCDLogical
 		uint? native_handle=null;
 		lock(this) 
 		{ 
+			OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
 			__PrimitiveProgressInfo -= value; 
-			if(handler_count>0)
+			if(handler_count>0 && !ReferenceEquals(before, __PrimitiveProgressInfo))
 			{
 				handler_count--; 			
 				if(handler_count==0)
@@ -1121,7 +1129,7 @@ internal bool _onPrimitiveProgressInfo(MCDDiagComPrimitive primitive, MCDLogical
 				}
 			} 
 		}
-		if(native_handle!=null)
+		if(native_handle!=null && native_handle.Value != 0)
 		{
 			IntPtr dtserror=CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)native_handle);
 			if (dtserror != IntPtr.Zero) 
@@ -1172,8 +1180,9 @@ internal bool _onPrimitiveRepetitionStopped(MCDDiagComPrimitive primitive, MCDLo
 		uint? native_handle=null;
 		lock(this) 
 		{ 
+			OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
 			__PrimitiveRepetitionStopped -= value; 
-			if(handler_count>0)
+			if(handler_count>0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped))
 			{
 				handler_count--; 			
 				if(handler_count==0)
@@ -1183,7 +1192,7 @@ internal bool _onPrimitiveRepetitionStopped(MCDDiagComPrimitive primitive, MCDLo
 				}
 			} 
 		}
-		if(native_handle!=null)
+		if(native_handle!=null && native_handle.Value != 0)
 		{
 			IntPtr dtserror=CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)native_handle);
 			if (dtserror != IntPtr.Zero) 
@@ -1234,8 +1243,9 @@ internal bool _onPrimitiveTerminated(MCDDiagComPrimitive primitive, MCDLogicalLi
 		uint? native_handle=null;
 		lock(this) 
 		{ 
+			OnPrimitiveTerminated before = __PrimitiveTerminated;
 			__PrimitiveTerminated -= value; 
-			if(handler_count>0)
+			if(handler_count>0 && !ReferenceEquals(before, __PrimitiveTerminated))
 			{
 				handler_count--; 			
 				if(handler_count==0)
@@ -1245,7 +1255,7 @@ internal bool _onPrimitiveTerminated(MCDDiagComPrimitive primitive, MCDLogicalLi
 				}
 			} 
 		}
-		if(native_handle!=null)
+		if(native_handle!=null && native_handle.Value != 0)
 		{
 			IntPtr dtserror=CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)native_handle);
 			if (dtserror != IntPtr.Zero) 

@@ -414,10 +414,11 @@ namespace Calrito.Dts{
         // against a callback in progress.
         uint? release_handle=null;
         lock(this){
+          OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
           __PrimitiveBufferOverflow -= value;
           // This guard keeps the unsigned count from wrapping. Without it, 0 - 1 would become
           // 4294967295, and the listener would never be released.
-          if (handler_count > 0){
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveBufferOverflow)){
             handler_count--;
             if(handler_count==0){
               release_handle=listener_handle;
@@ -428,7 +429,7 @@ namespace Calrito.Dts{
           }
         }
         // Only the removal that brought the shared count to zero releases the native listener.
-        if(release_handle.HasValue){
+        if(release_handle.HasValue && release_handle.Value != 0){
           IntPtr err=CSWrap.CSNIDTS_releaseEventListener(Handle,release_handle.Value);
           if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
         }
@@ -467,9 +468,10 @@ namespace Calrito.Dts{
       remove{
         uint? release_handle=null;
         lock(this){
+          OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
           __PrimitiveCanceledDuringExecution -= value;
           // The guard stops the unsigned shared counter from underflowing.
-          if (handler_count > 0){
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution)){
             handler_count--;
             if(handler_count==0){
               release_handle=listener_handle;
@@ -477,7 +479,7 @@ namespace Calrito.Dts{
             }   
           }
         }
-        if(release_handle.HasValue){
+        if(release_handle.HasValue && release_handle.Value != 0){
           IntPtr err=CSWrap.CSNIDTS_releaseEventListener(Handle,release_handle.Value);
           if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
         }
@@ -515,8 +517,9 @@ namespace Calrito.Dts{
       remove{
         uint? release_handle=null;
         lock(this){
+          OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
           __PrimitiveCanceledFromQueue -= value;
-          if (handler_count > 0){
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue)){
             handler_count--;
             if(handler_count==0){
               release_handle=listener_handle;
@@ -524,7 +527,7 @@ namespace Calrito.Dts{
             }   
           }
         }
-        if(release_handle.HasValue){
+        if(release_handle.HasValue && release_handle.Value != 0){
           IntPtr err=CSWrap.CSNIDTS_releaseEventListener(Handle,release_handle.Value);
           if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
         }
@@ -563,8 +566,9 @@ namespace Calrito.Dts{
       remove{
         uint? release_handle=null;
         lock(this){
+          OnPrimitiveError before = __PrimitiveError;
           __PrimitiveError -= value;
-          if (handler_count > 0){
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveError)){
             handler_count--;
             if(handler_count==0){
               release_handle=listener_handle;
@@ -572,7 +576,7 @@ namespace Calrito.Dts{
             }   
           }
         }
-        if(release_handle.HasValue){
+        if(release_handle.HasValue && release_handle.Value != 0){
           IntPtr err=CSWrap.CSNIDTS_releaseEventListener(Handle,release_handle.Value);
           if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
         }
@@ -609,8 +613,9 @@ namespace Calrito.Dts{
       remove{
         uint? release_handle=null;
         lock(this){
+          OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
           __PrimitiveHasIntermediateResult -= value;
-          if (handler_count > 0){
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult)){
             handler_count--;
             if(handler_count==0){
               release_handle=listener_handle;
@@ -618,7 +623,7 @@ namespace Calrito.Dts{
             }   
           }
         }
-        if(release_handle.HasValue){
+        if(release_handle.HasValue && release_handle.Value != 0){
           IntPtr err=CSWrap.CSNIDTS_releaseEventListener(Handle,release_handle.Value);
           if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
         }
@@ -655,8 +660,9 @@ namespace Calrito.Dts{
       remove{
         uint? release_handle=null;
         lock(this){
+          OnPrimitiveHasResult before = __PrimitiveHasResult;
           __PrimitiveHasResult -= value;
-          if (handler_count > 0){
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult)){
             handler_count--;
             if(handler_count==0){
               release_handle=listener_handle;
@@ -664,7 +670,7 @@ namespace Calrito.Dts{
             }   
           }
         }
-        if(release_handle.HasValue){
+        if(release_handle.HasValue && release_handle.Value != 0){
           IntPtr err=CSWrap.CSNIDTS_releaseEventListener(Handle,release_handle.Value);
           if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
         }
@@ -701,8 +707,9 @@ namespace Calrito.Dts{
       remove{
         uint? release_handle=null;
         lock(this){
+          OnPrimitiveJobInfo before = __PrimitiveJobInfo;
           __PrimitiveJobInfo -= value;
-          if (handler_count > 0){
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo)){
             handler_count--;
             if(handler_count==0){
               release_handle=listener_handle;
@@ -710,7 +717,7 @@ namespace Calrito.Dts{
             }   
           }
         }
-        if(release_handle.HasValue){
+        if(release_handle.HasValue && release_handle.Value != 0){
           IntPtr err=CSWrap.CSNIDTS_releaseEventListener(Handle,release_handle.Value);
           if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
         }
@@ -747,8 +754,9 @@ namespace Calrito.Dts{
       remove{
         uint? release_handle=null;
         lock(this){
+          OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
           __PrimitiveProgressInfo -= value;
-          if (handler_count > 0){
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo)){
             handler_count--;
             if(handler_count==0){
               release_handle=listener_handle;
@@ -756,7 +764,7 @@ namespace Calrito.Dts{
             }   
           }
         }
-        if(release_handle.HasValue){
+        if(release_handle.HasValue && release_handle.Value != 0){
           IntPtr err=CSWrap.CSNIDTS_releaseEventListener(Handle,release_handle.Value);
           if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
         }
@@ -795,8 +803,9 @@ namespace Calrito.Dts{
       remove{
         uint? release_handle=null;
         lock(this){
+          OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
           __PrimitiveRepetitionStopped -= value;
-          if (handler_count > 0){
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped)){
             handler_count--;
             if(handler_count==0){
               release_handle=listener_handle;
@@ -804,7 +813,7 @@ namespace Calrito.Dts{
             }   
           }
         }
-        if(release_handle.HasValue){
+        if(release_handle.HasValue && release_handle.Value != 0){
           IntPtr err=CSWrap.CSNIDTS_releaseEventListener(Handle,release_handle.Value);
           if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
         }
@@ -841,8 +850,9 @@ namespace Calrito.Dts{
       remove{
         uint? release_handle=null;
         lock(this){
+          OnPrimitiveTerminated before = __PrimitiveTerminated;
           __PrimitiveTerminated -= value;
-          if (handler_count > 0){
+          if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated)){
             handler_count--;
             if(handler_count==0){
               release_handle=listener_handle;
@@ -850,7 +860,7 @@ namespace Calrito.Dts{
             }   
           }
         }
-        if(release_handle.HasValue){
+        if(release_handle.HasValue && release_handle.Value != 0){
           IntPtr err=CSWrap.CSNIDTS_releaseEventListener(Handle,release_handle.Value);
           if(err!=IntPtr.Zero){ throw DTS_ObjectMapper.createException(err); }
         }

@@ -542,10 +542,11 @@ namespace Calrito.Dts
                 // brought the count to 0.
                 uint? __temp_52 = default(uint?);
                 lock (this) {
+                    OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
                     // The guard keeps the unsigned count from wrapping below zero when remove runs
                     // more often than add.
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveBufferOverflow)) {
                         handler_count--;
                         if (handler_count == 0) {
                             // The id is taken and listener_handle zeroed inside the lock. A
@@ -559,7 +560,7 @@ namespace Calrito.Dts
                 // The native release runs after the lock is dropped, so it never executes while
                 // holding the monitor that the _on... dispatch methods take. A release error is
                 // thrown after the handler is already removed and the count lowered.
-                if (__temp_52 != null) {
+                if (__temp_52 != null && __temp_52.Value != 0) {
                     nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_52.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
@@ -595,8 +596,9 @@ namespace Calrito.Dts
             remove {
                 uint? __temp_53 = default(uint?);
                 lock (this) {
+                    OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution)) {
                         handler_count--;
                         if (handler_count == 0) {
                             __temp_53 = listener_handle;
@@ -604,7 +606,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (__temp_53 != null) {
+                if (__temp_53 != null && __temp_53.Value != 0) {
                     nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_53.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
@@ -640,8 +642,9 @@ namespace Calrito.Dts
             remove {
                 uint? __temp_54 = default(uint?);
                 lock (this) {
+                    OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue)) {
                         handler_count--;
                         if (handler_count == 0) {
                             __temp_54 = listener_handle;
@@ -649,7 +652,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (__temp_54 != null) {
+                if (__temp_54 != null && __temp_54.Value != 0) {
                     nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_54.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
@@ -685,8 +688,9 @@ namespace Calrito.Dts
             remove {
                 uint? __temp_55 = default(uint?);
                 lock (this) {
+                    OnPrimitiveError before = __PrimitiveError;
                     __PrimitiveError -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveError)) {
                         handler_count--;
                         if (handler_count == 0) {
                             __temp_55 = listener_handle;
@@ -694,7 +698,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (__temp_55 != null) {
+                if (__temp_55 != null && __temp_55.Value != 0) {
                     nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_55.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
@@ -730,8 +734,9 @@ namespace Calrito.Dts
             remove {
                 uint? __temp_56 = default(uint?);
                 lock (this) {
+                    OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult)) {
                         handler_count--;
                         if (handler_count == 0) {
                             __temp_56 = listener_handle;
@@ -739,7 +744,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (__temp_56 != null) {
+                if (__temp_56 != null && __temp_56.Value != 0) {
                     nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_56.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
@@ -775,8 +780,9 @@ namespace Calrito.Dts
             remove {
                 uint? __temp_57 = default(uint?);
                 lock (this) {
+                    OnPrimitiveHasResult before = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult)) {
                         handler_count--;
                         if (handler_count == 0) {
                             __temp_57 = listener_handle;
@@ -784,7 +790,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (__temp_57 != null) {
+                if (__temp_57 != null && __temp_57.Value != 0) {
                     nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_57.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
@@ -820,8 +826,9 @@ namespace Calrito.Dts
             remove {
                 uint? __temp_58 = default(uint?);
                 lock (this) {
+                    OnPrimitiveJobInfo before = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo)) {
                         handler_count--;
                         if (handler_count == 0) {
                             __temp_58 = listener_handle;
@@ -829,7 +836,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (__temp_58 != null) {
+                if (__temp_58 != null && __temp_58.Value != 0) {
                     nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_58.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
@@ -869,8 +876,9 @@ namespace Calrito.Dts
             remove {
                 uint? __temp_59 = default(uint?);
                 lock (this) {
+                    OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo)) {
                         handler_count--;
                         if (handler_count == 0) {
                             __temp_59 = listener_handle;
@@ -878,7 +886,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (__temp_59 != null) {
+                if (__temp_59 != null && __temp_59.Value != 0) {
                     nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_59.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
@@ -914,8 +922,9 @@ namespace Calrito.Dts
             remove {
                 uint? __temp_60 = default(uint?);
                 lock (this) {
+                    OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped)) {
                         handler_count--;
                         if (handler_count == 0) {
                             __temp_60 = listener_handle;
@@ -923,7 +932,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (__temp_60 != null) {
+                if (__temp_60 != null && __temp_60.Value != 0) {
                     nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_60.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
@@ -959,8 +968,9 @@ namespace Calrito.Dts
             remove {
                 uint? __temp_61 = default(uint?);
                 lock (this) {
+                    OnPrimitiveTerminated before = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated)) {
                         handler_count--;
                         if (handler_count == 0) {
                             __temp_61 = listener_handle;
@@ -968,7 +978,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (__temp_61 != null) {
+                if (__temp_61 != null && __temp_61.Value != 0) {
                     nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_61.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);

@@ -555,10 +555,11 @@ namespace Calrito.Dts
                     uint? objhandle = null;
                     lock(this)
                     {
+                        OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
                         __PrimitiveBufferOverflow -= value;
 						// Guards the unsigned counter: decrementing 0 would wrap to 4294967295,
 						// and the listener would never be released again.
-						if(handler_count>0)
+						if(handler_count>0 && !ReferenceEquals(before, __PrimitiveBufferOverflow))
 						{
 							handler_count--;
 							if (handler_count == 0)
@@ -572,7 +573,7 @@ namespace Calrito.Dts
                     }
 					// The native release runs outside the lock, so it does not hold the lock that
 					// the _on… dispatchers also take.
-					if (objhandle != null)
+					if (objhandle != null && objhandle.Value != 0)
 					{
 						IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)objhandle);
 						if (err != System.IntPtr.Zero)
@@ -629,8 +630,9 @@ namespace Calrito.Dts
                     uint? objhandle = null;
                     lock(this)
                     {
+                        OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
                         __PrimitiveCanceledDuringExecution -= value;
-						if(handler_count>0)
+						if(handler_count>0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution))
 						{
 							handler_count--;
 							if (handler_count == 0)
@@ -640,7 +642,7 @@ namespace Calrito.Dts
 							}
 						} 
                     }
-					if (objhandle != null)
+					if (objhandle != null && objhandle.Value != 0)
 					{
 						IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)objhandle);
 						if (err != System.IntPtr.Zero)
@@ -696,8 +698,9 @@ namespace Calrito.Dts
                     uint? objhandle = null;
                     lock(this)
                     {
+                        OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
                         __PrimitiveCanceledFromQueue -= value;
-						if(handler_count>0)
+						if(handler_count>0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue))
 						{
 							handler_count--;
 							if (handler_count == 0)
@@ -707,7 +710,7 @@ namespace Calrito.Dts
 							}
 						} 
                     }
-					if (objhandle != null)
+					if (objhandle != null && objhandle.Value != 0)
 					{
 						IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)objhandle);
 						if (err != System.IntPtr.Zero)
@@ -764,8 +767,9 @@ namespace Calrito.Dts
                     uint? objhandle = null;
                     lock(this)
                     {
+                        OnPrimitiveError before = __PrimitiveError;
                         __PrimitiveError -= value;
-						if(handler_count>0)
+						if(handler_count>0 && !ReferenceEquals(before, __PrimitiveError))
 						{
 							handler_count--;
 							if (handler_count == 0)
@@ -775,7 +779,7 @@ namespace Calrito.Dts
 							}
 						} 
                     }
-					if (objhandle != null)
+					if (objhandle != null && objhandle.Value != 0)
 					{
 						IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)objhandle);
 						if (err != System.IntPtr.Zero)
@@ -831,8 +835,9 @@ namespace Calrito.Dts
                     uint? objhandle = null;
                     lock(this)
                     {
+                        OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
                         __PrimitiveHasIntermediateResult -= value;
-						if(handler_count>0)
+						if(handler_count>0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult))
 						{
 							handler_count--;
 							if (handler_count == 0)
@@ -842,7 +847,7 @@ namespace Calrito.Dts
 							}
 						} 
                     }
-					if (objhandle != null)
+					if (objhandle != null && objhandle.Value != 0)
 					{
 						IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)objhandle);
 						if (err != System.IntPtr.Zero)
@@ -899,8 +904,9 @@ namespace Calrito.Dts
                     uint? objhandle = null;
                     lock(this)
                     {
+                        OnPrimitiveHasResult before = __PrimitiveHasResult;
                         __PrimitiveHasResult -= value;
-						if(handler_count>0)
+						if(handler_count>0 && !ReferenceEquals(before, __PrimitiveHasResult))
 						{
 							handler_count--;
 							if (handler_count == 0)
@@ -910,7 +916,7 @@ namespace Calrito.Dts
 							}
 						} 
                     }
-					if (objhandle != null)
+					if (objhandle != null && objhandle.Value != 0)
 					{
 						IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)objhandle);
 						if (err != System.IntPtr.Zero)
@@ -966,8 +972,9 @@ namespace Calrito.Dts
                     uint? objhandle = null;
                     lock(this)
                     {
+                        OnPrimitiveJobInfo before = __PrimitiveJobInfo;
                         __PrimitiveJobInfo -= value;
-						if(handler_count>0)
+						if(handler_count>0 && !ReferenceEquals(before, __PrimitiveJobInfo))
 						{
 							handler_count--;
 							if (handler_count == 0)
@@ -977,7 +984,7 @@ namespace Calrito.Dts
 							}
 						} 
                     }
-					if (objhandle != null)
+					if (objhandle != null && objhandle.Value != 0)
 					{
 						IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)objhandle);
 						if (err != System.IntPtr.Zero)
@@ -1034,8 +1041,9 @@ namespace Calrito.Dts
                     uint? objhandle = null;
                     lock(this)
                     {
+                        OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
                         __PrimitiveProgressInfo -= value;
-						if(handler_count>0)
+						if(handler_count>0 && !ReferenceEquals(before, __PrimitiveProgressInfo))
 						{
 							handler_count--;
 							if (handler_count == 0)
@@ -1045,7 +1053,7 @@ namespace Calrito.Dts
 							}
 						} 
                     }
-					if (objhandle != null)
+					if (objhandle != null && objhandle.Value != 0)
 					{
 						IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)objhandle);
 						if (err != System.IntPtr.Zero)
@@ -1101,8 +1109,9 @@ namespace Calrito.Dts
                     uint? objhandle = null;
                     lock(this)
                     {
+                        OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
                         __PrimitiveRepetitionStopped -= value;
-						if(handler_count>0)
+						if(handler_count>0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped))
 						{
 							handler_count--;
 							if (handler_count == 0)
@@ -1112,7 +1121,7 @@ namespace Calrito.Dts
 							}
 						} 
                     }
-					if (objhandle != null)
+					if (objhandle != null && objhandle.Value != 0)
 					{
 						IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)objhandle);
 						if (err != System.IntPtr.Zero)
@@ -1171,8 +1180,9 @@ namespace Calrito.Dts
                     uint? objhandle = null;
                     lock(this)
                     {
+                        OnPrimitiveTerminated before = __PrimitiveTerminated;
                         __PrimitiveTerminated -= value;
-						if(handler_count>0)
+						if(handler_count>0 && !ReferenceEquals(before, __PrimitiveTerminated))
 						{
 							handler_count--;
 							if (handler_count == 0)
@@ -1182,7 +1192,7 @@ namespace Calrito.Dts
 							}
 						} 
                     }
-					if (objhandle != null)
+					if (objhandle != null && objhandle.Value != 0)
 					{
 						IntPtr err = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)objhandle);
 						if (err != System.IntPtr.Zero)

@@ -513,10 +513,11 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock (this)
                 {
+                    OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
                     // The count is lowered on every remove while it is above zero. It never wraps
                     // below zero.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveBufferOverflow))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -531,7 +532,7 @@ namespace Calrito.Dts
                 }
                 // The native release runs after the lock is left, so it never runs while this lock
                 // is held.
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (error_handle != IntPtr.Zero)
@@ -597,8 +598,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock (this)
                 {
+                    OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -608,7 +610,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (error_handle != IntPtr.Zero)
@@ -671,8 +673,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock (this)
                 {
+                    OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -682,7 +685,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (error_handle != IntPtr.Zero)
@@ -747,8 +750,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock (this)
                 {
+                    OnPrimitiveError before = __PrimitiveError;
                     __PrimitiveError -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveError))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -758,7 +762,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (error_handle != IntPtr.Zero)
@@ -823,8 +827,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock (this)
                 {
+                    OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -834,7 +839,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (error_handle != IntPtr.Zero)
@@ -899,8 +904,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock (this)
                 {
+                    OnPrimitiveHasResult before = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -910,7 +916,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (error_handle != IntPtr.Zero)
@@ -975,8 +981,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock (this)
                 {
+                    OnPrimitiveJobInfo before = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -986,7 +993,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (error_handle != IntPtr.Zero)
@@ -1051,8 +1058,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock (this)
                 {
+                    OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1062,7 +1070,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (error_handle != IntPtr.Zero)
@@ -1125,8 +1133,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock (this)
                 {
+                    OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1136,7 +1145,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (error_handle != IntPtr.Zero)
@@ -1201,8 +1210,9 @@ namespace Calrito.Dts
                 uint? release = null;
                 lock (this)
                 {
+                    OnPrimitiveTerminated before = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1212,7 +1222,7 @@ namespace Calrito.Dts
                         }
                     }
                 }
-                if (release != null)
+                if (release != null && release.Value != 0)
                 {
                     IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release.Value);
                     if (error_handle != IntPtr.Zero)

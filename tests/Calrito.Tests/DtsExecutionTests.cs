@@ -39,6 +39,7 @@ namespace Calrito.Tests
             service.PrimitiveJobInfo += (s, e) => seen.Add(e.Info);
             service.PrimitiveHasResult += (s, e) => seen.Add(e.Link is DtsLogicalLink && e.ResultState is DtsResultState ? "result" : "no link or state");
             service.PrimitiveTerminated += (s, e) => done.Set();
+            for (int i = 0; i < 4; i++) service.PrimitiveError -= (s, e) => { };
 
             service.ExecuteAsync();
             DtsKernel.Wait(done);
