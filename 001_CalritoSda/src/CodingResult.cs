@@ -108,7 +108,7 @@ public class CodingResult : IComparable
         }
         // Results for different targets are only told apart here, after the coding strings, error
         // and state all match.
-        tmp = Target.CompareTo(otherObject.Target);
+        tmp = Math.Sign(Target.CompareTo(otherObject.Target));
         if (tmp != -1)
         {
             if (1 == tmp)

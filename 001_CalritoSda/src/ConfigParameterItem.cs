@@ -52,7 +52,7 @@ namespace Calrito.Sda {
             int cmpResult;
 
             // compare
-            cmpResult = this.Unit.CompareTo(s.Unit);
+            cmpResult = Math.Sign(this.Unit.CompareTo(s.Unit));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -61,7 +61,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.LowerLimit.CompareTo(s.LowerLimit);
+            cmpResult = Math.Sign(this.LowerLimit.CompareTo(s.LowerLimit));
             // Limits are strings and order as text, not as numbers. "10" sorts before "9".
             switch (cmpResult)
             {
@@ -71,7 +71,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.UpperLimit.CompareTo(s.UpperLimit);
+            cmpResult = Math.Sign(this.UpperLimit.CompareTo(s.UpperLimit));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -90,7 +90,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.DefaultValue.CompareTo(s.DefaultValue);
+            cmpResult = Math.Sign(this.DefaultValue.CompareTo(s.DefaultValue));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -122,7 +122,7 @@ namespace Calrito.Sda {
                     for(int i = 0; i < this.ValueList.Length; ++i)
                     {
                         // compare
-                        cmpResult = this.ValueList[i].CompareTo(s.ValueList[i]);
+                        cmpResult = Math.Sign(this.ValueList[i].CompareTo(s.ValueList[i]));
                         switch (cmpResult)
                         {
                             case -1: return -1; 
@@ -221,7 +221,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.Value.CompareTo(s.Value);
+            cmpResult = Math.Sign(this.Value.CompareTo(s.Value));
             // Value only matters once RawValue and RangeInfo tie.
             switch (cmpResult)
             {

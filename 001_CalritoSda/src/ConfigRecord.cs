@@ -136,7 +136,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.SegmentNumber.CompareTo(s.SegmentNumber);
+            cmpResult = Math.Sign(this.SegmentNumber.CompareTo(s.SegmentNumber));
             // SegmentNumber only matters when ServiceId ties. It compares in the current culture.
             switch (cmpResult)
             {
@@ -222,7 +222,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.CodingSet.CompareTo(s.CodingSet);
+            cmpResult = Math.Sign(this.CodingSet.CompareTo(s.CodingSet));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.

@@ -60,7 +60,7 @@ namespace Calrito.Sda
             }
             // Limits are strings and compare as text, not as numbers, so "10" sorts before "9"
             // because '1' precedes '9'.
-            var rv = this.LowerLimit.CompareTo(x.LowerLimit);
+            var rv = Math.Sign(this.LowerLimit.CompareTo(x.LowerLimit));
             if (rv == -1)
             {
                 return -1;
@@ -69,7 +69,7 @@ namespace Calrito.Sda
             {
                 return 1;
             }
-            rv = this.UpperLimit.CompareTo(x.UpperLimit);
+            rv = Math.Sign(this.UpperLimit.CompareTo(x.UpperLimit));
             if (rv == -1)
             {
                 return -1;

@@ -70,7 +70,7 @@ namespace Calrito.Sda
             }//if (this.CodingString == null)
 
             // compare
-            cmpResult = this.Rule.CompareTo(s.Rule);
+            cmpResult = Math.Sign(this.Rule.CompareTo(s.Rule));
             // Rule only matters when the coding strings tie. It compares in the current culture.
             switch (cmpResult)
             {
@@ -80,7 +80,7 @@ namespace Calrito.Sda
             }
 
             // compare
-            cmpResult = this.Key.CompareTo(s.Key);
+            cmpResult = Math.Sign(this.Key.CompareTo(s.Key));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.

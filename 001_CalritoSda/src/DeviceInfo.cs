@@ -70,7 +70,7 @@ namespace Calrito.Sda
 
             // The comparison is culture-sensitive, so device order can vary with the current
             // culture.
-            tmp = Address.CompareTo(o.Address);
+            tmp = Math.Sign(Address.CompareTo(o.Address));
             // The next field is consulted only when this result is neither -1 nor 1.
             if (tmp != -1)
             {
@@ -107,7 +107,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = SdaVersion.CompareTo(o.SdaVersion);
+            tmp = Math.Sign(SdaVersion.CompareTo(o.SdaVersion));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -119,7 +119,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = PduApiVersion.CompareTo(o.PduApiVersion);
+            tmp = Math.Sign(PduApiVersion.CompareTo(o.PduApiVersion));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -143,7 +143,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = RegistrationTime.CompareTo(o.RegistrationTime);
+            tmp = Math.Sign(RegistrationTime.CompareTo(o.RegistrationTime));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -155,7 +155,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = SerialNumber.CompareTo(o.SerialNumber);
+            tmp = Math.Sign(SerialNumber.CompareTo(o.SerialNumber));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -192,7 +192,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = CosVersion.CompareTo(o.CosVersion);
+            tmp = Math.Sign(CosVersion.CompareTo(o.CosVersion));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -248,7 +248,7 @@ namespace Calrito.Sda
                     }
                 }
             }
-            tmp = FirmwareVersion.CompareTo(o.FirmwareVersion);
+            tmp = Math.Sign(FirmwareVersion.CompareTo(o.FirmwareVersion));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -318,7 +318,7 @@ namespace Calrito.Sda
                 return -1;
             }
             // Compared before RemoteConnectionCount, although declared after it.
-            tmp = StatusText.CompareTo(o.StatusText);
+            tmp = Math.Sign(StatusText.CompareTo(o.StatusText));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -342,7 +342,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = VciConnectionStatus.CompareTo(o.VciConnectionStatus);
+            tmp = Math.Sign(VciConnectionStatus.CompareTo(o.VciConnectionStatus));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -354,7 +354,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = Name.CompareTo(o.Name);
+            tmp = Math.Sign(Name.CompareTo(o.Name));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -366,7 +366,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = AccessPointId.CompareTo(o.AccessPointId);
+            tmp = Math.Sign(AccessPointId.CompareTo(o.AccessPointId));
             if (tmp != -1)
             {
                 if (tmp == 1)

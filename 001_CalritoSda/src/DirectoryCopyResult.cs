@@ -43,7 +43,7 @@ namespace Calrito.Sda
             }
             // Name defaults to empty so this call has a receiver. Setting it to null makes the
             // comparison throw.
-            tmp = Name.CompareTo(o.Name);
+            tmp = Math.Sign(Name.CompareTo(o.Name));
             if (tmp != -1)
             {
                 if (tmp == 1)

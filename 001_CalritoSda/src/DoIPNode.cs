@@ -105,7 +105,7 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = this.IpAddress.CompareTo(__tmp.IpAddress);
+			__res = Math.Sign(this.IpAddress.CompareTo(__tmp.IpAddress));
 			if (__res != -1)
 			{
 				if (__res == 1)
@@ -120,7 +120,7 @@ namespace Calrito.Sda
 
 			// VIN, entity ID and group ID only matter, in that order, when logical address and IP
 			// address tie.
-			__res = this.Vin.CompareTo(__tmp.Vin);
+			__res = Math.Sign(this.Vin.CompareTo(__tmp.Vin));
 			if (__res != -1)
 			{
 				if (__res == 1)
@@ -133,7 +133,7 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = this.EntityId.CompareTo(__tmp.EntityId);
+			__res = Math.Sign(this.EntityId.CompareTo(__tmp.EntityId));
 			if (__res != -1)
 			{
 				if (__res == 1)
@@ -146,7 +146,7 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = this.GroupId.CompareTo(__tmp.GroupId);
+			__res = Math.Sign(this.GroupId.CompareTo(__tmp.GroupId));
 			if (__res != -1)
 			{
 				if (__res == 1)

@@ -87,7 +87,7 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            __res = PreselectionValue.CompareTo(__tmp.PreselectionValue);
+            __res = Math.Sign(PreselectionValue.CompareTo(__tmp.PreselectionValue));
             if (__res != -1)
             {
                 if (__res == 1)

@@ -68,7 +68,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = Text.CompareTo(otherObj.Text);
+            result = Math.Sign(Text.CompareTo(otherObj.Text));
             switch(result)
             {
                 case -1: return -1;
@@ -148,7 +148,7 @@ namespace Calrito.Sda {
             }
             // StatusText and TestComplete are compared only after both value arrays match,
             // although they are declared before those arrays.
-            result = StatusText.CompareTo(otherObj.StatusText);
+            result = Math.Sign(StatusText.CompareTo(otherObj.StatusText));
             switch(result)
             {
                 case -1: return -1;
@@ -156,7 +156,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = TestComplete.CompareTo(otherObj.TestComplete);
+            result = Math.Sign(TestComplete.CompareTo(otherObj.TestComplete));
             switch(result)
             {
                 case -1: return -1;

@@ -36,7 +36,7 @@ namespace Calrito.Sda {
             int cmpResult;
 
             // compare
-            cmpResult = this.Target.CompareTo(s.Target);
+            cmpResult = Math.Sign(this.Target.CompareTo(s.Target));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -45,7 +45,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.Variant.CompareTo(s.Variant);
+            cmpResult = Math.Sign(this.Variant.CompareTo(s.Variant));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -119,7 +119,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.FilePath.CompareTo(s.FilePath);
+            cmpResult = Math.Sign(this.FilePath.CompareTo(s.FilePath));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -146,7 +146,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.Filter.CompareTo(s.Filter);
+            cmpResult = Math.Sign(this.Filter.CompareTo(s.Filter));
             // Filter only decides when every other field ties.
             switch (cmpResult)
             {

@@ -42,7 +42,7 @@ namespace Calrito.Sda
 
 			// Name decides first. LocationAccessKey only breaks ties between links with the same
 			// name.
-			__res = this.Name.CompareTo(__tmp.Name);
+			__res = Math.Sign(this.Name.CompareTo(__tmp.Name));
 			if (__res != -1)
 			{
 				if (__res == 1)
@@ -55,7 +55,7 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = this.LocationAccessKey.CompareTo(__tmp.LocationAccessKey);
+			__res = Math.Sign(this.LocationAccessKey.CompareTo(__tmp.LocationAccessKey));
 			if (__res != -1)
 			{
 				if (__res == 1)
@@ -146,7 +146,7 @@ namespace Calrito.Sda
 
 			int __res;
 
-			__res = this.Name.CompareTo(__tmp.Name);
+			__res = Math.Sign(this.Name.CompareTo(__tmp.Name));
 			if (__res != -1)
 			{
 				if (__res == 1)
@@ -221,7 +221,7 @@ namespace Calrito.Sda
 				}
 			}
 
-			__res = this.TargetId.CompareTo(__tmp.TargetId);
+			__res = Math.Sign(this.TargetId.CompareTo(__tmp.TargetId));
 			if (__res != -1)
 			{
 				if (__res == 1)

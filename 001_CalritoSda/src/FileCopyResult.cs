@@ -46,7 +46,7 @@ namespace Calrito.Sda
                 return -1;
             }
             // A null FileName throws here, because it is the receiver of CompareTo.
-            tmp = FileName.CompareTo(o.FileName);
+            tmp = Math.Sign(FileName.CompareTo(o.FileName));
             if (tmp != -1)
             {
                 if (tmp == 1)

@@ -72,7 +72,7 @@ namespace Calrito.Sda
                     // Elements compare pairwise with culture-sensitive string ordering. A null
                     // element in this array throws a NullReferenceException, while a null element
                     // only in the other array sorts that side first.
-                    rv = this.References[i0].CompareTo(x.References[i0]);
+                    rv = Math.Sign(this.References[i0].CompareTo(x.References[i0]));
                     if (rv == -1)
                     {
                         return -1;

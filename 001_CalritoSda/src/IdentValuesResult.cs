@@ -26,7 +26,7 @@ public class IdentValuesResult : IComparable
         int tmp;
         // Variant is the leading key, so results group by variant before state or target are
         // considered.
-        tmp = Variant.CompareTo(otherObject.Variant);
+        tmp = Math.Sign(Variant.CompareTo(otherObject.Variant));
         if (tmp != -1)
         {
             if (1 == tmp)
@@ -50,7 +50,7 @@ public class IdentValuesResult : IComparable
         {
             return -1;
         }
-        tmp = Target.CompareTo(otherObject.Target);
+        tmp = Math.Sign(Target.CompareTo(otherObject.Target));
         if (tmp != -1)
         {
             if (1 == tmp)

@@ -34,7 +34,7 @@ namespace Calrito.Sda {
 
             int result;
             // Fields are compared in declaration order: name, target, then link info.
-            result = Name.CompareTo(otherObj.Name);
+            result = Math.Sign(Name.CompareTo(otherObj.Name));
             switch(result)
             {
                 case -1: return -1;
@@ -42,7 +42,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = Target.CompareTo(otherObj.Target);
+            result = Math.Sign(Target.CompareTo(otherObj.Target));
             switch(result)
             {
                 case -1: return -1;

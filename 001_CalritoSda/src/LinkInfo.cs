@@ -32,7 +32,7 @@ namespace Calrito.Sda {
 
             int result;
             // Module decides first, so links sort grouped by their module.
-            result = Module.CompareTo(otherObj.Module);
+            result = Math.Sign(Module.CompareTo(otherObj.Module));
             switch(result)
             {
                 case -1: return -1;
@@ -40,7 +40,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = Link.CompareTo(otherObj.Link);
+            result = Math.Sign(Link.CompareTo(otherObj.Link));
             switch(result)
             {
                 case -1: return -1;

@@ -34,7 +34,7 @@ namespace Calrito.Sda
             int cmpResult;
 
             // compare
-            cmpResult = this.Password.CompareTo(s.Password);
+            cmpResult = Math.Sign(this.Password.CompareTo(s.Password));
             // Password is the first key and compares in the current culture. Every string property
             // must be non-null.
             switch (cmpResult)
@@ -45,7 +45,7 @@ namespace Calrito.Sda
             }
 
             // compare
-            cmpResult = this.Username.CompareTo(s.Username);
+            cmpResult = Math.Sign(this.Username.CompareTo(s.Username));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -54,7 +54,7 @@ namespace Calrito.Sda
             }
 
             // compare
-            cmpResult = this.Type.CompareTo(s.Type);
+            cmpResult = Math.Sign(this.Type.CompareTo(s.Type));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -73,7 +73,7 @@ namespace Calrito.Sda
             }
 
             // compare
-            cmpResult = this.ServerUrl.CompareTo(s.ServerUrl);
+            cmpResult = Math.Sign(this.ServerUrl.CompareTo(s.ServerUrl));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -82,7 +82,7 @@ namespace Calrito.Sda
             }
 
             // compare
-            cmpResult = this.ClientId.CompareTo(s.ClientId);
+            cmpResult = Math.Sign(this.ClientId.CompareTo(s.ClientId));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -91,7 +91,7 @@ namespace Calrito.Sda
             }
 
             // compare
-            cmpResult = this.RedirectUrl.CompareTo(s.RedirectUrl);
+            cmpResult = Math.Sign(this.RedirectUrl.CompareTo(s.RedirectUrl));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.

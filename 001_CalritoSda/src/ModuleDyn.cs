@@ -108,7 +108,7 @@ namespace Calrito.Sda
 
 			// Fields are compared in this fixed order, which differs from the declaration order:
 			// Version comes first and VersionNumber last.
-			__res = this.Version.CompareTo(__tmp.Version);
+			__res = Math.Sign(this.Version.CompareTo(__tmp.Version));
 			if (__res != -1)
 			{
 				if (__res == 1)
@@ -166,7 +166,7 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = this.Type.CompareTo(__tmp.Type);
+			__res = Math.Sign(this.Type.CompareTo(__tmp.Type));
 			if (__res != -1)
 			{
 				if (__res == 1)
@@ -179,7 +179,7 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = this.SerialNumber.CompareTo(__tmp.SerialNumber);
+			__res = Math.Sign(this.SerialNumber.CompareTo(__tmp.SerialNumber));
 			if (__res != -1)
 			{
 				if (__res == 1)
@@ -192,7 +192,7 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = this.VendorName.CompareTo(__tmp.VendorName);
+			__res = Math.Sign(this.VendorName.CompareTo(__tmp.VendorName));
 			if (__res != -1)
 			{
 				if (__res == 1)
@@ -296,7 +296,7 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = this.VersionNumber.CompareTo(__tmp.VersionNumber);
+			__res = Math.Sign(this.VersionNumber.CompareTo(__tmp.VersionNumber));
 			if (__res != -1)
 			{
 				if (__res == 1)

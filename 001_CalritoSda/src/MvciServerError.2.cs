@@ -50,7 +50,7 @@ namespace Calrito.Sda {
                     break;
             }
             // Text fields use the current culture, and none of them may be null on this object.
-            result = ErrorText.CompareTo(otherObj.ErrorText);
+            result = Math.Sign(ErrorText.CompareTo(otherObj.ErrorText));
             switch(result)
             {
                 case -1: return -1;
@@ -66,7 +66,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = VendorCodeText.CompareTo(otherObj.VendorCodeText);
+            result = Math.Sign(VendorCodeText.CompareTo(otherObj.VendorCodeText));
             switch(result)
             {
                 case -1: return -1;
@@ -74,7 +74,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = Source.CompareTo(otherObj.Source);
+            result = Math.Sign(Source.CompareTo(otherObj.Source));
             switch(result)
             {
                 case -1: return -1;

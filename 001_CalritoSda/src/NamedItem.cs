@@ -42,7 +42,7 @@ namespace Calrito.Sda {
             int result;
             // Name, DisplayName, Description and DisplayNameId are compared in that order using
             // the current culture. None of them may be null on this object or the call throws.
-            result = Name.CompareTo(otherObj.Name);
+            result = Math.Sign(Name.CompareTo(otherObj.Name));
             switch(result)
             {
                 case -1: return -1;
@@ -50,7 +50,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = DisplayName.CompareTo(otherObj.DisplayName);
+            result = Math.Sign(DisplayName.CompareTo(otherObj.DisplayName));
             switch(result)
             {
                 case -1: return -1;
@@ -58,7 +58,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = Description.CompareTo(otherObj.Description);
+            result = Math.Sign(Description.CompareTo(otherObj.Description));
             switch(result)
             {
                 case -1: return -1;
@@ -66,7 +66,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = DisplayNameId.CompareTo(otherObj.DisplayNameId);
+            result = Math.Sign(DisplayNameId.CompareTo(otherObj.DisplayNameId));
             switch(result)
             {
                 case -1: return -1;

@@ -28,7 +28,7 @@ namespace Calrito.Sda {
             int cmpResult;
 
             // compare
-            cmpResult = this.Target.CompareTo(s.Target);
+            cmpResult = Math.Sign(this.Target.CompareTo(s.Target));
             // Strings compare in the current culture, and "" sorts before any non-empty string.
             // Each string property must be non-null.
             switch (cmpResult)
@@ -39,7 +39,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.Variant.CompareTo(s.Variant);
+            cmpResult = Math.Sign(this.Variant.CompareTo(s.Variant));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -58,7 +58,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.Path.CompareTo(s.Path);
+            cmpResult = Math.Sign(this.Path.CompareTo(s.Path));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -67,7 +67,7 @@ namespace Calrito.Sda {
             }
 
             // compare
-            cmpResult = this.Key.CompareTo(s.Key);
+            cmpResult = Math.Sign(this.Key.CompareTo(s.Key));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.

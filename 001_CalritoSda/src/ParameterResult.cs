@@ -52,7 +52,7 @@ public class ParameterResult : NamedItem, IComparable
         }
         // Value is compared as text under culture rules, not as a number. For example, "10" sorts
         // before "9".
-        tmp = Value.CompareTo(otherObject.Value);
+        tmp = Math.Sign(Value.CompareTo(otherObject.Value));
         if (tmp != -1)
         {
             if (1 == tmp)
@@ -64,7 +64,7 @@ public class ParameterResult : NamedItem, IComparable
         {
             return -1;
         }
-        tmp = Unit.CompareTo(otherObject.Unit);
+        tmp = Math.Sign(Unit.CompareTo(otherObject.Unit));
         if (tmp != -1)
         {
             if (1 == tmp)
@@ -134,7 +134,7 @@ public class ParameterResult : NamedItem, IComparable
                 return -1;
             }
         }
-        tmp = Semantic.CompareTo(otherObject.Semantic);
+        tmp = Math.Sign(Semantic.CompareTo(otherObject.Semantic));
         if (tmp != -1)
         {
             if (1 == tmp)
@@ -172,7 +172,7 @@ public class ParameterResult : NamedItem, IComparable
                 return -1;
             }
         }
-        tmp = CodedValue.CompareTo(otherObject.CodedValue);
+        tmp = Math.Sign(CodedValue.CompareTo(otherObject.CodedValue));
         if (tmp != -1)
         {
             if (1 == tmp)

@@ -202,7 +202,7 @@ namespace Calrito.Sda {
                 }
                 for (int i = 0; i < VehicleInformations.Length; i++) 
                 {
-                    result = VehicleInformations[i].CompareTo(otherObj.VehicleInformations[i]);
+                    result = Math.Sign(VehicleInformations[i].CompareTo(otherObj.VehicleInformations[i]));
                     switch(result)
                     {
                         case -1: return -1;
@@ -212,7 +212,7 @@ namespace Calrito.Sda {
                     }
                 };
             }
-            result = ModelRange.CompareTo(otherObj.ModelRange);
+            result = Math.Sign(ModelRange.CompareTo(otherObj.ModelRange));
             switch(result)
             {
                 case -1: return -1;
@@ -230,7 +230,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = CharacteristicDisplayName.CompareTo(otherObj.CharacteristicDisplayName);
+            result = Math.Sign(CharacteristicDisplayName.CompareTo(otherObj.CharacteristicDisplayName));
             switch(result)
             {
                 case -1: return -1;
@@ -258,7 +258,7 @@ namespace Calrito.Sda {
                 }
                 for (int i = 0; i < SimFiles.Length; i++) 
                 {
-                    result = SimFiles[i].CompareTo(otherObj.SimFiles[i]);
+                    result = Math.Sign(SimFiles[i].CompareTo(otherObj.SimFiles[i]));
                     switch(result)
                     {
                         case -1: return -1;
@@ -268,7 +268,7 @@ namespace Calrito.Sda {
                     }
                 };
             }
-            result = ActiveSimFile.CompareTo(otherObj.ActiveSimFile);
+            result = Math.Sign(ActiveSimFile.CompareTo(otherObj.ActiveSimFile));
             switch(result)
             {
                 case -1: return -1;

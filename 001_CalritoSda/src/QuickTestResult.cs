@@ -114,7 +114,7 @@ public class QuickTestResult : IComparable
         }
         // string.CompareTo uses the current culture, so the relative order of two targets can
         // depend on culture settings.
-        tmp = Target.CompareTo(otherObject.Target);
+        tmp = Math.Sign(Target.CompareTo(otherObject.Target));
         if (tmp != -1)
         {
             if (1 == tmp)
@@ -359,7 +359,7 @@ public class QuickTestResult : IComparable
         }
         // LocationName, EcuName and LocationAccessKey come late in the order, so they break ties
         // between otherwise matching results rather than grouping by location.
-        tmp = LocationName.CompareTo(otherObject.LocationName);
+        tmp = Math.Sign(LocationName.CompareTo(otherObject.LocationName));
         if (tmp != -1)
         {
             if (1 == tmp)
@@ -371,7 +371,7 @@ public class QuickTestResult : IComparable
         {
             return -1;
         }
-        tmp = EcuName.CompareTo(otherObject.EcuName);
+        tmp = Math.Sign(EcuName.CompareTo(otherObject.EcuName));
         if (tmp != -1)
         {
             if (1 == tmp)
@@ -383,7 +383,7 @@ public class QuickTestResult : IComparable
         {
             return -1;
         }
-        tmp = LocationAccessKey.CompareTo(otherObject.LocationAccessKey);
+        tmp = Math.Sign(LocationAccessKey.CompareTo(otherObject.LocationAccessKey));
         if (tmp != -1)
         {
             if (1 == tmp)

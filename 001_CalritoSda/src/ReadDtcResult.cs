@@ -50,7 +50,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = Target.CompareTo(otherObj.Target);
+            result = Math.Sign(Target.CompareTo(otherObj.Target));
             switch(result)
             {
                 case -1: return -1;

@@ -77,7 +77,7 @@ namespace Calrito.Sda
             }
             // Limits compare as text, so "10" sorts before "9". When IsComputed is true the limits
             // hold descriptions, which are ordered the same way.
-            rv = this.LowerLimit.CompareTo(x.LowerLimit);
+            rv = Math.Sign(this.LowerLimit.CompareTo(x.LowerLimit));
             if (rv == -1)
             {
                 return -1;
@@ -86,7 +86,7 @@ namespace Calrito.Sda
             {
                 return 1;
             }
-            rv = this.UpperLimit.CompareTo(x.UpperLimit);
+            rv = Math.Sign(this.UpperLimit.CompareTo(x.UpperLimit));
             if (rv == -1)
             {
                 return -1;

@@ -57,7 +57,7 @@ namespace Calrito.Sda {
             // String fields use culture-sensitive comparison. Here "a" sorts before "B", although
             // ordinal order would put "B" (66) before "a" (97). Message on this object must not be
             // null or the call throws NullReferenceException; its default is an empty string.
-            result = Message.CompareTo(otherObj.Message);
+            result = Math.Sign(Message.CompareTo(otherObj.Message));
             switch(result)
             {
                 case -1: return -1;
@@ -65,7 +65,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = Source.CompareTo(otherObj.Source);
+            result = Math.Sign(Source.CompareTo(otherObj.Source));
             switch(result)
             {
                 case -1: return -1;

@@ -124,7 +124,7 @@ namespace Calrito.Sda
                 for (int i = 0; i < this.IpAddresses.Length; i++)
                 {
                     int ret2;
-                    ret2 = this.IpAddresses[i].CompareTo(s.IpAddresses[i]);
+                    ret2 = Math.Sign(this.IpAddresses[i].CompareTo(s.IpAddresses[i]));
                     if (ret2 != -1)
                     {
                         if (ret2 == 1)
@@ -139,7 +139,7 @@ namespace Calrito.Sda
 
             // String fields are compared with String.CompareTo, which is culture-sensitive, so the
             // resulting order can depend on the current culture.
-            ret = this.BrokerUrl.CompareTo(s.BrokerUrl);
+            ret = Math.Sign(this.BrokerUrl.CompareTo(s.BrokerUrl));
             if (ret != -1)
             {
                 if (ret == 1)
@@ -184,7 +184,7 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            ret = this.PortForwardingAddress.CompareTo(s.PortForwardingAddress);
+            ret = Math.Sign(this.PortForwardingAddress.CompareTo(s.PortForwardingAddress));
             if (ret != -1)
             {
                 if (ret == 1)
@@ -195,7 +195,7 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            ret = this.PreconfiguredBrokerAddress.CompareTo(s.PreconfiguredBrokerAddress);
+            ret = Math.Sign(this.PreconfiguredBrokerAddress.CompareTo(s.PreconfiguredBrokerAddress));
             if (ret != -1)
             {
                 if (ret == 1)

@@ -315,7 +315,7 @@ namespace Calrito.Sda
             }
 
             // An empty project name, the default, sorts before any non-empty name.
-            __res = this.DefaultProject.CompareTo(__tmp.DefaultProject);
+            __res = Math.Sign(this.DefaultProject.CompareTo(__tmp.DefaultProject));
             if (__res != -1)
             {
                 if (__res == 1)
@@ -328,7 +328,7 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            __res = this.DefaultVehicleInformation.CompareTo(__tmp.DefaultVehicleInformation);
+            __res = Math.Sign(this.DefaultVehicleInformation.CompareTo(__tmp.DefaultVehicleInformation));
             if (__res != -1)
             {
                 if (__res == 1)

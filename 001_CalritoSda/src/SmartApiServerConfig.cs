@@ -156,7 +156,7 @@ namespace Calrito.Sda
             // String fields use culture-sensitive comparison, so the order can change with the
             // current culture. None of the script strings may be set to null, or this call throws
             // NullReferenceException.
-            tmp = ServerStartupScript.CompareTo(o.ServerStartupScript);
+            tmp = Math.Sign(ServerStartupScript.CompareTo(o.ServerStartupScript));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -168,7 +168,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = ServerShutdownScript.CompareTo(o.ServerShutdownScript);
+            tmp = Math.Sign(ServerShutdownScript.CompareTo(o.ServerShutdownScript));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -224,7 +224,7 @@ namespace Calrito.Sda
                     }
                 }
             }
-            tmp = ServerF1Script.CompareTo(o.ServerF1Script);
+            tmp = Math.Sign(ServerF1Script.CompareTo(o.ServerF1Script));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -236,7 +236,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = ServerF2Script.CompareTo(o.ServerF2Script);
+            tmp = Math.Sign(ServerF2Script.CompareTo(o.ServerF2Script));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -323,7 +323,7 @@ namespace Calrito.Sda
             }
             int tmp;
 
-            tmp = Username.CompareTo(o.Username);
+            tmp = Math.Sign(Username.CompareTo(o.Username));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -335,7 +335,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = Password.CompareTo(o.Password);
+            tmp = Math.Sign(Password.CompareTo(o.Password));
             if (tmp != -1)
             {
                 if (tmp == 1)

@@ -31,7 +31,7 @@ namespace Calrito.Sda
             int tmp;
 
             // The comparison is culture-sensitive, so the order depends on the current culture.
-            tmp = name.CompareTo(o.name);
+            tmp = Math.Sign(name.CompareTo(o.name));
             // The next field is consulted only when this result is neither -1 nor 1.
             if (tmp != -1)
             {
@@ -44,7 +44,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = content.CompareTo(o.content);
+            tmp = Math.Sign(content.CompareTo(o.content));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -56,7 +56,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = textId.CompareTo(o.textId);
+            tmp = Math.Sign(textId.CompareTo(o.textId));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -68,7 +68,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = description.CompareTo(o.description);
+            tmp = Math.Sign(description.CompareTo(o.description));
             if (tmp != -1)
             {
                 if (tmp == 1)

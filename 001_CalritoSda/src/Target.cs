@@ -72,7 +72,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = AccessKey.CompareTo(otherObj.AccessKey);
+            result = Math.Sign(AccessKey.CompareTo(otherObj.AccessKey));
             switch(result)
             {
                 case -1: return -1;
@@ -80,7 +80,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = LongName.CompareTo(otherObj.LongName);
+            result = Math.Sign(LongName.CompareTo(otherObj.LongName));
             switch(result)
             {
                 case -1: return -1;
@@ -140,7 +140,7 @@ namespace Calrito.Sda {
                 {
                     // String entries on this side must not be null. A null entry on the other side
                     // makes this one compare greater.
-                    result = Targets[i].CompareTo(otherObj.Targets[i]);
+                    result = Math.Sign(Targets[i].CompareTo(otherObj.Targets[i]));
                     switch(result)
                     {
                         case -1: return -1;
@@ -150,7 +150,7 @@ namespace Calrito.Sda {
                     }
                 };
             }
-            result = Role.CompareTo(otherObj.Role);
+            result = Math.Sign(Role.CompareTo(otherObj.Role));
             switch(result)
             {
                 case -1: return -1;
@@ -158,7 +158,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = CurrentVariant.CompareTo(otherObj.CurrentVariant);
+            result = Math.Sign(CurrentVariant.CompareTo(otherObj.CurrentVariant));
             switch(result)
             {
                 case -1: return -1;
@@ -176,7 +176,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = LastSeenVariant.CompareTo(otherObj.LastSeenVariant);
+            result = Math.Sign(LastSeenVariant.CompareTo(otherObj.LastSeenVariant));
             switch(result)
             {
                 case -1: return -1;

@@ -45,7 +45,7 @@ namespace Calrito.Sda {
                 default:
                     break;
             }
-            result = PreselectedVariant.CompareTo(otherObj.PreselectedVariant);
+            result = Math.Sign(PreselectedVariant.CompareTo(otherObj.PreselectedVariant));
             switch(result)
             {
                 case -1: return -1;
@@ -54,7 +54,7 @@ namespace Calrito.Sda {
                     break;
             }
             // Name must not be null on this object; its default is an empty string.
-            result = Name.CompareTo(otherObj.Name);
+            result = Math.Sign(Name.CompareTo(otherObj.Name));
             switch(result)
             {
                 case -1: return -1;

@@ -37,7 +37,7 @@ namespace Calrito.Sda {
             int result;
             // The pattern is compared as plain text using the current culture, not as a regular
             // expression. Two patterns that match the same names can still compare unequal.
-            result = RegexString.CompareTo(otherObj.RegexString);
+            result = Math.Sign(RegexString.CompareTo(otherObj.RegexString));
             switch(result)
             {
                 case -1: return -1;

@@ -69,7 +69,7 @@ namespace Calrito.Sda
             // Fields decide in declaration order and the first difference wins. String comparison
             // is culture-sensitive, so the order of mixed-case or accented values can change with
             // the current culture.
-            var rv = this.Type.CompareTo(x.Type);
+            var rv = Math.Sign(this.Type.CompareTo(x.Type));
             if (rv == -1)
             {
                 return -1;
@@ -78,7 +78,7 @@ namespace Calrito.Sda
             {
                 return 1;
             }
-            rv = this.TokenHandlerUrl.CompareTo(x.TokenHandlerUrl);
+            rv = Math.Sign(this.TokenHandlerUrl.CompareTo(x.TokenHandlerUrl));
             if (rv == -1)
             {
                 return -1;
@@ -87,7 +87,7 @@ namespace Calrito.Sda
             {
                 return 1;
             }
-            rv = this.AppId.CompareTo(x.AppId);
+            rv = Math.Sign(this.AppId.CompareTo(x.AppId));
             if (rv == -1)
             {
                 return -1;
@@ -98,7 +98,7 @@ namespace Calrito.Sda
             }
             // AppSecret takes part in ordering, so two configurations that differ only in their
             // secret are not equal.
-            rv = this.AppSecret.CompareTo(x.AppSecret);
+            rv = Math.Sign(this.AppSecret.CompareTo(x.AppSecret));
             if (rv == -1)
             {
                 return -1;
@@ -107,7 +107,7 @@ namespace Calrito.Sda
             {
                 return 1;
             }
-            rv = this.AppAudience.CompareTo(x.AppAudience);
+            rv = Math.Sign(this.AppAudience.CompareTo(x.AppAudience));
             if (rv == -1)
             {
                 return -1;

@@ -31,7 +31,7 @@ namespace Calrito.Sda
             int cmpResult;
 
             // compare
-            cmpResult = this.Protocol.CompareTo(s.Protocol);
+            cmpResult = Math.Sign(this.Protocol.CompareTo(s.Protocol));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -40,7 +40,7 @@ namespace Calrito.Sda
             }
 
             // compare
-            cmpResult = this.UpdateFile.CompareTo(s.UpdateFile);
+            cmpResult = Math.Sign(this.UpdateFile.CompareTo(s.UpdateFile));
             switch (cmpResult)
             {
                 case -1: return -1; // this is smaller.
@@ -49,7 +49,7 @@ namespace Calrito.Sda
             }
 
             // compare
-            cmpResult = this.UpdateFileContent.CompareTo(s.UpdateFileContent);
+            cmpResult = Math.Sign(this.UpdateFileContent.CompareTo(s.UpdateFileContent));
             // The whole content string takes part. Its length sets the cost when the earlier
             // fields tie.
             switch (cmpResult)
@@ -83,7 +83,7 @@ namespace Calrito.Sda
                     for(int i = 0; i < this.FilteredTargets.Length; ++i)
                     {
                         // compare
-                        cmpResult = this.FilteredTargets[i].CompareTo(s.FilteredTargets[i]);
+                        cmpResult = Math.Sign(this.FilteredTargets[i].CompareTo(s.FilteredTargets[i]));
                         // Targets compare pairwise in the current culture. Entries of this array
                         // must be non-null.
                         switch (cmpResult)

@@ -76,7 +76,7 @@ namespace Calrito.Sda
             // Fields decide in the order UserNameId, UserName, UserPassword, SoapUrl, SoapAction,
             // LanguageId, and the first difference wins. The comparison is culture-sensitive, so
             // identifiers "a" and "b" order as "a" first before any later field is read.
-            var rv = this.UserNameId.CompareTo(x.UserNameId);
+            var rv = Math.Sign(this.UserNameId.CompareTo(x.UserNameId));
             if (rv == -1)
             {
                 return -1;
@@ -85,7 +85,7 @@ namespace Calrito.Sda
             {
                 return 1;
             }
-            rv = this.UserName.CompareTo(x.UserName);
+            rv = Math.Sign(this.UserName.CompareTo(x.UserName));
             if (rv == -1)
             {
                 return -1;
@@ -96,7 +96,7 @@ namespace Calrito.Sda
             }
             // UserPassword takes part in ordering, so configurations that differ only in password
             // are not equal.
-            rv = this.UserPassword.CompareTo(x.UserPassword);
+            rv = Math.Sign(this.UserPassword.CompareTo(x.UserPassword));
             if (rv == -1)
             {
                 return -1;
@@ -105,7 +105,7 @@ namespace Calrito.Sda
             {
                 return 1;
             }
-            rv = this.SoapUrl.CompareTo(x.SoapUrl);
+            rv = Math.Sign(this.SoapUrl.CompareTo(x.SoapUrl));
             if (rv == -1)
             {
                 return -1;
@@ -114,7 +114,7 @@ namespace Calrito.Sda
             {
                 return 1;
             }
-            rv = this.SoapAction.CompareTo(x.SoapAction);
+            rv = Math.Sign(this.SoapAction.CompareTo(x.SoapAction));
             if (rv == -1)
             {
                 return -1;
@@ -125,7 +125,7 @@ namespace Calrito.Sda
             }
             // LanguageId decides only when the other five fields match, and 0 is returned only
             // when all six are equal.
-            rv = this.LanguageId.CompareTo(x.LanguageId);
+            rv = Math.Sign(this.LanguageId.CompareTo(x.LanguageId));
             if (rv == -1)
             {
                 return -1;

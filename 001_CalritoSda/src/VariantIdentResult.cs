@@ -40,7 +40,7 @@ namespace Calrito.Sda {
             // although it is declared second, so results for one variant and state are grouped
             // together before they are split by target.
             int result;
-            result = Variant.CompareTo(otherObj.Variant);
+            result = Math.Sign(Variant.CompareTo(otherObj.Variant));
             switch(result)
             {
                 case -1: return -1;
@@ -75,7 +75,7 @@ namespace Calrito.Sda {
                         break;
                 }
             }
-            result = Target.CompareTo(otherObj.Target);
+            result = Math.Sign(Target.CompareTo(otherObj.Target));
             switch(result)
             {
                 case -1: return -1;

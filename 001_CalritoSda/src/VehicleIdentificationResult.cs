@@ -42,7 +42,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = EntityId.CompareTo(o.EntityId);
+            tmp = Math.Sign(EntityId.CompareTo(o.EntityId));
             if (tmp != -1)
             {
                 if (tmp == 1)
@@ -54,7 +54,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            tmp = GroupId.CompareTo(o.GroupId);
+            tmp = Math.Sign(GroupId.CompareTo(o.GroupId));
             if (tmp != -1)
             {
                 if (tmp == 1)

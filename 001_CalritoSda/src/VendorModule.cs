@@ -41,7 +41,7 @@ namespace Calrito.Sda
             int ret;
             // Type is the leading key, so a module of type "A" with serial "9" sorts before a
             // module of type "B" with serial "1".
-            ret = this.Type.CompareTo(s.Type);
+            ret = Math.Sign(this.Type.CompareTo(s.Type));
             if (ret != -1)
             {
                 if (ret == 1)
@@ -51,7 +51,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            ret = this.SerialNumber.CompareTo(s.SerialNumber);
+            ret = Math.Sign(this.SerialNumber.CompareTo(s.SerialNumber));
             if (ret != -1)
             {
                 if (ret == 1)
@@ -61,7 +61,7 @@ namespace Calrito.Sda
             {
                 return -1;
             }
-            ret = this.VendorName.CompareTo(s.VendorName);
+            ret = Math.Sign(this.VendorName.CompareTo(s.VendorName));
             if (ret != -1)
             {
                 if (ret == 1)

@@ -117,7 +117,7 @@ namespace Calrito.Sda
             int cmpResult;
 
             // compare
-            cmpResult = this.target.CompareTo(s.target);
+            cmpResult = Math.Sign(this.target.CompareTo(s.target));
             // The string comparison uses the current culture. target must be non-null, and the ""
             // default keeps it so.
             switch (cmpResult)

@@ -87,7 +87,7 @@ public class MeasurementValueResult : IComparable
 		// Target must not be null here because it is read with an instance call; the "" default
 		// keeps it non-null until someone assigns null. A null Target on the other side sorts this
 		// object after it.
-		int targetComparedTo = Target.CompareTo(comparedTo.Target);
+		int targetComparedTo = Math.Sign(Target.CompareTo(comparedTo.Target));
 		if(targetComparedTo == -1 || targetComparedTo == 1) return targetComparedTo;
 
 		return 0;
@@ -129,7 +129,7 @@ public class ServerInfo : IComparable
 			}
 		}
 
-		int addressComparedTo = Address.CompareTo(comparedTo.Address);
+		int addressComparedTo = Math.Sign(Address.CompareTo(comparedTo.Address));
 		if(addressComparedTo == -1 || addressComparedTo == 1) return addressComparedTo;
 		if(SocketBridges == null) { if(comparedTo.SocketBridges != null) return -1; }
 		else
@@ -170,7 +170,7 @@ public class ClientConnection : IComparable
 
 		// string.CompareTo is culture-sensitive, so the ordering of addresses can depend on the
 		// current culture.
-		int ipAddressComparedTo = ipAddress.CompareTo(comparedTo.ipAddress);
+		int ipAddressComparedTo = Math.Sign(ipAddress.CompareTo(comparedTo.ipAddress));
 		if(ipAddressComparedTo == -1 || ipAddressComparedTo == 1) return ipAddressComparedTo;
 		int portComparedTo = Port.CompareTo(comparedTo.Port);
 		if(portComparedTo == -1 || portComparedTo == 1) return portComparedTo;
@@ -220,7 +220,7 @@ public class SdaStatus : IComparable
 		if(restartRequestedComparedTo == -1 || restartRequestedComparedTo == 1) return restartRequestedComparedTo;
 		int stopRequestedComparedTo = StopRequested.CompareTo(comparedTo.StopRequested);
 		if(stopRequestedComparedTo == -1 || stopRequestedComparedTo == 1) return stopRequestedComparedTo;
-		int statusTextComparedTo = StatusText.CompareTo(comparedTo.StatusText);
+		int statusTextComparedTo = Math.Sign(StatusText.CompareTo(comparedTo.StatusText));
 		if(statusTextComparedTo == -1 || statusTextComparedTo == 1) return statusTextComparedTo;
 
 		return 0;
@@ -308,13 +308,13 @@ public class SdaEvent : IComparable
 
 		// Value decides before Type, so events that differ in Value are ordered by it regardless
 		// of their Type.
-		int valueComparedTo = Value.CompareTo(comparedTo.Value);
+		int valueComparedTo = Math.Sign(Value.CompareTo(comparedTo.Value));
 		if(valueComparedTo == -1 || valueComparedTo == 1) return valueComparedTo;
 		int typeComparedTo = Type.CompareTo(comparedTo.Type);
 		if(typeComparedTo == -1 || typeComparedTo == 1) return typeComparedTo;
 		int targetStateComparedTo = TargetState.CompareTo(comparedTo.TargetState);
 		if(targetStateComparedTo == -1 || targetStateComparedTo == 1) return targetStateComparedTo;
-		int variantComparedTo = Variant.CompareTo(comparedTo.Variant);
+		int variantComparedTo = Math.Sign(Variant.CompareTo(comparedTo.Variant));
 		if(variantComparedTo == -1 || variantComparedTo == 1) return variantComparedTo;
 		// A null Error sorts before a set one. Role is reached only when both Errors are null or
 		// compare equal.
@@ -327,7 +327,7 @@ public class SdaEvent : IComparable
 			if(errorComparedTo == -1 || errorComparedTo == 1) return errorComparedTo;
 		}
 
-		int roleComparedTo = Role.CompareTo(comparedTo.Role);
+		int roleComparedTo = Math.Sign(Role.CompareTo(comparedTo.Role));
 		if(roleComparedTo == -1 || roleComparedTo == 1) return roleComparedTo;
 
 		return 0;
@@ -363,15 +363,15 @@ public class DtsConfig : IComparable
 		DtsConfig comparedTo = obj as DtsConfig;
 		if(comparedTo == null) throw new Exception("Cannot compare these items!");
 
-		int projectPathComparedTo = ProjectPath.CompareTo(comparedTo.ProjectPath);
+		int projectPathComparedTo = Math.Sign(ProjectPath.CompareTo(comparedTo.ProjectPath));
 		if(projectPathComparedTo == -1 || projectPathComparedTo == 1) return projectPathComparedTo;
-		int systemTracePathComparedTo = SystemTracePath.CompareTo(comparedTo.SystemTracePath);
+		int systemTracePathComparedTo = Math.Sign(SystemTracePath.CompareTo(comparedTo.SystemTracePath));
 		if(systemTracePathComparedTo == -1 || systemTracePathComparedTo == 1) return systemTracePathComparedTo;
-		int currentTracePathComparedTo = CurrentTracePath.CompareTo(comparedTo.CurrentTracePath);
+		int currentTracePathComparedTo = Math.Sign(CurrentTracePath.CompareTo(comparedTo.CurrentTracePath));
 		if(currentTracePathComparedTo == -1 || currentTracePathComparedTo == 1) return currentTracePathComparedTo;
-		int jvmLocationComparedTo = JvmLocation.CompareTo(comparedTo.JvmLocation);
+		int jvmLocationComparedTo = Math.Sign(JvmLocation.CompareTo(comparedTo.JvmLocation));
 		if(jvmLocationComparedTo == -1 || jvmLocationComparedTo == 1) return jvmLocationComparedTo;
-		int javaCompilerLocationComparedTo = JavaCompilerLocation.CompareTo(comparedTo.JavaCompilerLocation);
+		int javaCompilerLocationComparedTo = Math.Sign(JavaCompilerLocation.CompareTo(comparedTo.JavaCompilerLocation));
 		if(javaCompilerLocationComparedTo == -1 || javaCompilerLocationComparedTo == 1) return javaCompilerLocationComparedTo;
 		int clientCallTraceComparedTo = ClientCallTrace.CompareTo(comparedTo.ClientCallTrace);
 		if(clientCallTraceComparedTo == -1 || clientCallTraceComparedTo == 1) return clientCallTraceComparedTo;
@@ -388,9 +388,9 @@ public class DtsConfig : IComparable
 		if(javaJobTraceComparedTo == -1 || javaJobTraceComparedTo == 1) return javaJobTraceComparedTo;
 		int tcpLoggingComparedTo = TcpLogging.CompareTo(comparedTo.TcpLogging);
 		if(tcpLoggingComparedTo == -1 || tcpLoggingComparedTo == 1) return tcpLoggingComparedTo;
-		int loggingAddressComparedTo = LoggingAddress.CompareTo(comparedTo.LoggingAddress);
+		int loggingAddressComparedTo = Math.Sign(LoggingAddress.CompareTo(comparedTo.LoggingAddress));
 		if(loggingAddressComparedTo == -1 || loggingAddressComparedTo == 1) return loggingAddressComparedTo;
-		int vehicleReportPathComparedTo = VehicleReportPath.CompareTo(comparedTo.VehicleReportPath);
+		int vehicleReportPathComparedTo = Math.Sign(VehicleReportPath.CompareTo(comparedTo.VehicleReportPath));
 		if(vehicleReportPathComparedTo == -1 || vehicleReportPathComparedTo == 1) return vehicleReportPathComparedTo;
 		// TraceFileConfig is compared last, so it only matters when every other field is equal.
 		if(TraceFileConfig == null) { if(comparedTo.TraceFileConfig != null) return -1; }
@@ -525,9 +525,9 @@ public class Module : NamedItem, IComparable
 		if(enabledComparedTo == -1 || enabledComparedTo == 1) return enabledComparedTo;
 		int detectedComparedTo = Detected.CompareTo(comparedTo.Detected);
 		if(detectedComparedTo == -1 || detectedComparedTo == 1) return detectedComparedTo;
-		int typeComparedTo = Type.CompareTo(comparedTo.Type);
+		int typeComparedTo = Math.Sign(Type.CompareTo(comparedTo.Type));
 		if(typeComparedTo == -1 || typeComparedTo == 1) return typeComparedTo;
-		int cableComparedTo = Cable.CompareTo(comparedTo.Cable);
+		int cableComparedTo = Math.Sign(Cable.CompareTo(comparedTo.Cable));
 		if(cableComparedTo == -1 || cableComparedTo == 1) return cableComparedTo;
 		int licensedComparedTo = Licensed.CompareTo(comparedTo.Licensed);
 		if(licensedComparedTo == -1 || licensedComparedTo == 1) return licensedComparedTo;
@@ -547,7 +547,7 @@ public class Module : NamedItem, IComparable
 
 		// VendorModuleName is compared last, so it only separates modules that match in every
 		// other field.
-		int vendorModuleNameComparedTo = VendorModuleName.CompareTo(comparedTo.VendorModuleName);
+		int vendorModuleNameComparedTo = Math.Sign(VendorModuleName.CompareTo(comparedTo.VendorModuleName));
 		if(vendorModuleNameComparedTo == -1 || vendorModuleNameComparedTo == 1) return vendorModuleNameComparedTo;
 
 		return 0;
@@ -587,7 +587,7 @@ public class ResourceAssignment : IComparable
 			}
 		}
 
-		int displayNameComparedTo = DisplayName.CompareTo(comparedTo.DisplayName);
+		int displayNameComparedTo = Math.Sign(DisplayName.CompareTo(comparedTo.DisplayName));
 		if(displayNameComparedTo == -1 || displayNameComparedTo == 1) return displayNameComparedTo;
 
 		return 0;
@@ -609,9 +609,9 @@ public class InterfaceResource : IComparable
 		InterfaceResource comparedTo = obj as InterfaceResource;
 		if(comparedTo == null) throw new Exception("Cannot compare these items!");
 
-		int protocolComparedTo = Protocol.CompareTo(comparedTo.Protocol);
+		int protocolComparedTo = Math.Sign(Protocol.CompareTo(comparedTo.Protocol));
 		if(protocolComparedTo == -1 || protocolComparedTo == 1) return protocolComparedTo;
-		int busComparedTo = Bus.CompareTo(comparedTo.Bus);
+		int busComparedTo = Math.Sign(Bus.CompareTo(comparedTo.Bus));
 		if(busComparedTo == -1 || busComparedTo == 1) return busComparedTo;
 
 		return 0;
@@ -697,9 +697,9 @@ public class ReadMeasurementResult : IComparable
 			if(errorComparedTo == -1 || errorComparedTo == 1) return errorComparedTo;
 		}
 
-		int pathComparedTo = Path.CompareTo(comparedTo.Path);
+		int pathComparedTo = Math.Sign(Path.CompareTo(comparedTo.Path));
 		if(pathComparedTo == -1 || pathComparedTo == 1) return pathComparedTo;
-		int targetComparedTo = Target.CompareTo(comparedTo.Target);
+		int targetComparedTo = Math.Sign(Target.CompareTo(comparedTo.Target));
 		if(targetComparedTo == -1 || targetComparedTo == 1) return targetComparedTo;
 		int executionStateComparedTo = ExecutionState.CompareTo(comparedTo.ExecutionState);
 		if(executionStateComparedTo == -1 || executionStateComparedTo == 1) return executionStateComparedTo;
@@ -768,7 +768,7 @@ public class GlobalProtocolParameter : ParameterInfo, IComparable
 		int activeComparedTo = Active.CompareTo(comparedTo.Active);
 		if(activeComparedTo == -1 || activeComparedTo == 1) return activeComparedTo;
 		// Value is compared as text, culture-sensitive, so "10" sorts before "9".
-		int valueComparedTo = Value.CompareTo(comparedTo.Value);
+		int valueComparedTo = Math.Sign(Value.CompareTo(comparedTo.Value));
 		if(valueComparedTo == -1 || valueComparedTo == 1) return valueComparedTo;
 
 		return 0;
