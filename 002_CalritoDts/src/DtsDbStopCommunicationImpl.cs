@@ -131,7 +131,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbRequest);
 			}
 		}	
@@ -153,7 +153,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbResponses);
 			}
 		}	
@@ -175,7 +175,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbFunctionalClasses);
 			}
 		}	
@@ -306,7 +306,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsValue);
 			}
 		}
@@ -347,7 +347,7 @@ namespace Calrito.Dts
 				throw DTS_ObjectMapper.createException(ret);			
 			}
 
-			// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+			// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 			return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbResponses);
 		}
 
@@ -372,7 +372,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbProtocolParameters);
 			}
 		}	
@@ -400,7 +400,7 @@ namespace Calrito.Dts
 				throw DTS_ObjectMapper.createException(ret);			
 			}
 
-			// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+			// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 			return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbEcuStateTransitions);
 		}
 
@@ -423,7 +423,7 @@ namespace Calrito.Dts
 				throw DTS_ObjectMapper.createException(ret);			
 			}
 
-			// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+			// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 			return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbEcuStateTransitions);
 		}
 
@@ -445,7 +445,7 @@ namespace Calrito.Dts
 				throw DTS_ObjectMapper.createException(ret);			
 			}
 
-			// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+			// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 			return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbEcuStates);
 		}
 
@@ -466,7 +466,7 @@ namespace Calrito.Dts
 				throw DTS_ObjectMapper.createException(ret);			
 			}
 
-			// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+			// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 			return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbEcuStates);
 		}
 
@@ -490,7 +490,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsValue);
 			}
 		}	

@@ -124,7 +124,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbDiagTroubleCodeConnectors);
 			}
 		}
@@ -146,7 +146,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbEnvDataConnectors);
 			}
 		}
@@ -170,7 +170,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbSubComponentParamConnectors);
 			}
 		}
@@ -195,7 +195,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbMatchingPatterns);
 			}
 		}
@@ -217,7 +217,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbTableRowConnectors);
 			}
 		}

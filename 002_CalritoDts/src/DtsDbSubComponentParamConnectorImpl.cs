@@ -115,7 +115,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbDiagComPrimitive);
 			}
 		}	
@@ -141,7 +141,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbRequestParameters);
 			}
 		}
@@ -165,7 +165,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(ret);			
 				}
 
-				// workaround bug 10846 - [.NET] Returns weaked reference value on Get<X> operations  
+				// workaround - [.NET] Returns weaked reference value on Get<X> operations  
 				return (DTS_ObjectMapper.createObject(ptr.m_handle, ptr.m_type) as DtsDbResponseParameters);
 			}
 		}	
