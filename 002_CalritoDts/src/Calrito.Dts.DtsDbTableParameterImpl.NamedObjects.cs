@@ -20,11 +20,11 @@ namespace Calrito.Dts
                 System.GC.KeepAlive(this);
 
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(this.Handle, out getResult);
+                IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(this.Handle, out getResult);
                 // A non-zero result is an error handle that the mapper turns into an exception, so
                 // getResult is only read after a zero result.
-                if (__result != System.IntPtr.Zero)
-                    throw DTS_ObjectMapper.createException(__result);
+                if (error != System.IntPtr.Zero)
+                    throw DTS_ObjectMapper.createException(error);
 
                 // The native string struct becomes a managed string only after the error check;
                 // every string getter in this file keeps that order.
@@ -40,9 +40,9 @@ namespace Calrito.Dts
                 System.GC.KeepAlive(this);
 
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(this.Handle, out getResult);
-                if (__result != System.IntPtr.Zero)
-                    throw DTS_ObjectMapper.createException(__result);
+                IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(this.Handle, out getResult);
+                if (error != System.IntPtr.Zero)
+                    throw DTS_ObjectMapper.createException(error);
 
                 return getResult.makeString();
             }
@@ -70,9 +70,9 @@ namespace Calrito.Dts
                 System.GC.KeepAlive(this);
 
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(this.Handle, out getResult);
-                if (__result != System.IntPtr.Zero)
-                    throw DTS_ObjectMapper.createException(__result);
+                IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(this.Handle, out getResult);
+                if (error != System.IntPtr.Zero)
+                    throw DTS_ObjectMapper.createException(error);
 
                 return getResult.makeString();
             }
@@ -88,9 +88,9 @@ namespace Calrito.Dts
                 System.GC.KeepAlive(this);
 
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(this.Handle, out getResult);
-                if (__result != System.IntPtr.Zero)
-                    throw DTS_ObjectMapper.createException(__result);
+                IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(this.Handle, out getResult);
+                if (error != System.IntPtr.Zero)
+                    throw DTS_ObjectMapper.createException(error);
 
                 return getResult.makeString();
             }
@@ -109,9 +109,9 @@ namespace Calrito.Dts
                 System.GC.KeepAlive(this);
 
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsNamedObject_getDescription(this.Handle, out getResult);
-                if (__result != System.IntPtr.Zero)
-                    throw DTS_ObjectMapper.createException(__result);
+                IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getDescription(this.Handle, out getResult);
+                if (error != System.IntPtr.Zero)
+                    throw DTS_ObjectMapper.createException(error);
 
                 return getResult.makeString();
             }
@@ -122,9 +122,9 @@ namespace Calrito.Dts
                 System.GC.KeepAlive(this);
 
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsNamedObject_getShortName(this.Handle, out getResult);
-                if (__result != System.IntPtr.Zero)
-                    throw DTS_ObjectMapper.createException(__result);
+                IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getShortName(this.Handle, out getResult);
+                if (error != System.IntPtr.Zero)
+                    throw DTS_ObjectMapper.createException(error);
 
                 return getResult.makeString();
             }
@@ -135,9 +135,9 @@ namespace Calrito.Dts
                 System.GC.KeepAlive(this);
 
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsNamedObject_getLongName(this.Handle, out getResult);
-                if (__result != System.IntPtr.Zero)
-                    throw DTS_ObjectMapper.createException(__result);
+                IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getLongName(this.Handle, out getResult);
+                if (error != System.IntPtr.Zero)
+                    throw DTS_ObjectMapper.createException(error);
 
                 return getResult.makeString();
             }
@@ -154,9 +154,9 @@ namespace Calrito.Dts
                 // No initial value is needed: as an out argument it is assigned by the call before
                 // being returned.
                 uint _method_out;
-                IntPtr __result = CSWrap.CSNIDTS_DtsNamedObject_getStringID(this.Handle, out _method_out);
-                if (__result != System.IntPtr.Zero)
-                    throw DTS_ObjectMapper.createException(__result);
+                IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getStringID(this.Handle, out _method_out);
+                if (error != System.IntPtr.Zero)
+                    throw DTS_ObjectMapper.createException(error);
 
                 return _method_out;
             }
@@ -176,9 +176,9 @@ namespace Calrito.Dts
 
                 // Declared without a value for the same reason as StringID's result.
                 MCDObjectType _method_out;
-                IntPtr __result = CSWrap.CSNIDTS_DtsObject_getObjectType(this.Handle, out _method_out);
-                if (__result != System.IntPtr.Zero)
-                    throw DTS_ObjectMapper.createException(__result);
+                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(this.Handle, out _method_out);
+                if (error != System.IntPtr.Zero)
+                    throw DTS_ObjectMapper.createException(error);
 
                 return _method_out;
             }
@@ -189,9 +189,9 @@ namespace Calrito.Dts
                 System.GC.KeepAlive(this);
 
                 uint _method_out;
-                IntPtr __result = CSWrap.CSNIDTS_DtsObject_getObjectID(this.Handle, out _method_out);
-                if (__result != System.IntPtr.Zero)
-                    throw DTS_ObjectMapper.createException(__result);
+                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(this.Handle, out _method_out);
+                if (error != System.IntPtr.Zero)
+                    throw DTS_ObjectMapper.createException(error);
 
                 return _method_out;
             }

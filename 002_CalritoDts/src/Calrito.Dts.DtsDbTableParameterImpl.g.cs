@@ -20,10 +20,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbTableParameter_getKey(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbTableParameter_getKey(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsValue;
@@ -40,10 +40,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbTableParameter_getAudienceState(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbTableParameter_getAudienceState(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsAudience;
@@ -60,10 +60,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbTableParameter_getDbDisabledAdditionalAudiences(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbTableParameter_getDbDisabledAdditionalAudiences(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbAdditionalAudiences;
@@ -80,10 +80,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbTableParameter_getDbEnabledAdditionalAudiences(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbTableParameter_getDbEnabledAdditionalAudiences(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbAdditionalAudiences;
@@ -102,10 +102,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 bool _method_out = default(bool);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbTableParameter_isApiExecutable(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbTableParameter_isApiExecutable(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -122,10 +122,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 uint _method_out = default(uint);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getBytePos(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getBytePos(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -142,10 +142,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 byte _method_out = default(byte);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getBitPos(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getBitPos(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -162,10 +162,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 uint _method_out = default(uint);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getByteLength(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getByteLength(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -181,10 +181,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ushort _method_out = default(ushort);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDecimalPlaces(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDecimalPlaces(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -200,10 +200,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDefaultValue(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDefaultValue(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsValue;
@@ -220,10 +220,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ushort _method_out = default(ushort);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getMaxLength(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getMaxLength(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -239,10 +239,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ushort _method_out = default(ushort);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getMinLength(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getMinLength(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -258,10 +258,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 MCDDataType _method_out = default(MCDDataType);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getParameterType(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getParameterType(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -277,10 +277,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ushort _method_out = default(ushort);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getRadix(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getRadix(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -296,10 +296,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getUnit(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getUnit(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return getResult.makeString();
             }
@@ -315,10 +315,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 uint _method_out = default(uint);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDisplayLevel(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDisplayLevel(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -334,10 +334,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getSemantic(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getSemantic(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return getResult.makeString();
             }
@@ -353,10 +353,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getInterval(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getInterval(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsInterval;
@@ -373,10 +373,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDbParameters(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDbParameters(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbParameters;
@@ -393,10 +393,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getParameterMetaInformation(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getParameterMetaInformation(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsParameterMetaInfo;
@@ -413,10 +413,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 bool _method_out = default(bool);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_isConstant(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_isConstant(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -432,10 +432,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getInternalConstraint(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getInternalConstraint(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsConstraint;
@@ -452,10 +452,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getUnitTextID(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getUnitTextID(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return getResult.makeString();
             }
@@ -471,10 +471,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 uint _method_out = default(uint);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getBitLength(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getBitLength(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -490,10 +490,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDbTable(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDbTable(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbTable;
@@ -510,10 +510,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDbTableKeyParam(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDbTableKeyParam(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbParameter;
@@ -530,10 +530,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDbTableStructParams(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDbTableStructParams(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbParameters;
@@ -550,10 +550,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getKeys(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getKeys(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsValues;
@@ -567,10 +567,10 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
             ObjectInfo_Struct _method_out = new ObjectInfo_Struct();
-            IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getStructureByKey(this.Handle, DTS_ObjectMapper.getHandle(key as MappedObject), out _method_out);
-            if (__result != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getStructureByKey(this.Handle, DTS_ObjectMapper.getHandle(key as MappedObject), out _method_out);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(__result);
+                throw DTS_ObjectMapper.createException(error);
             }
             Object _methodRetVal = DTS_ObjectMapper.createObject(_method_out.m_handle, _method_out.m_type);
             return _methodRetVal as DtsDbParameters;
@@ -587,10 +587,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getTextTableElements(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getTextTableElements(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsTextTableElements;
@@ -607,10 +607,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 MCDParameterType _method_out = default(MCDParameterType);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getMCDParameterType(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getMCDParameterType(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -626,10 +626,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 MCDDataType _method_out = default(MCDDataType);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDataType(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDataType(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -642,10 +642,10 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
             ObjectInfo_Struct _method_out = new ObjectInfo_Struct();
-            IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getInternalFromPhysicalValue(this.Handle, DTS_ObjectMapper.getHandle(pValue as MappedObject), out _method_out);
-            if (__result != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getInternalFromPhysicalValue(this.Handle, DTS_ObjectMapper.getHandle(pValue as MappedObject), out _method_out);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(__result);
+                throw DTS_ObjectMapper.createException(error);
             }
             Object _methodRetVal = DTS_ObjectMapper.createObject(_method_out.m_handle, _method_out.m_type);
             return _methodRetVal as DtsValue;
@@ -660,10 +660,10 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
             ObjectInfo_Struct _method_out = new ObjectInfo_Struct();
-            IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getInternalValueFromPDUFragment(this.Handle, DTS_ObjectMapper.getHandle(pValue as MappedObject), out _method_out);
-            if (__result != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getInternalValueFromPDUFragment(this.Handle, DTS_ObjectMapper.getHandle(pValue as MappedObject), out _method_out);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(__result);
+                throw DTS_ObjectMapper.createException(error);
             }
             Object _methodRetVal = DTS_ObjectMapper.createObject(_method_out.m_handle, _method_out.m_type);
             return _methodRetVal as DtsValue;
@@ -678,10 +678,10 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
             ObjectInfo_Struct _method_out = new ObjectInfo_Struct();
-            IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getPDUFragmentFromInternalValue(this.Handle, DTS_ObjectMapper.getHandle(pValue as MappedObject), out _method_out);
-            if (__result != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getPDUFragmentFromInternalValue(this.Handle, DTS_ObjectMapper.getHandle(pValue as MappedObject), out _method_out);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(__result);
+                throw DTS_ObjectMapper.createException(error);
             }
             Object _methodRetVal = DTS_ObjectMapper.createObject(_method_out.m_handle, _method_out.m_type);
             return _methodRetVal as DtsValue;
@@ -694,10 +694,10 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
             ObjectInfo_Struct _method_out = new ObjectInfo_Struct();
-            IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getPhysicalFromInternalValue(this.Handle, DTS_ObjectMapper.getHandle(pValue as MappedObject), out _method_out);
-            if (__result != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getPhysicalFromInternalValue(this.Handle, DTS_ObjectMapper.getHandle(pValue as MappedObject), out _method_out);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(__result);
+                throw DTS_ObjectMapper.createException(error);
             }
             Object _methodRetVal = DTS_ObjectMapper.createObject(_method_out.m_handle, _method_out.m_type);
             return _methodRetVal as DtsValue;
@@ -715,10 +715,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getCodedDefaultValue(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getCodedDefaultValue(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsValue;
@@ -737,10 +737,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getValidInternalIntervals(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getValidInternalIntervals(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsIntervals;
@@ -759,10 +759,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getValidPhysicalIntervals(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getValidPhysicalIntervals(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsIntervals;
@@ -780,10 +780,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getPhysicalConstraint(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getPhysicalConstraint(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsConstraint;
@@ -800,10 +800,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDbSDGs(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDbSDGs(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbSpecialDataGroups;
@@ -824,10 +824,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 uint _method_out = default(uint);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getODXBytePos(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getODXBytePos(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -844,10 +844,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDbUnit(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDbUnit(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbUnit;
@@ -864,10 +864,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getLengthKey(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getLengthKey(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbParameter;
@@ -884,10 +884,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 bool _method_out = default(bool);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_isVariableLength(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_isVariableLength(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -903,10 +903,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 bool _method_out = default(bool);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_hasPhysicalConstraint(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_hasPhysicalConstraint(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -922,10 +922,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 bool _method_out = default(bool);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_hasDbUnit(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_hasDbUnit(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -940,10 +940,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 MCDDataType _method_out = default(MCDDataType);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getCodedParameterType(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getCodedParameterType(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -958,10 +958,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDbDataObjectProp(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDbDataObjectProp(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbDataObjectProp;
@@ -978,10 +978,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 uint _method_out = default(uint);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDtsMaxNumberOfItems(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDtsMaxNumberOfItems(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -996,10 +996,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 String_Struct getResult = new String_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getTableRowShortName(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getTableRowShortName(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return getResult.makeString();
             }
@@ -1015,10 +1015,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 ObjectInfo_Struct getResult = new ObjectInfo_Struct();
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_getDbDTCs(this.Handle, out getResult);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_getDbDTCs(this.Handle, out getResult);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 Object __object = DTS_ObjectMapper.createObject(getResult.m_handle, getResult.m_type);
                 return __object as DtsDbDiagTroubleCodes;
@@ -1036,10 +1036,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 bool _method_out = default(bool);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_hasDefaultValue(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_hasDefaultValue(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }
@@ -1055,10 +1055,10 @@ namespace Calrito.Dts
             {
                 GC.KeepAlive(this);
                 bool _method_out = default(bool);
-                IntPtr __result = CSWrap.CSNIDTS_DtsDbParameter_hasInternalConstraint(this.Handle, out _method_out);
-                if (__result != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDbParameter_hasInternalConstraint(this.Handle, out _method_out);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(__result);
+                    throw DTS_ObjectMapper.createException(error);
                 }
                 return _method_out;
             }

@@ -540,7 +540,7 @@ namespace Calrito.Dts
             remove {
                 // Carries the listener id out of the lock. It stays null unless this removal
                 // brought the count to 0.
-                uint? __temp_52 = default(uint?);
+                uint? release_handle = default(uint?);
                 lock (this) {
                     OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
@@ -552,7 +552,7 @@ namespace Calrito.Dts
                             // The id is taken and listener_handle zeroed inside the lock. A
                             // concurrent add then sees a count of 0 and registers a fresh
                             // listener, and Dispose finds no id to release.
-                            __temp_52 = listener_handle;
+                            release_handle = listener_handle;
                             listener_handle = 0;
                         }
                     }
@@ -560,8 +560,8 @@ namespace Calrito.Dts
                 // The native release runs after the lock is dropped, so it never executes while
                 // holding the monitor that the _on... dispatch methods take. A release error is
                 // thrown after the handler is already removed and the count lowered.
-                if (__temp_52 != null && __temp_52.Value != 0) {
-                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_52.Value);
+                if (release_handle != null && release_handle.Value != 0) {
+                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
                     }
@@ -594,20 +594,20 @@ namespace Calrito.Dts
                 }
             }
             remove {
-                uint? __temp_53 = default(uint?);
+                uint? release_handle = default(uint?);
                 lock (this) {
                     OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
                     if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledDuringExecution)) {
                         handler_count--;
                         if (handler_count == 0) {
-                            __temp_53 = listener_handle;
+                            release_handle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (__temp_53 != null && __temp_53.Value != 0) {
-                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_53.Value);
+                if (release_handle != null && release_handle.Value != 0) {
+                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
                     }
@@ -640,20 +640,20 @@ namespace Calrito.Dts
                 }
             }
             remove {
-                uint? __temp_54 = default(uint?);
+                uint? release_handle = default(uint?);
                 lock (this) {
                     OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
                     if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveCanceledFromQueue)) {
                         handler_count--;
                         if (handler_count == 0) {
-                            __temp_54 = listener_handle;
+                            release_handle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (__temp_54 != null && __temp_54.Value != 0) {
-                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_54.Value);
+                if (release_handle != null && release_handle.Value != 0) {
+                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
                     }
@@ -686,20 +686,20 @@ namespace Calrito.Dts
                 }
             }
             remove {
-                uint? __temp_55 = default(uint?);
+                uint? release_handle = default(uint?);
                 lock (this) {
                     OnPrimitiveError before = __PrimitiveError;
                     __PrimitiveError -= value;
                     if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveError)) {
                         handler_count--;
                         if (handler_count == 0) {
-                            __temp_55 = listener_handle;
+                            release_handle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (__temp_55 != null && __temp_55.Value != 0) {
-                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_55.Value);
+                if (release_handle != null && release_handle.Value != 0) {
+                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
                     }
@@ -732,20 +732,20 @@ namespace Calrito.Dts
                 }
             }
             remove {
-                uint? __temp_56 = default(uint?);
+                uint? release_handle = default(uint?);
                 lock (this) {
                     OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
                     if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasIntermediateResult)) {
                         handler_count--;
                         if (handler_count == 0) {
-                            __temp_56 = listener_handle;
+                            release_handle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (__temp_56 != null && __temp_56.Value != 0) {
-                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_56.Value);
+                if (release_handle != null && release_handle.Value != 0) {
+                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
                     }
@@ -778,20 +778,20 @@ namespace Calrito.Dts
                 }
             }
             remove {
-                uint? __temp_57 = default(uint?);
+                uint? release_handle = default(uint?);
                 lock (this) {
                     OnPrimitiveHasResult before = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
                     if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveHasResult)) {
                         handler_count--;
                         if (handler_count == 0) {
-                            __temp_57 = listener_handle;
+                            release_handle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (__temp_57 != null && __temp_57.Value != 0) {
-                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_57.Value);
+                if (release_handle != null && release_handle.Value != 0) {
+                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
                     }
@@ -824,20 +824,20 @@ namespace Calrito.Dts
                 }
             }
             remove {
-                uint? __temp_58 = default(uint?);
+                uint? release_handle = default(uint?);
                 lock (this) {
                     OnPrimitiveJobInfo before = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
                     if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveJobInfo)) {
                         handler_count--;
                         if (handler_count == 0) {
-                            __temp_58 = listener_handle;
+                            release_handle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (__temp_58 != null && __temp_58.Value != 0) {
-                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_58.Value);
+                if (release_handle != null && release_handle.Value != 0) {
+                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
                     }
@@ -874,20 +874,20 @@ namespace Calrito.Dts
                 }
             }
             remove {
-                uint? __temp_59 = default(uint?);
+                uint? release_handle = default(uint?);
                 lock (this) {
                     OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
                     if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveProgressInfo)) {
                         handler_count--;
                         if (handler_count == 0) {
-                            __temp_59 = listener_handle;
+                            release_handle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (__temp_59 != null && __temp_59.Value != 0) {
-                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_59.Value);
+                if (release_handle != null && release_handle.Value != 0) {
+                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
                     }
@@ -920,20 +920,20 @@ namespace Calrito.Dts
                 }
             }
             remove {
-                uint? __temp_60 = default(uint?);
+                uint? release_handle = default(uint?);
                 lock (this) {
                     OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
                     if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveRepetitionStopped)) {
                         handler_count--;
                         if (handler_count == 0) {
-                            __temp_60 = listener_handle;
+                            release_handle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (__temp_60 != null && __temp_60.Value != 0) {
-                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_60.Value);
+                if (release_handle != null && release_handle.Value != 0) {
+                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
                     }
@@ -966,20 +966,20 @@ namespace Calrito.Dts
                 }
             }
             remove {
-                uint? __temp_61 = default(uint?);
+                uint? release_handle = default(uint?);
                 lock (this) {
                     OnPrimitiveTerminated before = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
                     if (handler_count > 0 && !ReferenceEquals(before, __PrimitiveTerminated)) {
                         handler_count--;
                         if (handler_count == 0) {
-                            __temp_61 = listener_handle;
+                            release_handle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (__temp_61 != null && __temp_61.Value != 0) {
-                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, __temp_61.Value);
+                if (release_handle != null && release_handle.Value != 0) {
+                    nint res = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
                     if (res != IntPtr.Zero) {
                         throw DTS_ObjectMapper.createException(res);
                     }

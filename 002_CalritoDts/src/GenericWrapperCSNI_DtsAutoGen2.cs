@@ -59,52 +59,52 @@ namespace Calrito.Dts
         public MCDDbDiagComPrimitive GetItemByIndex(UInt32 index)
 		{
 			System.GC.KeepAlive(this);
-			ObjectInfo_Struct __result1;
-            __result1 = new ObjectInfo_Struct();
-            IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagComPrimitives_getItemByIndex(Handle, index, out __result1);
+			ObjectInfo_Struct result;
+            result = new ObjectInfo_Struct();
+            IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagComPrimitives_getItemByIndex(Handle, index, out result);
             // A non-zero return is an error handle from the native side. It is turned into an
             // exception here, and the out struct is not read.
-            if ( __result0 != System.IntPtr.Zero )									
+            if ( error != System.IntPtr.Zero )									
 			{
-				throw DTS_ObjectMapper.createException(__result0);
+				throw DTS_ObjectMapper.createException(error);
 			}
 			// `as` gives null, not an exception, if the mapper returns an object that is not a
 			// DtsDbDiagComPrimitive.
-			return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbDiagComPrimitive;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagComPrimitive;
 
 		}
 
         public MCDDbDiagComPrimitive GetItemByName(string name)
 		{
 			System.GC.KeepAlive(this);
-			ObjectInfo_Struct __result1;
-            __result1 = new ObjectInfo_Struct();
+			ObjectInfo_Struct result;
+            result = new ObjectInfo_Struct();
             // The name goes to the native lookup unchanged. A failed lookup only shows up as the
             // exception thrown below.
-            IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagComPrimitives_getItemByName(Handle, name, out __result1);
-            if ( __result0 != System.IntPtr.Zero )									
+            IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagComPrimitives_getItemByName(Handle, name, out result);
+            if ( error != System.IntPtr.Zero )									
 			{
-				throw DTS_ObjectMapper.createException(__result0);
+				throw DTS_ObjectMapper.createException(error);
 			}
 			// Null, not an exception, when the mapped object is not a DtsDbDiagComPrimitive.
-			return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbDiagComPrimitive;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagComPrimitive;
 
 		}
 
         public MCDDbDiagComPrimitive GetItemByType(MCDObjectType type)
 		{
 			System.GC.KeepAlive(this);
-			ObjectInfo_Struct __result1;
-            __result1 = new ObjectInfo_Struct();
+			ObjectInfo_Struct result;
+            result = new ObjectInfo_Struct();
             // Looks an item up by MCDObjectType. Of these collections only this one offers a
             // lookup by type.
-            IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagComPrimitives_getItemByType(Handle, type, out __result1);
-            if ( __result0 != System.IntPtr.Zero )									
+            IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagComPrimitives_getItemByType(Handle, type, out result);
+            if ( error != System.IntPtr.Zero )									
 			{
-				throw DTS_ObjectMapper.createException(__result0);
+				throw DTS_ObjectMapper.createException(error);
 			}
 			// Null when the mapped object is of another type.
-			return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbDiagComPrimitive;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagComPrimitive;
 
 		}
 
@@ -113,16 +113,16 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				StringArray_Struct __result1;
-                __result1 = new StringArray_Struct();
+				StringArray_Struct result;
+                result = new StringArray_Struct();
                 // The same handle is passed to the shared named-collection, collection and object
                 // functions as well as to the type-specific ones.
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.ToStringArray();
+			    return result.ToStringArray();
 			}
 		}
 
@@ -131,29 +131,29 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				UInt32 __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				UInt32 result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
         public MCDObject GetObjectItemByIndex(UInt32 index)
 		{
 			System.GC.KeepAlive(this);
-			ObjectInfo_Struct __result1;
-            __result1 = new ObjectInfo_Struct();
-            IntPtr __result0 =  CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out __result1);
-            if ( __result0 != System.IntPtr.Zero )									
+			ObjectInfo_Struct result;
+            result = new ObjectInfo_Struct();
+            IntPtr error =  CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out result);
+            if ( error != System.IntPtr.Zero )									
 			{
-				throw DTS_ObjectMapper.createException(__result0);
+				throw DTS_ObjectMapper.createException(error);
 			}
 			// Unlike GetItemByIndex, the result is cast only to DtsObject, so any mapped object
 			// that is a DtsObject comes back non-null.
-			return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsObject;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
 
 		}
 
@@ -162,13 +162,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				MCDObjectType __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				MCDObjectType result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -177,13 +177,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				UInt32 __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				UInt32 result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -306,16 +306,16 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				ObjectInfo_Struct __result1;
-                __result1 = new ObjectInfo_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagObjectConnector_getDbDiagTroubleCodeConnectors(Handle, out __result1);
+				ObjectInfo_Struct result;
+                result = new ObjectInfo_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagObjectConnector_getDbDiagTroubleCodeConnectors(Handle, out result);
                 // A non-zero value is a native error handle and becomes the thrown exception. The
                 // out struct is ignored in that case.
-                if ( __result0 != System.IntPtr.Zero )									
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbDiagTroubleCodeConnectors;
+			    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagTroubleCodeConnectors;
 			}
 		}
 
@@ -328,14 +328,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				ObjectInfo_Struct __result1;
-                __result1 = new ObjectInfo_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagObjectConnector_getDbEnvDataConnectors(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				ObjectInfo_Struct result;
+                result = new ObjectInfo_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagObjectConnector_getDbEnvDataConnectors(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbEnvDataConnectors;
+			    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbEnvDataConnectors;
 			}
 		}
 
@@ -347,14 +347,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				ObjectInfo_Struct __result1;
-                __result1 = new ObjectInfo_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagObjectConnector_getDbFunctionDiagComConnectors(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				ObjectInfo_Struct result;
+                result = new ObjectInfo_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagObjectConnector_getDbFunctionDiagComConnectors(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbFunctionDiagComConnectors;
+			    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbFunctionDiagComConnectors;
 			}
 		}
 
@@ -366,14 +366,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				ObjectInfo_Struct __result1;
-                __result1 = new ObjectInfo_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagObjectConnector_getDbTableRowConnectors(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				ObjectInfo_Struct result;
+                result = new ObjectInfo_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagObjectConnector_getDbTableRowConnectors(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbTableRowConnectors;
+			    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbTableRowConnectors;
 			}
 		}
 
@@ -382,17 +382,17 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
+				String_Struct result;
+                result = new String_Struct();
                 // The DtsDbObject-level native functions take this connector's handle directly.
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
 			    // The native string struct is converted to a managed string only after the error
 			    // check has passed.
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -401,14 +401,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -417,14 +417,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -433,14 +433,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -449,16 +449,16 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
+				String_Struct result;
+                result = new String_Struct();
                 // Named-object native functions are called with the same handle as the
                 // connector-specific ones.
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -467,14 +467,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -483,14 +483,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -499,13 +499,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				UInt32 __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				UInt32 result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -514,13 +514,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				MCDObjectType __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				MCDObjectType result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -529,13 +529,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				UInt32 __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				UInt32 result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -594,32 +594,32 @@ namespace Calrito.Dts
         public MCDDbDiagService GetItemByIndex(UInt32 index)
 		{
 			System.GC.KeepAlive(this);
-			ObjectInfo_Struct __result1;
-            __result1 = new ObjectInfo_Struct();
+			ObjectInfo_Struct result;
+            result = new ObjectInfo_Struct();
             // Each call returns a wrapper from the mapper for the native item. A non-zero return
             // is an error handle and is thrown.
-            IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagServices_getItemByIndex(Handle, index, out __result1);
-            if ( __result0 != System.IntPtr.Zero )									
+            IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagServices_getItemByIndex(Handle, index, out result);
+            if ( error != System.IntPtr.Zero )									
 			{
-				throw DTS_ObjectMapper.createException(__result0);
+				throw DTS_ObjectMapper.createException(error);
 			}
 			// `as` gives null if the mapped object is not a DtsDbDiagService.
-			return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbDiagService;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagService;
 
 		}
 
         public MCDDbDiagService GetItemByName(string name)
 		{
 			System.GC.KeepAlive(this);
-			ObjectInfo_Struct __result1;
-            __result1 = new ObjectInfo_Struct();
-            IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagServices_getItemByName(Handle, name, out __result1);
-            if ( __result0 != System.IntPtr.Zero )									
+			ObjectInfo_Struct result;
+            result = new ObjectInfo_Struct();
+            IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagServices_getItemByName(Handle, name, out result);
+            if ( error != System.IntPtr.Zero )									
 			{
-				throw DTS_ObjectMapper.createException(__result0);
+				throw DTS_ObjectMapper.createException(error);
 			}
 			// Null when the mapped object is not a DtsDbDiagService.
-			return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbDiagService;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagService;
 
 		}
 
@@ -628,14 +628,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				StringArray_Struct __result1;
-                __result1 = new StringArray_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				StringArray_Struct result;
+                result = new StringArray_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.ToStringArray();
+			    return result.ToStringArray();
 			}
 		}
 
@@ -644,28 +644,28 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				UInt32 __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				UInt32 result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
         public MCDObject GetObjectItemByIndex(UInt32 index)
 		{
 			System.GC.KeepAlive(this);
-			ObjectInfo_Struct __result1;
-            __result1 = new ObjectInfo_Struct();
-            IntPtr __result0 =  CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out __result1);
-            if ( __result0 != System.IntPtr.Zero )									
+			ObjectInfo_Struct result;
+            result = new ObjectInfo_Struct();
+            IntPtr error =  CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out result);
+            if ( error != System.IntPtr.Zero )									
 			{
-				throw DTS_ObjectMapper.createException(__result0);
+				throw DTS_ObjectMapper.createException(error);
 			}
 			// Cast only to DtsObject, so this succeeds for any mapped object of that base type.
-			return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsObject;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
 
 		}
 
@@ -674,13 +674,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				MCDObjectType __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				MCDObjectType result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -689,13 +689,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				UInt32 __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				UInt32 result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -814,16 +814,16 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				ObjectInfo_Struct __result1;
-                __result1 = new ObjectInfo_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagTroubleCodeConnector_getDbDiagTroubleCode(Handle, out __result1);
+				ObjectInfo_Struct result;
+                result = new ObjectInfo_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagTroubleCodeConnector_getDbDiagTroubleCode(Handle, out result);
                 // A non-zero return is a native error handle and is thrown. Otherwise the out
                 // struct carries the handle and type for the mapper.
-                if ( __result0 != System.IntPtr.Zero )									
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbDiagTroubleCode;
+			    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagTroubleCode;
 			}
 		}
 
@@ -836,14 +836,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				ObjectInfo_Struct __result1;
-                __result1 = new ObjectInfo_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagTroubleCodeConnector_getDbFaultMemory(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				ObjectInfo_Struct result;
+                result = new ObjectInfo_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagTroubleCodeConnector_getDbFaultMemory(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbFaultMemory;
+			    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbFaultMemory;
 			}
 		}
 
@@ -852,14 +852,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -868,14 +868,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -884,14 +884,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -900,14 +900,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -916,14 +916,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -932,14 +932,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -948,14 +948,14 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				String_Struct __result1;
-                __result1 = new String_Struct();
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				String_Struct result;
+                result = new String_Struct();
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.makeString();
+			    return result.makeString();
 			}
 		}
 
@@ -964,13 +964,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				UInt32 __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				UInt32 result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -979,13 +979,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				MCDObjectType __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				MCDObjectType result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -994,13 +994,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				UInt32 __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				UInt32 result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -1056,30 +1056,30 @@ namespace Calrito.Dts
         public MCDDbDiagTroubleCodeConnector GetItemByIndex(UInt32 index)
 		{
 			System.GC.KeepAlive(this);
-			ObjectInfo_Struct __result1;
-            __result1 = new ObjectInfo_Struct();
-            IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagTroubleCodeConnectors_getItemByIndex(Handle, index, out __result1);
-            if ( __result0 != System.IntPtr.Zero )									
+			ObjectInfo_Struct result;
+            result = new ObjectInfo_Struct();
+            IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagTroubleCodeConnectors_getItemByIndex(Handle, index, out result);
+            if ( error != System.IntPtr.Zero )									
 			{
-				throw DTS_ObjectMapper.createException(__result0);
+				throw DTS_ObjectMapper.createException(error);
 			}
 			// `as` gives null if the mapped object is not a DtsDbDiagTroubleCodeConnector.
-			return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbDiagTroubleCodeConnector;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagTroubleCodeConnector;
 
 		}
 
         public MCDDbDiagTroubleCodeConnector GetItemByName(string name)
 		{
 			System.GC.KeepAlive(this);
-			ObjectInfo_Struct __result1;
-            __result1 = new ObjectInfo_Struct();
-            IntPtr __result0 =  CSWrap.CSNIDTS_DtsDbDiagTroubleCodeConnectors_getItemByName(Handle, name, out __result1);
-            if ( __result0 != System.IntPtr.Zero )									
+			ObjectInfo_Struct result;
+            result = new ObjectInfo_Struct();
+            IntPtr error =  CSWrap.CSNIDTS_DtsDbDiagTroubleCodeConnectors_getItemByName(Handle, name, out result);
+            if ( error != System.IntPtr.Zero )									
 			{
-				throw DTS_ObjectMapper.createException(__result0);
+				throw DTS_ObjectMapper.createException(error);
 			}
 			// Null when the mapped object is not a DtsDbDiagTroubleCodeConnector.
-			return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsDbDiagTroubleCodeConnector;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagTroubleCodeConnector;
 
 		}
 
@@ -1088,15 +1088,15 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				StringArray_Struct __result1;
-                __result1 = new StringArray_Struct();
+				StringArray_Struct result;
+                result = new StringArray_Struct();
                 // The shared named-collection function takes this collection's handle directly.
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+                IntPtr error =  CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1.ToStringArray();
+			    return result.ToStringArray();
 			}
 		}
 
@@ -1105,28 +1105,28 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				UInt32 __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				UInt32 result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
         public MCDObject GetObjectItemByIndex(UInt32 index)
 		{
 			System.GC.KeepAlive(this);
-			ObjectInfo_Struct __result1;
-            __result1 = new ObjectInfo_Struct();
-            IntPtr __result0 =  CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out __result1);
-            if ( __result0 != System.IntPtr.Zero )									
+			ObjectInfo_Struct result;
+            result = new ObjectInfo_Struct();
+            IntPtr error =  CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out result);
+            if ( error != System.IntPtr.Zero )									
 			{
-				throw DTS_ObjectMapper.createException(__result0);
+				throw DTS_ObjectMapper.createException(error);
 			}
 			// Cast only to DtsObject, so any mapped item of that base type is returned.
-			return DTS_ObjectMapper.createObject(__result1.m_handle, __result1.m_type) as DtsObject;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
 
 		}
 
@@ -1135,13 +1135,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				MCDObjectType __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				MCDObjectType result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
@@ -1150,13 +1150,13 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				UInt32 __result1;
-                IntPtr __result0 =  CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out __result1);
-                if ( __result0 != System.IntPtr.Zero )									
+				UInt32 result;
+                IntPtr error =  CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result);
+                if ( error != System.IntPtr.Zero )									
 			    {
-				    throw DTS_ObjectMapper.createException(__result0);
+				    throw DTS_ObjectMapper.createException(error);
 			    }
-			    return __result1;
+			    return result;
 			}
 		}
 
