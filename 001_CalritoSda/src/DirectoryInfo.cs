@@ -42,10 +42,10 @@ namespace Calrito.Sda
             // The shared fields decide first. The DirectoryInfo type check comes after, so another
             // FileSystemElement type is ordered by the shared fields and throws only when they all
             // tie.
-            int __res = base.CompareTo(obj);
-            if (__res != -1)
+            int result = base.CompareTo(obj);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -55,8 +55,8 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            var __tmp = obj as DirectoryInfo;
-            if (__tmp == null)
+            var other = obj as DirectoryInfo;
+            if (other == null)
             {
                 throw new Exception("Cannot compare these items!");
             }
@@ -65,22 +65,22 @@ namespace Calrito.Sda
             // a longer one before any entry is looked at.
             if (this.Files == null)
             {
-                if (__tmp.Files != null)
+                if (other.Files != null)
                 {
                     return -1;
                 }
             }
             else
             {
-                if (__tmp.Files == null)
+                if (other.Files == null)
                 {
                     return 1;
                 }
 
-                __res = this.Files.Length.CompareTo(__tmp.Files.Length);
-                if (__res != -1)
+                result = this.Files.Length.CompareTo(other.Files.Length);
+                if (result != -1)
                 {
-                    if (__res == 1)
+                    if (result == 1)
                     {
                         return 1;
                     }
@@ -92,12 +92,12 @@ namespace Calrito.Sda
 
                 // Entries compare pairwise in array order through FileInfo.CompareTo, so the same
                 // files listed in another order do not tie.
-                for (int __i = 0; __i < this.Files.Length; __i++)
+                for (int i = 0; i < this.Files.Length; i++)
                 {
-                    __res = this.Files[__i].CompareTo(__tmp.Files[__i]);
-                    if (__res != -1)
+                    result = this.Files[i].CompareTo(other.Files[i]);
+                    if (result != -1)
                     {
-                        if (__res == 1)
+                        if (result == 1)
                         {
                             return 1;
                         }
@@ -111,22 +111,22 @@ namespace Calrito.Sda
 
             if (this.Directories == null)
             {
-                if (__tmp.Directories != null)
+                if (other.Directories != null)
                 {
                     return -1;
                 }
             }
             else
             {
-                if (__tmp.Directories == null)
+                if (other.Directories == null)
                 {
                     return 1;
                 }
 
-                __res = this.Directories.Length.CompareTo(__tmp.Directories.Length);
-                if (__res != -1)
+                result = this.Directories.Length.CompareTo(other.Directories.Length);
+                if (result != -1)
                 {
-                    if (__res == 1)
+                    if (result == 1)
                     {
                         return 1;
                     }
@@ -138,12 +138,12 @@ namespace Calrito.Sda
 
                 // Recurses into each subdirectory, so the depth of the call chain grows with the
                 // depth of the tree.
-                for (int __i = 0; __i < this.Directories.Length; __i++)
+                for (int i = 0; i < this.Directories.Length; i++)
                 {
-                    __res = this.Directories[__i].CompareTo(__tmp.Directories[__i]);
-                    if (__res != -1)
+                    result = this.Directories[i].CompareTo(other.Directories[i]);
+                    if (result != -1)
                     {
-                        if (__res == 1)
+                        if (result == 1)
                         {
                             return 1;
                         }
@@ -157,10 +157,10 @@ namespace Calrito.Sda
 
             // false sorts before true, so an uninitialized directory sorts before an initialized
             // one that otherwise matches.
-            __res = this.Initialized.CompareTo(__tmp.Initialized);
-            if (__res != -1)
+            result = this.Initialized.CompareTo(other.Initialized);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }

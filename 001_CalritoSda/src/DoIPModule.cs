@@ -34,34 +34,34 @@ namespace Calrito.Sda
                 return 1;
             }
 
-            var __tmp = obj as DoIPModule;
-            if (__tmp == null)
+            var other = obj as DoIPModule;
+            if (other == null)
             {
                 throw new Exception("Cannot compare these items!");
             }
 
-            int __res;
+            int result;
 
             // A missing master module sorts before a present one. Two missing ones tie and the
             // node list decides.
             if (this.MasterModule == null)
             {
-                if (__tmp.MasterModule != null)
+                if (other.MasterModule != null)
                 {
                     return -1;
                 }
             }
             else
             {
-                if (__tmp.MasterModule == null)
+                if (other.MasterModule == null)
                 {
                     return 1;
                 }
 
-                __res = this.MasterModule.CompareTo(__tmp.MasterModule);
-                if (__res != -1)
+                result = this.MasterModule.CompareTo(other.MasterModule);
+                if (result != -1)
                 {
-                    if (__res == 1)
+                    if (result == 1)
                     {
                         return 1;
                     }
@@ -74,24 +74,24 @@ namespace Calrito.Sda
 
             if (this.DoIPNodes == null)
             {
-                if (__tmp.DoIPNodes != null)
+                if (other.DoIPNodes != null)
                 {
                     return -1;
                 }
             }
             else
             {
-                if (__tmp.DoIPNodes == null)
+                if (other.DoIPNodes == null)
                 {
                     return 1;
                 }
 
                 // A shorter node list sorts before a longer one before any node is compared. A
                 // null list sorts before an empty one.
-                __res = this.DoIPNodes.Length.CompareTo(__tmp.DoIPNodes.Length);
-                if (__res != -1)
+                result = this.DoIPNodes.Length.CompareTo(other.DoIPNodes.Length);
+                if (result != -1)
                 {
-                    if (__res == 1)
+                    if (result == 1)
                     {
                         return 1;
                     }
@@ -103,12 +103,12 @@ namespace Calrito.Sda
 
                 // Nodes compare pairwise in array order, so the same nodes listed in another order
                 // do not tie.
-                for (int __i = 0; __i < this.DoIPNodes.Length; __i++)
+                for (int i = 0; i < this.DoIPNodes.Length; i++)
                 {
-                    __res = this.DoIPNodes[__i].CompareTo(__tmp.DoIPNodes[__i]);
-                    if (__res != -1)
+                    result = this.DoIPNodes[i].CompareTo(other.DoIPNodes[i]);
+                    if (result != -1)
                     {
-                        if (__res == 1)
+                        if (result == 1)
                         {
                             return 1;
                         }

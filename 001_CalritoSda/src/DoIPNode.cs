@@ -82,20 +82,20 @@ namespace Calrito.Sda
 				return 1;
 			}
 
-			var __tmp = obj as DoIPNode;
-			if (__tmp == null)
+			var other = obj as DoIPNode;
+			if (other == null)
 			{
 				throw new Exception("Cannot compare these items!");
 			}
 
-			int __res;
+			int result;
 
 			// The logical address is compared as text, not as a number, so "0x1E" and "0x001E"
 			// differ, and "0x001E" sorts first.
-			__res = this.LogicalAddress.CompareTo(__tmp.LogicalAddress);
-			if (__res >= 0)
+			result = this.LogicalAddress.CompareTo(other.LogicalAddress);
+			if (result >= 0)
 			{
-				if (__res > 0)
+				if (result > 0)
 				{
 					return 1;
 				}
@@ -105,10 +105,10 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = Math.Sign(this.IpAddress.CompareTo(__tmp.IpAddress));
-			if (__res != -1)
+			result = Math.Sign(this.IpAddress.CompareTo(other.IpAddress));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -120,10 +120,10 @@ namespace Calrito.Sda
 
 			// VIN, entity ID and group ID only matter, in that order, when logical address and IP
 			// address tie.
-			__res = Math.Sign(this.Vin.CompareTo(__tmp.Vin));
-			if (__res != -1)
+			result = Math.Sign(this.Vin.CompareTo(other.Vin));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -133,10 +133,10 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = Math.Sign(this.EntityId.CompareTo(__tmp.EntityId));
-			if (__res != -1)
+			result = Math.Sign(this.EntityId.CompareTo(other.EntityId));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -146,10 +146,10 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = Math.Sign(this.GroupId.CompareTo(__tmp.GroupId));
-			if (__res != -1)
+			result = Math.Sign(this.GroupId.CompareTo(other.GroupId));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}

@@ -50,21 +50,21 @@ namespace Calrito.Sda
 
             // Derived types pass this check because "as" matches subclasses; any other type throws
             // System.Exception.
-            var __tmp = obj as DoIPParameter;
-            if (__tmp == null)
+            var other = obj as DoIPParameter;
+            if (other == null)
             {
                 throw new Exception("Cannot compare these items!");
             }
 
-            int __res;
+            int result;
 
             // Fields are compared in this fixed order, CombinationMode first although it is
             // declared second. The first field that differs decides the result, and later fields
             // are never read.
-            __res = CombinationMode.CompareTo(__tmp.CombinationMode);
-            if (__res != -1)
+            result = CombinationMode.CompareTo(other.CombinationMode);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -74,10 +74,10 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            __res = PreselectionMode.CompareTo(__tmp.PreselectionMode);
-            if (__res != -1)
+            result = PreselectionMode.CompareTo(other.PreselectionMode);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -87,10 +87,10 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            __res = Math.Sign(PreselectionValue.CompareTo(__tmp.PreselectionValue));
-            if (__res != -1)
+            result = Math.Sign(PreselectionValue.CompareTo(other.PreselectionValue));
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -101,10 +101,10 @@ namespace Calrito.Sda
             }
 
             // Plain numeric order on milliseconds; for example, 500 sorts before the 1000 default.
-            __res = VehicleDiscoveryTime.CompareTo(__tmp.VehicleDiscoveryTime);
-            if (__res != -1)
+            result = VehicleDiscoveryTime.CompareTo(other.VehicleDiscoveryTime);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -118,24 +118,24 @@ namespace Calrito.Sda
             // fall through to the final 0.
             if (this.IPAddresses == null)
             {
-                if (__tmp.IPAddresses != null)
+                if (other.IPAddresses != null)
                 {
                     return -1;
                 }
             }
             else
             {
-                if (__tmp.IPAddresses == null)
+                if (other.IPAddresses == null)
                 {
                     return 1;
                 }
 
                 // Length is compared before contents, so {"b"} sorts before {"a", "c"} whatever
                 // the addresses hold.
-                __res = this.IPAddresses.Length.CompareTo(__tmp.IPAddresses.Length);
-                if (__res != -1)
+                result = this.IPAddresses.Length.CompareTo(other.IPAddresses.Length);
+                if (result != -1)
                 {
-                    if (__res == 1)
+                    if (result == 1)
                     {
                         return 1;
                     }
@@ -147,12 +147,12 @@ namespace Calrito.Sda
 
                 // Equal lengths guarantee both indices exist. Elements compare pairwise in array
                 // order, so the same addresses listed in another order do not tie.
-                for (int __i = 0; __i < this.IPAddresses.Length; __i++)
+                for (int i = 0; i < this.IPAddresses.Length; i++)
                 {
-                    __res = this.IPAddresses[__i].CompareTo(__tmp.IPAddresses[__i]);
-                    if (__res >= 0)
+                    result = this.IPAddresses[i].CompareTo(other.IPAddresses[i]);
+                    if (result >= 0)
                     {
-                        if (__res > 0)
+                        if (result > 0)
                         {
                             return 1;
                         }

@@ -34,34 +34,34 @@ namespace Calrito.Sda
                 return 1;
             }
 
-            var __tmp = obj as EcuOrder;
-            if (__tmp == null)
+            var other = obj as EcuOrder;
+            if (other == null)
             {
                 throw new Exception("Cannot compare these items!");
             }
 
-            int __res;
+            int result;
 
             // A null group list sorts before any list, empty included. A shorter list sorts before
             // a longer one regardless of contents.
             if (this.groups == null)
             {
-                if (__tmp.groups != null)
+                if (other.groups != null)
                 {
                     return -1;
                 }
             }
             else
             {
-                if (__tmp.groups == null)
+                if (other.groups == null)
                 {
                     return 1;
                 }
 
-                __res = this.groups.Length.CompareTo(__tmp.groups.Length);
-                if (__res != -1)
+                result = this.groups.Length.CompareTo(other.groups.Length);
+                if (result != -1)
                 {
-                    if (__res == 1)
+                    if (result == 1)
                     {
                         return 1;
                     }
@@ -73,12 +73,12 @@ namespace Calrito.Sda
 
                 // Groups compare pairwise in array order, each through EcuOrderItem.CompareTo,
                 // which recurses into child items.
-                for (int __i = 0; __i < this.groups.Length; __i++)
+                for (int i = 0; i < this.groups.Length; i++)
                 {
-                    __res = this.groups[__i].CompareTo(__tmp.groups[__i]);
-                    if (__res != -1)
+                    result = this.groups[i].CompareTo(other.groups[i]);
+                    if (result != -1)
                     {
-                        if (__res == 1)
+                        if (result == 1)
                         {
                             return 1;
                         }
@@ -91,10 +91,10 @@ namespace Calrito.Sda
             }
 
             // Criteria only decides when every group ties.
-            __res = this.Criteria.CompareTo(__tmp.Criteria);
-            if (__res != -1)
+            result = this.Criteria.CompareTo(other.Criteria);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }

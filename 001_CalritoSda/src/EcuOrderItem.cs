@@ -32,20 +32,20 @@ namespace Calrito.Sda
 				return 1;
 			}
 
-			var __tmp = obj as EcuLogicalLink;
-			if (__tmp == null)
+			var other = obj as EcuLogicalLink;
+			if (other == null)
 			{
 				throw new Exception("Cannot compare these items!");
 			}
 
-			int __res;
+			int result;
 
 			// Name decides first. LocationAccessKey only breaks ties between links with the same
 			// name.
-			__res = Math.Sign(this.Name.CompareTo(__tmp.Name));
-			if (__res != -1)
+			result = Math.Sign(this.Name.CompareTo(other.Name));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -55,10 +55,10 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = Math.Sign(this.LocationAccessKey.CompareTo(__tmp.LocationAccessKey));
-			if (__res != -1)
+			result = Math.Sign(this.LocationAccessKey.CompareTo(other.LocationAccessKey));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -138,18 +138,18 @@ namespace Calrito.Sda
 				return 1;
 			}
 
-			var __tmp = obj as EcuOrderItem;
-			if (__tmp == null)
+			var other = obj as EcuOrderItem;
+			if (other == null)
 			{
 				throw new Exception("Cannot compare these items!");
 			}
 
-			int __res;
+			int result;
 
-			__res = Math.Sign(this.Name.CompareTo(__tmp.Name));
-			if (__res != -1)
+			result = Math.Sign(this.Name.CompareTo(other.Name));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -160,10 +160,10 @@ namespace Calrito.Sda
 			}
 
 			// Enum comparison uses the underlying numeric value.
-			__res = this.Type.CompareTo(__tmp.Type);
-			if (__res != -1)
+			result = this.Type.CompareTo(other.Type);
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -177,22 +177,22 @@ namespace Calrito.Sda
 			// first, before any link is compared.
 			if (this.LogicalLinks == null)
 			{
-				if (__tmp.LogicalLinks != null)
+				if (other.LogicalLinks != null)
 				{
 					return -1;
 				}
 			}
 			else
 			{
-				if (__tmp.LogicalLinks == null)
+				if (other.LogicalLinks == null)
 				{
 					return 1;
 				}
 
-				__res = this.LogicalLinks.Length.CompareTo(__tmp.LogicalLinks.Length);
-				if (__res != -1)
+				result = this.LogicalLinks.Length.CompareTo(other.LogicalLinks.Length);
+				if (result != -1)
 				{
-					if (__res == 1)
+					if (result == 1)
 					{
 						return 1;
 					}
@@ -204,12 +204,12 @@ namespace Calrito.Sda
 
 				// Links compare pairwise in array order, so the same links listed in a different
 				// sequence do not tie.
-				for (int __i = 0; __i < this.LogicalLinks.Length; __i++)
+				for (int i = 0; i < this.LogicalLinks.Length; i++)
 				{
-					__res = this.LogicalLinks[__i].CompareTo(__tmp.LogicalLinks[__i]);
-					if (__res != -1)
+					result = this.LogicalLinks[i].CompareTo(other.LogicalLinks[i]);
+					if (result != -1)
 					{
-						if (__res == 1)
+						if (result == 1)
 						{
 							return 1;
 						}
@@ -221,10 +221,10 @@ namespace Calrito.Sda
 				}
 			}
 
-			__res = Math.Sign(this.TargetId.CompareTo(__tmp.TargetId));
-			if (__res != -1)
+			result = Math.Sign(this.TargetId.CompareTo(other.TargetId));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -238,22 +238,22 @@ namespace Calrito.Sda
 			// before Mode, ParallelLimit and IsLin are read.
 			if (this.Items == null)
 			{
-				if (__tmp.Items != null)
+				if (other.Items != null)
 				{
 					return -1;
 				}
 			}
 			else
 			{
-				if (__tmp.Items == null)
+				if (other.Items == null)
 				{
 					return 1;
 				}
 
-				__res = this.Items.Length.CompareTo(__tmp.Items.Length);
-				if (__res != -1)
+				result = this.Items.Length.CompareTo(other.Items.Length);
+				if (result != -1)
 				{
-					if (__res == 1)
+					if (result == 1)
 					{
 						return 1;
 					}
@@ -263,12 +263,12 @@ namespace Calrito.Sda
 					return -1;
 				}
 
-				for (int __i = 0; __i < this.Items.Length; __i++)
+				for (int i = 0; i < this.Items.Length; i++)
 				{
-					__res = this.Items[__i].CompareTo(__tmp.Items[__i]);
-					if (__res != -1)
+					result = this.Items[i].CompareTo(other.Items[i]);
+					if (result != -1)
 					{
-						if (__res == 1)
+						if (result == 1)
 						{
 							return 1;
 						}
@@ -280,10 +280,10 @@ namespace Calrito.Sda
 				}
 			}
 
-			__res = this.Mode.CompareTo(__tmp.Mode);
-			if (__res != -1)
+			result = this.Mode.CompareTo(other.Mode);
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -294,10 +294,10 @@ namespace Calrito.Sda
 			}
 
 			// Plain numeric order; 0, the default, sorts first.
-			__res = this.ParallelLimit.CompareTo(__tmp.ParallelLimit);
-			if (__res != -1)
+			result = this.ParallelLimit.CompareTo(other.ParallelLimit);
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -308,10 +308,10 @@ namespace Calrito.Sda
 			}
 
 			// false sorts before true, so a non-LIN item sorts before an otherwise equal LIN item.
-			__res = this.IsLin.CompareTo(__tmp.IsLin);
-			if (__res != -1)
+			result = this.IsLin.CompareTo(other.IsLin);
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}

@@ -35,10 +35,10 @@ namespace Calrito.Sda
 
             // Shared fields are compared first. The FileInfo type check only runs when they all
             // tie, so another FileSystemElement type throws only then.
-            int __res = base.CompareTo(obj);
-            if (__res != -1)
+            int result = base.CompareTo(obj);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -48,8 +48,8 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            var __tmp = obj as FileInfo;
-            if (__tmp == null)
+            var other = obj as FileInfo;
+            if (other == null)
             {
                 throw new Exception("Cannot compare these items!");
             }

@@ -56,19 +56,19 @@ namespace Calrito.Sda
 
             // Derived types pass this check, so a DirectoryInfo and a FileInfo can be ordered here
             // on their shared fields.
-            var __tmp = obj as FileSystemElement;
-            if (__tmp == null)
+            var other = obj as FileSystemElement;
+            if (other == null)
             {
                 throw new Exception("Cannot compare these items!");
             }
 
-            int __res;
+            int result;
 
             // Name decides first. An empty name, the default, sorts before any non-empty one.
-            __res = this.Name.CompareTo(__tmp.Name);
-            if (__res >= 0)
+            result = this.Name.CompareTo(other.Name);
+            if (result >= 0)
             {
-                if (__res > 0)
+                if (result > 0)
                 {
                     return 1;
                 }
@@ -82,22 +82,22 @@ namespace Calrito.Sda
             // to IsFile.
             if (this.Error == null)
             {
-                if (__tmp.Error != null)
+                if (other.Error != null)
                 {
                     return -1;
                 }
             }
             else
             {
-                if (__tmp.Error == null)
+                if (other.Error == null)
                 {
                     return 1;
                 }
 
-                __res = this.Error.CompareTo(__tmp.Error);
-                if (__res >= 0)
+                result = this.Error.CompareTo(other.Error);
+                if (result >= 0)
                 {
-                    if (__res > 0)
+                    if (result > 0)
                     {
                         return 1;
                     }
@@ -110,10 +110,10 @@ namespace Calrito.Sda
 
             // false sorts before true, so with equal name and error, a directory entry (IsFile
             // false) sorts before a file.
-            __res = this.IsFile.CompareTo(__tmp.IsFile);
-            if (__res >= 0)
+            result = this.IsFile.CompareTo(other.IsFile);
+            if (result >= 0)
             {
-                if (__res > 0)
+                if (result > 0)
                 {
                     return 1;
                 }
@@ -124,10 +124,10 @@ namespace Calrito.Sda
             }
 
             // Enum values compare by their underlying numbers, not by their names.
-            __res = this.AccessRights.CompareTo(__tmp.AccessRights);
-            if (__res >= 0)
+            result = this.AccessRights.CompareTo(other.AccessRights);
+            if (result >= 0)
             {
-                if (__res > 0)
+                if (result > 0)
                 {
                     return 1;
                 }
@@ -137,10 +137,10 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            __res = this.Path.CompareTo(__tmp.Path);
-            if (__res >= 0)
+            result = this.Path.CompareTo(other.Path);
+            if (result >= 0)
             {
-                if (__res > 0)
+                if (result > 0)
                 {
                     return 1;
                 }
@@ -150,10 +150,10 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            __res = this.Project.CompareTo(__tmp.Project);
-            if (__res >= 0)
+            result = this.Project.CompareTo(other.Project);
+            if (result >= 0)
             {
-                if (__res > 0)
+                if (result > 0)
                 {
                     return 1;
                 }

@@ -87,10 +87,10 @@ namespace Calrito.Sda
 
 			// The inherited ordering decides first. The ModuleDyn type check follows it, so
 			// another type derived from the base throws only when the inherited comparison ties.
-			int __res = base.CompareTo(obj);
-			if (__res != -1)
+			int result = base.CompareTo(obj);
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -100,18 +100,18 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			var __tmp = obj as ModuleDyn;
-			if (__tmp == null)
+			var other = obj as ModuleDyn;
+			if (other == null)
 			{
 				throw new Exception("Cannot compare these items!");
 			}
 
 			// Fields are compared in this fixed order, which differs from the declaration order:
 			// Version comes first and VersionNumber last.
-			__res = Math.Sign(this.Version.CompareTo(__tmp.Version));
-			if (__res != -1)
+			result = Math.Sign(this.Version.CompareTo(other.Version));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -125,22 +125,22 @@ namespace Calrito.Sda
 			// to DoIPCapable.
 			if (this.DoIPModule == null)
 			{
-				if (__tmp.DoIPModule != null)
+				if (other.DoIPModule != null)
 				{
 					return -1;
 				}
 			}
 			else
 			{
-				if (__tmp.DoIPModule == null)
+				if (other.DoIPModule == null)
 				{
 					return 1;
 				}
 
-				__res = this.DoIPModule.CompareTo(__tmp.DoIPModule);
-				if (__res != -1)
+				result = this.DoIPModule.CompareTo(other.DoIPModule);
+				if (result != -1)
 				{
-					if (__res == 1)
+					if (result == 1)
 					{
 						return 1;
 					}
@@ -153,10 +153,10 @@ namespace Calrito.Sda
 
 			// false sorts before true, so a module without Ethernet sorts before an otherwise
 			// equal capable one.
-			__res = this.DoIPCapable.CompareTo(__tmp.DoIPCapable);
-			if (__res != -1)
+			result = this.DoIPCapable.CompareTo(other.DoIPCapable);
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -166,10 +166,10 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = Math.Sign(this.Type.CompareTo(__tmp.Type));
-			if (__res != -1)
+			result = Math.Sign(this.Type.CompareTo(other.Type));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -179,10 +179,10 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = Math.Sign(this.SerialNumber.CompareTo(__tmp.SerialNumber));
-			if (__res != -1)
+			result = Math.Sign(this.SerialNumber.CompareTo(other.SerialNumber));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -192,10 +192,10 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = Math.Sign(this.VendorName.CompareTo(__tmp.VendorName));
-			if (__res != -1)
+			result = Math.Sign(this.VendorName.CompareTo(other.VendorName));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -209,22 +209,22 @@ namespace Calrito.Sda
 			// whatever it holds.
 			if (this.ChildModules == null)
 			{
-				if (__tmp.ChildModules != null)
+				if (other.ChildModules != null)
 				{
 					return -1;
 				}
 			}
 			else
 			{
-				if (__tmp.ChildModules == null)
+				if (other.ChildModules == null)
 				{
 					return 1;
 				}
 
-				__res = this.ChildModules.Length.CompareTo(__tmp.ChildModules.Length);
-				if (__res != -1)
+				result = this.ChildModules.Length.CompareTo(other.ChildModules.Length);
+				if (result != -1)
 				{
-					if (__res == 1)
+					if (result == 1)
 					{
 						return 1;
 					}
@@ -236,12 +236,12 @@ namespace Calrito.Sda
 
 				// Each child recurses through this method, so the whole topology below is compared
 				// before BrokerInfo, Connected and VersionNumber are read.
-				for (int __i = 0; __i < this.ChildModules.Length; __i++)
+				for (int i = 0; i < this.ChildModules.Length; i++)
 				{
-					__res = this.ChildModules[__i].CompareTo(__tmp.ChildModules[__i]);
-					if (__res != -1)
+					result = this.ChildModules[i].CompareTo(other.ChildModules[i]);
+					if (result != -1)
 					{
-						if (__res == 1)
+						if (result == 1)
 						{
 							return 1;
 						}
@@ -256,22 +256,22 @@ namespace Calrito.Sda
 			// A missing broker info sorts before a present one.
 			if (this.BrokerInfo == null)
 			{
-				if (__tmp.BrokerInfo != null)
+				if (other.BrokerInfo != null)
 				{
 					return -1;
 				}
 			}
 			else
 			{
-				if (__tmp.BrokerInfo == null)
+				if (other.BrokerInfo == null)
 				{
 					return 1;
 				}
 
-				__res = this.BrokerInfo.CompareTo(__tmp.BrokerInfo);
-				if (__res != -1)
+				result = this.BrokerInfo.CompareTo(other.BrokerInfo);
+				if (result != -1)
 				{
-					if (__res == 1)
+					if (result == 1)
 					{
 						return 1;
 					}
@@ -283,10 +283,10 @@ namespace Calrito.Sda
 			}
 
 			// A disconnected module sorts before an otherwise equal connected one.
-			__res = this.Connected.CompareTo(__tmp.Connected);
-			if (__res != -1)
+			result = this.Connected.CompareTo(other.Connected);
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}
@@ -296,10 +296,10 @@ namespace Calrito.Sda
 				return -1;
 			}
 
-			__res = Math.Sign(this.VersionNumber.CompareTo(__tmp.VersionNumber));
-			if (__res != -1)
+			result = Math.Sign(this.VersionNumber.CompareTo(other.VersionNumber));
+			if (result != -1)
 			{
-				if (__res == 1)
+				if (result == 1)
 				{
 					return 1;
 				}

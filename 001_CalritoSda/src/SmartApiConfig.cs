@@ -101,20 +101,20 @@ namespace Calrito.Sda
             }
 
             // Derived types pass this check; any other type throws System.Exception.
-            var __tmp = obj as SmartApiConfig;
-            if (__tmp == null)
+            var other = obj as SmartApiConfig;
+            if (other == null)
             {
                 throw new Exception("Cannot compare these items!");
             }
 
-            int __res;
+            int result;
 
             // The timeout decides first, ahead of TraceEnabled although declared after it.
             // Reordering these checks changes how configs sort.
-            __res = this.MeasurementValueTimeout.CompareTo(__tmp.MeasurementValueTimeout);
-            if (__res != -1)
+            result = this.MeasurementValueTimeout.CompareTo(other.MeasurementValueTimeout);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -126,10 +126,10 @@ namespace Calrito.Sda
 
             // false sorts before true, so with equal timeouts, a config with tracing off sorts
             // first.
-            __res = this.TraceEnabled.CompareTo(__tmp.TraceEnabled);
-            if (__res != -1)
+            result = this.TraceEnabled.CompareTo(other.TraceEnabled);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -139,10 +139,10 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            __res = this.LoadOtx.CompareTo(__tmp.LoadOtx);
-            if (__res != -1)
+            result = this.LoadOtx.CompareTo(other.LoadOtx);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -153,10 +153,10 @@ namespace Calrito.Sda
             }
 
             // Compared as a plain number; the default is 1.
-            __res = this.OtxLogLevel.CompareTo(__tmp.OtxLogLevel);
-            if (__res != -1)
+            result = this.OtxLogLevel.CompareTo(other.OtxLogLevel);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -170,22 +170,22 @@ namespace Calrito.Sda
             // to IntermediateReportTimeout.
             if (this.ServerConfig == null)
             {
-                if (__tmp.ServerConfig != null)
+                if (other.ServerConfig != null)
                 {
                     return -1;
                 }
             }
             else
             {
-                if (__tmp.ServerConfig == null)
+                if (other.ServerConfig == null)
                 {
                     return 1;
                 }
 
-                __res = this.ServerConfig.CompareTo(__tmp.ServerConfig);
-                if (__res != -1)
+                result = this.ServerConfig.CompareTo(other.ServerConfig);
+                if (result != -1)
                 {
-                    if (__res == 1)
+                    if (result == 1)
                     {
                         return 1;
                     }
@@ -197,10 +197,10 @@ namespace Calrito.Sda
             }
 
             // Both timeouts are in milliseconds; the 1000 default here is one second.
-            __res = this.IntermediateReportTimeout.CompareTo(__tmp.IntermediateReportTimeout);
-            if (__res != -1)
+            result = this.IntermediateReportTimeout.CompareTo(other.IntermediateReportTimeout);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -211,10 +211,10 @@ namespace Calrito.Sda
             }
 
             // The 10000 default is ten seconds.
-            __res = this.CallbackTimeout.CompareTo(__tmp.CallbackTimeout);
-            if (__res != -1)
+            result = this.CallbackTimeout.CompareTo(other.CallbackTimeout);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -226,10 +226,10 @@ namespace Calrito.Sda
 
             // Plain numeric order: against the default of 32, a config with 16 threads sorts
             // first.
-            __res = this.ThreadPoolSize.CompareTo(__tmp.ThreadPoolSize);
-            if (__res != -1)
+            result = this.ThreadPoolSize.CompareTo(other.ThreadPoolSize);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -239,10 +239,10 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            __res = this.LogProcessStatus.CompareTo(__tmp.LogProcessStatus);
-            if (__res != -1)
+            result = this.LogProcessStatus.CompareTo(other.LogProcessStatus);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -253,10 +253,10 @@ namespace Calrito.Sda
             }
 
             // Plain numeric order; the default is 7.
-            __res = this.DefaultMaximumParallelLinks.CompareTo(__tmp.DefaultMaximumParallelLinks);
-            if (__res != -1)
+            result = this.DefaultMaximumParallelLinks.CompareTo(other.DefaultMaximumParallelLinks);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -270,22 +270,22 @@ namespace Calrito.Sda
             // before a longer one whatever its entries hold.
             if (this.Oauth2Configurations == null)
             {
-                if (__tmp.Oauth2Configurations != null)
+                if (other.Oauth2Configurations != null)
                 {
                     return -1;
                 }
             }
             else
             {
-                if (__tmp.Oauth2Configurations == null)
+                if (other.Oauth2Configurations == null)
                 {
                     return 1;
                 }
 
-                __res = this.Oauth2Configurations.Length.CompareTo(__tmp.Oauth2Configurations.Length);
-                if (__res != -1)
+                result = this.Oauth2Configurations.Length.CompareTo(other.Oauth2Configurations.Length);
+                if (result != -1)
                 {
-                    if (__res == 1)
+                    if (result == 1)
                     {
                         return 1;
                     }
@@ -297,12 +297,12 @@ namespace Calrito.Sda
 
                 // Entries compare pairwise in array order, so the same configurations listed in
                 // another order do not tie.
-                for (int __i = 0; __i < this.Oauth2Configurations.Length; __i++)
+                for (int i = 0; i < this.Oauth2Configurations.Length; i++)
                 {
-                    __res = this.Oauth2Configurations[__i].CompareTo(__tmp.Oauth2Configurations[__i]);
-                    if (__res != -1)
+                    result = this.Oauth2Configurations[i].CompareTo(other.Oauth2Configurations[i]);
+                    if (result != -1)
                     {
-                        if (__res == 1)
+                        if (result == 1)
                         {
                             return 1;
                         }
@@ -315,10 +315,10 @@ namespace Calrito.Sda
             }
 
             // An empty project name, the default, sorts before any non-empty name.
-            __res = Math.Sign(this.DefaultProject.CompareTo(__tmp.DefaultProject));
-            if (__res != -1)
+            result = Math.Sign(this.DefaultProject.CompareTo(other.DefaultProject));
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -328,10 +328,10 @@ namespace Calrito.Sda
                 return -1;
             }
 
-            __res = Math.Sign(this.DefaultVehicleInformation.CompareTo(__tmp.DefaultVehicleInformation));
-            if (__res != -1)
+            result = Math.Sign(this.DefaultVehicleInformation.CompareTo(other.DefaultVehicleInformation));
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }
@@ -342,10 +342,10 @@ namespace Calrito.Sda
             }
 
             // Last tie-breaker, reached only by configs equal in every earlier field.
-            __res = this.LogTimer.CompareTo(__tmp.LogTimer);
-            if (__res != -1)
+            result = this.LogTimer.CompareTo(other.LogTimer);
+            if (result != -1)
             {
-                if (__res == 1)
+                if (result == 1)
                 {
                     return 1;
                 }

@@ -471,8 +471,7 @@ namespace Calrito.Sda
                 // whatever its contents. Two configs against one gives 1 even if the single
                 // element would sort after both. Two null arrays count as equal and the comparison
                 // moves on to IsSourceRemote.
-                int obj0 = this.CopyConfigs.Length;
-                num = obj0.CompareTo(tmp.CopyConfigs.Length);
+                num = this.CopyConfigs.Length.CompareTo(tmp.CopyConfigs.Length);
                 if (0 != num)
                 {
                     if (0 > num)
@@ -483,15 +482,15 @@ namespace Calrito.Sda
                     return 1;
                 }
 
-                for (int loop0 = 0; loop0 < this.CopyConfigs.Length; loop0++)
+                for (int i = 0; i < this.CopyConfigs.Length; i++)
                 {
                     // Each element goes through CopyConfig.CompareTo. A null element in this array
                     // throws NullReferenceException, while a null element only in the other array
                     // makes that position compare as 1.
-                    int obj1 = this.CopyConfigs[loop0].CompareTo(tmp.CopyConfigs[loop0]);
-                    if (0 != obj1)
+                    int elementResult = this.CopyConfigs[i].CompareTo(tmp.CopyConfigs[i]);
+                    if (0 != elementResult)
                     {
-                        if (0 > obj1)
+                        if (0 > elementResult)
                         {
                             return -1;
                         }
@@ -784,8 +783,7 @@ namespace Calrito.Sda
 
                 // Filters follow the same rule as CopyConfigs in PathCopyConfig. A null array
                 // sorts first, then length decides, then elements in index order.
-                int obj0 = this.Filters.Length;
-                num = obj0.CompareTo(tmp.Filters.Length);
+                num = this.Filters.Length.CompareTo(tmp.Filters.Length);
                 if (0 != num)
                 {
                     if (0 > num)
@@ -796,14 +794,14 @@ namespace Calrito.Sda
                     return 1;
                 }
 
-                for (int loop0 = 0; loop0 < this.Filters.Length; loop0++)
+                for (int i = 0; i < this.Filters.Length; i++)
                 {
                     // Elements are compared through FileFilter.CompareTo. A null element in this
                     // array throws NullReferenceException.
-                    int obj1 = this.Filters[loop0].CompareTo(tmp.Filters[loop0]);
-                    if (0 != obj1)
+                    int elementResult = this.Filters[i].CompareTo(tmp.Filters[i]);
+                    if (0 != elementResult)
                     {
-                        if (0 > obj1)
+                        if (0 > elementResult)
                         {
                             return -1;
                         }
@@ -1169,15 +1167,15 @@ namespace Calrito.Sda
                     return 1;
                 }
 
-                for (int loop0 = 0; loop0 < this.Infos.Length; loop0++)
+                for (int i = 0; i < this.Infos.Length; i++)
                 {
                     // Info lines are compared one by one with culture-sensitive String.CompareTo.
                     // A null line in this array throws NullReferenceException. A null line only in
                     // the other array gives 1, because any string compares greater than null.
-                    int obj0 = this.Infos[loop0].CompareTo(tmp.Infos[loop0]);
-                    if (0 != obj0)
+                    int elementResult = this.Infos[i].CompareTo(tmp.Infos[i]);
+                    if (0 != elementResult)
                     {
-                        if (0 > obj0)
+                        if (0 > elementResult)
                         {
                             return -1;
                         }
@@ -1265,8 +1263,7 @@ namespace Calrito.Sda
                     return 1;
                 }
 
-                int obj0 = this.UpdateConfigs.Length;
-                num = obj0.CompareTo(tmp.UpdateConfigs.Length);
+                num = this.UpdateConfigs.Length.CompareTo(tmp.UpdateConfigs.Length);
                 if (0 != num)
                 {
                     if (0 > num)
@@ -1277,15 +1274,15 @@ namespace Calrito.Sda
                     return 1;
                 }
 
-                for (int loop0 = 0; loop0 < this.UpdateConfigs.Length; loop0++)
+                for (int i = 0; i < this.UpdateConfigs.Length; i++)
                 {
                     // Each element goes through UpdateConfig.CompareTo below. A null element in
                     // this array throws NullReferenceException, and a null element only in the
                     // other array yields 1.
-                    int obj1 = this.UpdateConfigs[loop0].CompareTo(tmp.UpdateConfigs[loop0]);
-                    if (0 != obj1)
+                    int elementResult = this.UpdateConfigs[i].CompareTo(tmp.UpdateConfigs[i]);
+                    if (0 != elementResult)
                     {
-                        if (0 > obj1)
+                        if (0 > elementResult)
                         {
                             return -1;
                         }
@@ -1449,8 +1446,7 @@ namespace Calrito.Sda
 
                 // ConfigSessions are compared by length first, then element by element. A null
                 // array sorts before any array.
-                int obj0 = this.ConfigSessions.Length;
-                num = obj0.CompareTo(tmp.ConfigSessions.Length);
+                num = this.ConfigSessions.Length.CompareTo(tmp.ConfigSessions.Length);
                 if (0 != num)
                 {
                     if (0 > num)
@@ -1461,13 +1457,13 @@ namespace Calrito.Sda
                     return 1;
                 }
 
-                for (int loop0 = 0; loop0 < this.ConfigSessions.Length; loop0++)
+                for (int i = 0; i < this.ConfigSessions.Length; i++)
                 {
                     // A null session in this array throws NullReferenceException.
-                    int obj1 = this.ConfigSessions[loop0].CompareTo(tmp.ConfigSessions[loop0]);
-                    if (0 != obj1)
+                    int elementResult = this.ConfigSessions[i].CompareTo(tmp.ConfigSessions[i]);
+                    if (0 != elementResult)
                     {
-                        if (0 > obj1)
+                        if (0 > elementResult)
                         {
                             return -1;
                         }
@@ -1504,8 +1500,7 @@ namespace Calrito.Sda
 
                 // ConfigRecords follow the same rule as ConfigSessions: null first, then length,
                 // then elements in index order.
-                int obj2 = this.ConfigRecords.Length;
-                num = obj2.CompareTo(tmp.ConfigRecords.Length);
+                num = this.ConfigRecords.Length.CompareTo(tmp.ConfigRecords.Length);
                 if (0 != num)
                 {
                     if (0 > num)
@@ -1516,13 +1511,13 @@ namespace Calrito.Sda
                     return 1;
                 }
 
-                for (int loop0 = 0; loop0 < this.ConfigRecords.Length; loop0++)
+                for (int i = 0; i < this.ConfigRecords.Length; i++)
                 {
                     // A null record in this array throws NullReferenceException.
-                    int obj3 = this.ConfigRecords[loop0].CompareTo(tmp.ConfigRecords[loop0]);
-                    if (0 != obj3)
+                    int elementResult = this.ConfigRecords[i].CompareTo(tmp.ConfigRecords[i]);
+                    if (0 != elementResult)
                     {
-                        if (0 > obj3)
+                        if (0 > elementResult)
                         {
                             return -1;
                         }
