@@ -184,11 +184,11 @@ namespace Calrito.Sda
 
 			// This is a separate count from the one above. Reusing the first count would give both
 			// arrays the same length every time.
-			int anonymous2 = norecursives ? 0 : RandomGenerator.Next(0, 5);
-			if (anonymous2 > 0)
+			int snapshotValuesLength = norecursives ? 0 : RandomGenerator.Next(0, 5);
+			if (snapshotValuesLength > 0)
 			{
-				random.SnapshotValues = new ParameterResult[anonymous2];
-				for (uint i2 = 0; i2 < anonymous2; i2++)
+				random.SnapshotValues = new ParameterResult[snapshotValuesLength];
+				for (uint i2 = 0; i2 < snapshotValuesLength; i2++)
 				{
 					random.SnapshotValues[i2] = randomParameterResult(true);
 				}
@@ -200,11 +200,11 @@ namespace Calrito.Sda
 
 			random.StatusText = getRandomString();
 			random.TestComplete = getRandomString();
-			int anonymous3 = norecursives ? 0 : RandomGenerator.Next(0, 5);
-			if (anonymous3 > 0)
+			int specialDataGroupsLength = norecursives ? 0 : RandomGenerator.Next(0, 5);
+			if (specialDataGroupsLength > 0)
 			{
-				random.SpecialDataGroups = new SpecialDataGroup[anonymous3];
-				for (uint i3 = 0; i3 < anonymous3; ++i3)
+				random.SpecialDataGroups = new SpecialDataGroup[specialDataGroupsLength];
+				for (uint i3 = 0; i3 < specialDataGroupsLength; ++i3)
 				{
 					random.SpecialDataGroups[i3] = randomSpecialDataGroup(true);
 				}
@@ -243,11 +243,11 @@ namespace Calrito.Sda
 				random.TargetFilters = new TargetFilter[0];
 			}
 
-			int anonymous2 = norecursives ? 0 : RandomGenerator.Next(0, 5);
-			if (anonymous2 > 0)
+			int snapshotValuesLength = norecursives ? 0 : RandomGenerator.Next(0, 5);
+			if (snapshotValuesLength > 0)
 			{
-				random.Ecus = new TargetConfig[anonymous2];
-				for (uint i2 = 0; i2 < anonymous2; i2++)
+				random.Ecus = new TargetConfig[snapshotValuesLength];
+				for (uint i2 = 0; i2 < snapshotValuesLength; i2++)
 				{
 					random.Ecus[i2] = randomTargetConfig(true);
 				}
@@ -257,11 +257,11 @@ namespace Calrito.Sda
 				random.Ecus = new TargetConfig[0];
 			}
 
-			int anonymous3 = norecursives ? 0 : RandomGenerator.Next(0, 5);
-			if (anonymous3 > 0)
+			int specialDataGroupsLength = norecursives ? 0 : RandomGenerator.Next(0, 5);
+			if (specialDataGroupsLength > 0)
 			{
-				random.ServiceFilters = new ServiceFilter[anonymous3];
-				for (uint i3 = 0; i3 < anonymous3; ++i3)
+				random.ServiceFilters = new ServiceFilter[specialDataGroupsLength];
+				for (uint i3 = 0; i3 < specialDataGroupsLength; ++i3)
 				{
 					random.ServiceFilters[i3] = randomServiceFilter(true);
 				}
@@ -359,11 +359,11 @@ namespace Calrito.Sda
 				random.Responses = new ResponseInfo[0];
 			}
 
-			int anonymous2 = norecursives ? 0 : RandomGenerator.Next(0, 5);
-			if (anonymous2 > 0)
+			int snapshotValuesLength = norecursives ? 0 : RandomGenerator.Next(0, 5);
+			if (snapshotValuesLength > 0)
 			{
-				random.Parameters = new ParameterInfo[anonymous2];
-				for (uint i2 = 0; i2 < anonymous2; i2++)
+				random.Parameters = new ParameterInfo[snapshotValuesLength];
+				for (uint i2 = 0; i2 < snapshotValuesLength; i2++)
 				{
 					random.Parameters[i2] = randomParameterInfo(true);
 				}
@@ -374,11 +374,11 @@ namespace Calrito.Sda
 			}
 
 			random.Semantic = getRandomString();
-			int anonymous3 = norecursives ? 0 : RandomGenerator.Next(0, 5);
-			if (anonymous3 > 0)
+			int specialDataGroupsLength = norecursives ? 0 : RandomGenerator.Next(0, 5);
+			if (specialDataGroupsLength > 0)
 			{
-				random.FunctionalClasses = new NamedItem[anonymous3];
-				for (uint i3 = 0; i3 < anonymous3; ++i3)
+				random.FunctionalClasses = new NamedItem[specialDataGroupsLength];
+				for (uint i3 = 0; i3 < specialDataGroupsLength; ++i3)
 				{
 					random.FunctionalClasses[i3] = randomNamedItem(true);
 				}
@@ -499,11 +499,11 @@ namespace Calrito.Sda
 			random.ClearAllDtcsResult = RandomGenerator.Next(0, 2) == 0 ? null : randomClearDtcResult(false);
 			random.UsedTime = (uint)RandomGenerator.Next(0, 50_000);
 
-			int anonymous2 = norecursives ? 0 : RandomGenerator.Next(0, 5);
-			if (anonymous2 > 0)
+			int snapshotValuesLength = norecursives ? 0 : RandomGenerator.Next(0, 5);
+			if (snapshotValuesLength > 0)
 			{
-				random.AdditionalServicesResult = new ServiceResult[anonymous2];
-				for (uint i2 = 0; i2 < anonymous2; i2++)
+				random.AdditionalServicesResult = new ServiceResult[snapshotValuesLength];
+				for (uint i2 = 0; i2 < snapshotValuesLength; i2++)
 				{
 					random.AdditionalServicesResult[i2] = randomServiceResult(true);
 				}
@@ -520,11 +520,11 @@ namespace Calrito.Sda
 			random.EcuName = getRandomString();
 			random.LocationAccessKey = getRandomString();
 			random.VehicleData = RandomGenerator.Next(0, 2) == 0 ? null : randomVehicleData(false);
-			int anonymous3 = norecursives ? 0 : RandomGenerator.Next(0, 5);
-			if (anonymous3 > 0)
+			int specialDataGroupsLength = norecursives ? 0 : RandomGenerator.Next(0, 5);
+			if (specialDataGroupsLength > 0)
 			{
-				random.PreActionResults = new ServiceResult[anonymous3];
-				for (uint i3 = 0; i3 < anonymous3; ++i3)
+				random.PreActionResults = new ServiceResult[specialDataGroupsLength];
+				for (uint i3 = 0; i3 < specialDataGroupsLength; ++i3)
 				{
 					random.PreActionResults[i3] = randomServiceResult(true);
 				}
@@ -1059,11 +1059,11 @@ namespace Calrito.Sda
 			}
 
 			random.Address = getRandomString();
-			int anonymous2 = norecursives ? 0 : RandomGenerator.Next(0, 5);
-			if (anonymous2 > 0)
+			int snapshotValuesLength = norecursives ? 0 : RandomGenerator.Next(0, 5);
+			if (snapshotValuesLength > 0)
 			{
-				random.SocketBridges = new SocketBridgeInfo[anonymous2];
-				for (uint i2 = 0; i2 < anonymous2; i2++)
+				random.SocketBridges = new SocketBridgeInfo[snapshotValuesLength];
+				for (uint i2 = 0; i2 < snapshotValuesLength; i2++)
 				{
 					random.SocketBridges[i2] = randomSocketBridgeInfo(true);
 				}

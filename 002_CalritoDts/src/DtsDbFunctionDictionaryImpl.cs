@@ -315,15 +315,15 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				uint int1 = new uint();
-				IntPtr status = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out int1);
+				uint value1 = new uint();
+				IntPtr status = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out value1);
 				
 				if (status != IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(status);
 				}
 				
-				return int1;
+				return value1;
 				
 			}
 		}
@@ -355,15 +355,15 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				uint int1 = new uint();
-				IntPtr status = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out int1);
+				uint value1 = new uint();
+				IntPtr status = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out value1);
 				
 				if (status != IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(status);
 				}
 				
-				return int1;
+				return value1;
 				
 			}
 		}

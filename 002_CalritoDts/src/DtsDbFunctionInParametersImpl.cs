@@ -234,16 +234,16 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				uint int1 = new uint();
+				uint value1 = new uint();
 				// The enumerator calls this on every MoveNext, so each step makes a native call.
-				IntPtr status = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out int1);
+				IntPtr status = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out value1);
 				
 				if (status != IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(status);
 				}
 				
-				return int1;
+				return value1;
 				
 			}
 		}
@@ -291,15 +291,15 @@ namespace Calrito.Dts
 			get
 			{
 				System.GC.KeepAlive(this);
-				uint int1 = new uint();
-				IntPtr status = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out int1);
+				uint value1 = new uint();
+				IntPtr status = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out value1);
 				
 				if (status != IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(status);
 				}
 				
-				return int1;
+				return value1;
 				
 			}
 		}

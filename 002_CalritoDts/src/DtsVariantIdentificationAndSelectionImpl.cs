@@ -29,9 +29,9 @@ protected virtual void Dispose(bool disposing) {
    if (listener_handle != 0) {
    // A non-zero return here is a native exception object. It is released rather than thrown, so
    // that cleanup never raises, even from the finalizer.
-   IntPtr csex3 = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_handle);
-       if (csex3 != IntPtr.Zero) {
-   CSWrap.CSNIDTS_releaseObject(csex3);
+   IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_handle);
+       if (error != IntPtr.Zero) {
+   CSWrap.CSNIDTS_releaseObject(error);
  }
    listener_handle = 0;
  }
@@ -65,9 +65,9 @@ public void Cancel() {
  GC.KeepAlive( this );
  // Every native call follows one convention. A return of IntPtr.Zero means success. Anything else
  // is an error object, which createException turns into the thrown exception.
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_cancel(Handle);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_cancel(Handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
 }
 
@@ -75,9 +75,9 @@ public MCDResult ExecuteSync() {
  GC.KeepAlive( this );
 ObjectInfo_Struct result;
   result = new ObjectInfo_Struct();
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  // The mapper builds a wrapper from the returned handle and type. Because of "as", the caller gets
  // null if that wrapper is not a DtsResult. The other getters below follow the same pattern with
@@ -90,9 +90,9 @@ ObjectInfo_Struct result;
  GC.KeepAlive( this );
 ObjectInfo_Struct result;
   result = new ObjectInfo_Struct();
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagComPrimitive;
 }
@@ -102,9 +102,9 @@ ObjectInfo_Struct result;
  GC.KeepAlive( this );
 ObjectInfo_Struct result;
   result = new ObjectInfo_Struct();
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsErrors;
 }
@@ -114,26 +114,26 @@ ObjectInfo_Struct result;
  GC.KeepAlive( this );
 ObjectInfo_Struct result;
   result = new ObjectInfo_Struct();
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsRequest;
 }
 }
  public void ResetToDefaultValue(String parameterName) {
  GC.KeepAlive( this );
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_resetToDefaultValue(Handle, parameterName);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_resetToDefaultValue(Handle, parameterName);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
 }
 
 public void ResetToDefaultValues() {
  GC.KeepAlive( this );
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_resetToDefaultValues(Handle);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_resetToDefaultValues(Handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
 }
 
@@ -141,9 +141,9 @@ public MCDResultState ExecuteSyncWithResultState() {
  GC.KeepAlive( this );
 ObjectInfo_Struct result;
   result = new ObjectInfo_Struct();
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResultState;
 }
@@ -152,9 +152,9 @@ public MCDResults ExecuteSyncWithResults() {
  GC.KeepAlive( this );
 ObjectInfo_Struct result;
   result = new ObjectInfo_Struct();
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResults;
 }
@@ -163,9 +163,9 @@ ObjectInfo_Struct result;
  GC.KeepAlive( this );
 ObjectInfo_Struct result;
   result = new ObjectInfo_Struct();
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
 }
@@ -174,9 +174,9 @@ ObjectInfo_Struct result;
  get {
  GC.KeepAlive( this );
 UInt32 result;
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_getUniqueRuntimeID(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getUniqueRuntimeID(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return result;
 }
@@ -185,18 +185,18 @@ UInt32 result;
  get {
  GC.KeepAlive( this );
 MCDDiagComPrimitiveState result;
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_getState(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getState(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return result;
 }
 }
 public void ExecuteAsync() {
  GC.KeepAlive( this );
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeAsync(Handle);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeAsync(Handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
 }
 
@@ -207,9 +207,9 @@ public MCDResults FetchResults(int numReq) {
  GC.KeepAlive( this );
 ObjectInfo_Struct result;
   result = new ObjectInfo_Struct();
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_fetchResults(Handle, numReq, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_fetchResults(Handle, numReq, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResults;
 }
@@ -218,9 +218,9 @@ ObjectInfo_Struct result;
  GC.KeepAlive( this );
 ObjectInfo_Struct result;
   result = new ObjectInfo_Struct();
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_getResultState(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getResultState(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResultState;
 }
@@ -230,9 +230,9 @@ ObjectInfo_Struct result;
  GC.KeepAlive( this );
 String_Struct result;
   result = new String_Struct();
- IntPtr csex3 = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  // The native string comes back in a String_Struct, and makeString converts it to a managed
  // string.
@@ -245,9 +245,9 @@ String_Struct result;
 MCDObjectType result;
  // ObjectType and ObjectID use the generic DtsObject entry points, not the DtsDiagComPrimitive
  // ones.
- IntPtr csex3 = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return result;
 }
@@ -256,9 +256,9 @@ MCDObjectType result;
  get {
  GC.KeepAlive( this );
 UInt32 result;
- IntPtr csex3 = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result);
- if (csex3 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex3);
+ IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  return result;
 }
@@ -291,9 +291,9 @@ public event OnPrimitiveBufferOverflow PrimitiveBufferOverflow {
  // Only the first handler across all events registers the native listener. Later adds just
  // increase the count.
  if (handler_count == 0) { 
- IntPtr csex0 = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
- if (csex0 != IntPtr.Zero) { 
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+ if (error != IntPtr.Zero) { 
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  handler_count++;
@@ -316,9 +316,9 @@ public event OnPrimitiveBufferOverflow PrimitiveBufferOverflow {
 } if(handle != null && handle.Value != 0) {
  // The release runs after the lock is dropped. This means the native call never executes while
  // holding the lock that the _on methods take.
- IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
- if (csex0 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  }
@@ -337,9 +337,9 @@ public event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution
  lock (this) {
  __PrimitiveCanceledDuringExecution += value;
  if (handler_count == 0) { 
- IntPtr csex0 = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
- if (csex0 != IntPtr.Zero) { 
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+ if (error != IntPtr.Zero) { 
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  handler_count++;
@@ -358,9 +358,9 @@ public event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution
  }
  }
 } if(handle != null && handle.Value != 0) {
- IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
- if (csex0 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  }
@@ -379,9 +379,9 @@ public event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue {
  lock (this) {
  __PrimitiveCanceledFromQueue += value;
  if (handler_count == 0) { 
- IntPtr csex0 = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
- if (csex0 != IntPtr.Zero) { 
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+ if (error != IntPtr.Zero) { 
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  handler_count++;
@@ -400,9 +400,9 @@ public event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue {
  }
  }
 } if(handle != null && handle.Value != 0) {
- IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
- if (csex0 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  }
@@ -421,9 +421,9 @@ public event OnPrimitiveError PrimitiveError {
  lock (this) {
  __PrimitiveError += value;
  if (handler_count == 0) { 
- IntPtr csex0 = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
- if (csex0 != IntPtr.Zero) { 
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+ if (error != IntPtr.Zero) { 
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  handler_count++;
@@ -442,9 +442,9 @@ public event OnPrimitiveError PrimitiveError {
  }
  }
 } if(handle != null && handle.Value != 0) {
- IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
- if (csex0 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  }
@@ -463,9 +463,9 @@ public event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult {
  lock (this) {
  __PrimitiveHasIntermediateResult += value;
  if (handler_count == 0) { 
- IntPtr csex0 = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
- if (csex0 != IntPtr.Zero) { 
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+ if (error != IntPtr.Zero) { 
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  handler_count++;
@@ -484,9 +484,9 @@ public event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult {
  }
  }
 } if(handle != null && handle.Value != 0) {
- IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
- if (csex0 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  }
@@ -505,9 +505,9 @@ public event OnPrimitiveHasResult PrimitiveHasResult {
  lock (this) {
  __PrimitiveHasResult += value;
  if (handler_count == 0) { 
- IntPtr csex0 = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
- if (csex0 != IntPtr.Zero) { 
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+ if (error != IntPtr.Zero) { 
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  handler_count++;
@@ -526,9 +526,9 @@ public event OnPrimitiveHasResult PrimitiveHasResult {
  }
  }
 } if(handle != null && handle.Value != 0) {
- IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
- if (csex0 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  }
@@ -547,9 +547,9 @@ public event OnPrimitiveJobInfo PrimitiveJobInfo {
  lock (this) {
  __PrimitiveJobInfo += value;
  if (handler_count == 0) { 
- IntPtr csex0 = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
- if (csex0 != IntPtr.Zero) { 
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+ if (error != IntPtr.Zero) { 
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  handler_count++;
@@ -568,9 +568,9 @@ public event OnPrimitiveJobInfo PrimitiveJobInfo {
  }
  }
 } if(handle != null && handle.Value != 0) {
- IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
- if (csex0 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  }
@@ -589,9 +589,9 @@ public event OnPrimitiveProgressInfo PrimitiveProgressInfo {
  lock (this) {
  __PrimitiveProgressInfo += value;
  if (handler_count == 0) { 
- IntPtr csex0 = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
- if (csex0 != IntPtr.Zero) { 
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+ if (error != IntPtr.Zero) { 
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  handler_count++;
@@ -610,9 +610,9 @@ public event OnPrimitiveProgressInfo PrimitiveProgressInfo {
  }
  }
 } if(handle != null && handle.Value != 0) {
- IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
- if (csex0 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  }
@@ -631,9 +631,9 @@ public event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped {
  lock (this) {
  __PrimitiveRepetitionStopped += value;
  if (handler_count == 0) { 
- IntPtr csex0 = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
- if (csex0 != IntPtr.Zero) { 
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+ if (error != IntPtr.Zero) { 
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  handler_count++;
@@ -652,9 +652,9 @@ public event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped {
  }
  }
 } if(handle != null && handle.Value != 0) {
- IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
- if (csex0 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  }
@@ -673,9 +673,9 @@ public event OnPrimitiveTerminated PrimitiveTerminated {
  lock (this) {
  __PrimitiveTerminated += value;
  if (handler_count == 0) { 
- IntPtr csex0 = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
- if (csex0 != IntPtr.Zero) { 
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+ if (error != IntPtr.Zero) { 
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  handler_count++;
@@ -694,9 +694,9 @@ public event OnPrimitiveTerminated PrimitiveTerminated {
  }
  }
 } if(handle != null && handle.Value != 0) {
- IntPtr csex0 = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
- if (csex0 != IntPtr.Zero) {
- throw DTS_ObjectMapper.createException(csex0);
+ IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)handle);
+ if (error != IntPtr.Zero) {
+ throw DTS_ObjectMapper.createException(error);
  }
  }
  }
