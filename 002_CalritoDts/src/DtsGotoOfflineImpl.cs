@@ -328,7 +328,7 @@ namespace Calrito.Dts
             {
                 // This is set only when this remove brings the shared count to zero. Null means
                 // the listener stays.
-                Nullable<UInt32> anchorHandle = null;
+                Nullable<UInt32> releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveBufferOverflow before = this.__PrimitiveBufferOverflow;
@@ -341,7 +341,7 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // save the handle lock the actions
-                            anchorHandle = listener_handle;
+                            releaseHandle = listener_handle;
                             // The field is zeroed inside the lock. A concurrent add then sees a
                             // count of 0 and registers a fresh listener, and Dispose does not
                             // release this one again.
@@ -353,9 +353,9 @@ namespace Calrito.Dts
                 // The release runs after the lock is left, so it does not hold up event delivery,
                 // which takes the same lock. A count going 1→0 releases the listener; 2→1 keeps
                 // it.
-                if (anchorHandle != null && anchorHandle.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
+                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)releaseHandle);
                     // A failed release is thrown to the caller. listener_handle is already 0 at
                     // this point, so Dispose does not retry it.
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
@@ -412,7 +412,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                Nullable<UInt32> anchorHandle = null;
+                Nullable<UInt32> releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveCanceledDuringExecution before = this.__PrimitiveCanceledDuringExecution;
@@ -425,16 +425,16 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // save the handle lock the actions
-                            anchorHandle = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
 
-                if (anchorHandle != null && anchorHandle.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
                     // The release happens outside the lock, as for the other events.
-                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
+                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)releaseHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
                 }
             }
@@ -489,7 +489,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                Nullable<UInt32> anchorHandle = null;
+                Nullable<UInt32> releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveCanceledFromQueue before = this.__PrimitiveCanceledFromQueue;
@@ -501,15 +501,15 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // save the handle lock the actions
-                            anchorHandle = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
 
-                if (anchorHandle != null && anchorHandle.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
+                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)releaseHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
                 }
             }
@@ -563,7 +563,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                Nullable<UInt32> anchorHandle = null;
+                Nullable<UInt32> releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveError before = this.__PrimitiveError;
@@ -575,17 +575,17 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // save the handle lock the actions
-                            anchorHandle = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
 
-                if (anchorHandle != null && anchorHandle.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
                     // Releasing outside the lock keeps the native call from blocking concurrent
                     // event delivery.
-                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
+                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)releaseHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
                 }
             }
@@ -640,7 +640,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                Nullable<UInt32> anchorHandle = null;
+                Nullable<UInt32> releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveHasIntermediateResult before = this.__PrimitiveHasIntermediateResult;
@@ -652,15 +652,15 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // save the handle lock the actions
-                            anchorHandle = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
 
-                if (anchorHandle != null && anchorHandle.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
+                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)releaseHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
                 }
             }
@@ -715,7 +715,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                Nullable<UInt32> anchorHandle = null;
+                Nullable<UInt32> releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveHasResult before = this.__PrimitiveHasResult;
@@ -728,15 +728,15 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // save the handle lock the actions
-                            anchorHandle = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
 
-                if (anchorHandle != null && anchorHandle.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
+                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)releaseHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
                 }
             }
@@ -790,7 +790,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                Nullable<UInt32> anchorHandle = null;
+                Nullable<UInt32> releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveJobInfo before = this.__PrimitiveJobInfo;
@@ -803,15 +803,15 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // save the handle lock the actions
-                            anchorHandle = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
 
-                if (anchorHandle != null && anchorHandle.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
+                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)releaseHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
                 }
             }
@@ -866,7 +866,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                Nullable<UInt32> anchorHandle = null;
+                Nullable<UInt32> releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveProgressInfo before = this.__PrimitiveProgressInfo;
@@ -879,15 +879,15 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // save the handle lock the actions
-                            anchorHandle = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
 
-                if (anchorHandle != null && anchorHandle.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
+                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)releaseHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
                 }
             }
@@ -940,7 +940,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                Nullable<UInt32> anchorHandle = null;
+                Nullable<UInt32> releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveRepetitionStopped before = this.__PrimitiveRepetitionStopped;
@@ -953,15 +953,15 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // save the handle lock the actions
-                            anchorHandle = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
 
-                if (anchorHandle != null && anchorHandle.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
+                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)releaseHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
                 }
             }
@@ -1014,7 +1014,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                Nullable<UInt32> anchorHandle = null;
+                Nullable<UInt32> releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveTerminated before = this.__PrimitiveTerminated;
@@ -1027,17 +1027,17 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // save the handle lock the actions
-                            anchorHandle = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
 
-                if (anchorHandle != null && anchorHandle.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
                     // A release failure is thrown to the caller, after the id has already been
                     // cleared.
-                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)anchorHandle);
+                    var RV_return = CSWrap.CSNIDTS_releaseEventListener(Handle, (UInt32)releaseHandle);
                     if (RV_return != IntPtr.Zero) throw DTS_ObjectMapper.createException(RV_return);
                 }
             }

@@ -674,7 +674,7 @@ namespace Calrito.Dts
             {
                 // Stays null unless this remove brought the count to zero, in which case it holds
                 // the listener id to release.
-                uint? hId = null;
+                uint? releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveBufferOverflow before = __PrimitiveBufferOverflow;
@@ -688,7 +688,7 @@ namespace Calrito.Dts
                             // The id is copied and the field cleared inside the lock, so a later
                             // remove or Dispose finds 0 and doesn't release the same listener
                             // again. The native release itself runs after the lock is left.
-                            hId = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
@@ -696,9 +696,9 @@ namespace Calrito.Dts
                 // Only the remove that brought the count to zero releases the listener. If that
                 // release fails, the exception is thrown after the handler is already gone and the
                 // id already cleared.
-                if (hId != null && hId.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
+                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, releaseHandle.Value);
                     if (hRes != IntPtr.Zero)
                     {
                         throw DTS_ObjectMapper.createException(hRes);
@@ -749,7 +749,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                uint? hId = null;
+                uint? releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveCanceledDuringExecution before = __PrimitiveCanceledDuringExecution;
@@ -761,14 +761,14 @@ namespace Calrito.Dts
                         {
                             // Same hand-off as in PrimitiveBufferOverflow's remove: id copied and
                             // cleared under the lock, released outside it.
-                            hId = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (hId != null && hId.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
+                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, releaseHandle.Value);
                     if (hRes != IntPtr.Zero)
                     {
                         throw DTS_ObjectMapper.createException(hRes);
@@ -816,7 +816,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                uint? hId = null;
+                uint? releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveCanceledFromQueue before = __PrimitiveCanceledFromQueue;
@@ -827,14 +827,14 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // Id copied and cleared under the lock, released after it.
-                            hId = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (hId != null && hId.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
+                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, releaseHandle.Value);
                     if (hRes != IntPtr.Zero)
                     {
                         throw DTS_ObjectMapper.createException(hRes);
@@ -882,7 +882,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                uint? hId = null;
+                uint? releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveError before = __PrimitiveError;
@@ -893,14 +893,14 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // Id copied and cleared under the lock, released after it.
-                            hId = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (hId != null && hId.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
+                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, releaseHandle.Value);
                     if (hRes != IntPtr.Zero)
                     {
                         throw DTS_ObjectMapper.createException(hRes);
@@ -948,7 +948,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                uint? hId = null;
+                uint? releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveHasIntermediateResult before = __PrimitiveHasIntermediateResult;
@@ -959,14 +959,14 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // Id copied and cleared under the lock, released after it.
-                            hId = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (hId != null && hId.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
+                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, releaseHandle.Value);
                     if (hRes != IntPtr.Zero)
                     {
                         throw DTS_ObjectMapper.createException(hRes);
@@ -1014,7 +1014,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                uint? hId = null;
+                uint? releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveHasResult before = __PrimitiveHasResult;
@@ -1025,14 +1025,14 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // Id copied and cleared under the lock, released after it.
-                            hId = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (hId != null && hId.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
+                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, releaseHandle.Value);
                     if (hRes != IntPtr.Zero)
                     {
                         throw DTS_ObjectMapper.createException(hRes);
@@ -1080,7 +1080,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                uint? hId = null;
+                uint? releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveJobInfo before = __PrimitiveJobInfo;
@@ -1091,14 +1091,14 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // Id copied and cleared under the lock, released after it.
-                            hId = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (hId != null && hId.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
+                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, releaseHandle.Value);
                     if (hRes != IntPtr.Zero)
                     {
                         throw DTS_ObjectMapper.createException(hRes);
@@ -1146,7 +1146,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                uint? hId = null;
+                uint? releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveProgressInfo before = __PrimitiveProgressInfo;
@@ -1157,14 +1157,14 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // Id copied and cleared under the lock, released after it.
-                            hId = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (hId != null && hId.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
+                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, releaseHandle.Value);
                     if (hRes != IntPtr.Zero)
                     {
                         throw DTS_ObjectMapper.createException(hRes);
@@ -1212,7 +1212,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                uint? hId = null;
+                uint? releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveRepetitionStopped before = __PrimitiveRepetitionStopped;
@@ -1223,14 +1223,14 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // Id copied and cleared under the lock, released after it.
-                            hId = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (hId != null && hId.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
+                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, releaseHandle.Value);
                     if (hRes != IntPtr.Zero)
                     {
                         throw DTS_ObjectMapper.createException(hRes);
@@ -1278,7 +1278,7 @@ namespace Calrito.Dts
             }
             remove
             {
-                uint? hId = null;
+                uint? releaseHandle = null;
                 lock (this)
                 {
                     OnPrimitiveTerminated before = __PrimitiveTerminated;
@@ -1289,14 +1289,14 @@ namespace Calrito.Dts
                         if (handler_count == 0)
                         {
                             // Id copied and cleared under the lock, released after it.
-                            hId = listener_handle;
+                            releaseHandle = listener_handle;
                             listener_handle = 0;
                         }
                     }
                 }
-                if (hId != null && hId.Value != 0)
+                if (releaseHandle != null && releaseHandle.Value != 0)
                 {
-                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, hId.Value);
+                    IntPtr hRes = CSWrap.CSNIDTS_releaseEventListener(this.Handle, releaseHandle.Value);
                     if (hRes != IntPtr.Zero)
                     {
                         throw DTS_ObjectMapper.createException(hRes);
