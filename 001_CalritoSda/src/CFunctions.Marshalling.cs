@@ -152,7 +152,7 @@ namespace Calrito.Sda
 
                 // Marshal.Copy has no uint[] overload, but the CLR lets a uint[] be viewed as an
                 // int[] through object, so the bits are copied as they are.
-                Marshal.Copy((int[])(object)input, 0, (IntPtr)ptr + 4, input.Length);
+                Marshal.Copy((int[])(object)input, 0, ptr + 4, input.Length);
 
                 // The native side takes this pointer as a UIntPtr; going through long and ulong
                 // keeps the address bits unchanged on both 32- and 64-bit processes.
@@ -220,7 +220,7 @@ namespace Calrito.Sda
 
         public static UInt32[] ReadUIntArray(UIntPtr input)
         {
-            if (input != (UIntPtr)0)
+            if (input != 0)
             {
                 int size = Marshal.ReadInt32((IntPtr)(long)(ulong)input);
 

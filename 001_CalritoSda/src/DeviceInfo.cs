@@ -168,7 +168,7 @@ namespace Calrito.Sda
                 return -1;
             }
             // HardwareType is boxed and ordered by its underlying value.
-            tmp = HardwareId.CompareTo((object) o.HardwareId);
+            tmp = HardwareId.CompareTo(o.HardwareId);
             if (tmp != -1)
             {
                 if (tmp == 1)

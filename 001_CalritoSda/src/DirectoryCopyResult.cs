@@ -29,7 +29,7 @@ namespace Calrito.Sda
 
             // ExecutionState is boxed and ordered by its underlying value. Results therefore group
             // by state first.
-            tmp = ExecutionState.CompareTo((object) o.ExecutionState);
+            tmp = ExecutionState.CompareTo(o.ExecutionState);
             if (tmp != -1)
             {
                 if (tmp == 1)

@@ -33,7 +33,7 @@ namespace Calrito.Sda
 
             // ExecutionState is the first key, boxed and ordered by its underlying value, so
             // results group by state before name.
-            tmp = ExecutionState.CompareTo((object) o.ExecutionState);
+            tmp = ExecutionState.CompareTo(o.ExecutionState);
             if (tmp != -1)
             {
                 if (tmp == 1)

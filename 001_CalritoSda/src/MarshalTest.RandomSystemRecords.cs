@@ -766,37 +766,37 @@ namespace Calrito.Sda
             // Lengths and positions are separate draws. MinLength may exceed MaxLength, and the
             // bit fields need not fall inside ByteLength. Only the marshaling is checked here, not
             // whether the values agree with each other.
-            s.MinLength = (int)(RandomGenerator.Next(0, 50000));
+            s.MinLength = RandomGenerator.Next(0, 50000);
                       
                         
                         
                         
-            s.MaxLength = (int)(RandomGenerator.Next(0, 50000));
+            s.MaxLength = RandomGenerator.Next(0, 50000);
                       
                         
                         
                         
-            s.ByteLength = (int)(RandomGenerator.Next(0, 50000));
+            s.ByteLength = RandomGenerator.Next(0, 50000);
                       
                         
                         
                         
-            s.BytePosition = (int)(RandomGenerator.Next(0, 50000));
+            s.BytePosition = RandomGenerator.Next(0, 50000);
                       
                         
                         
                         
-            s.BitPosition = (int)(RandomGenerator.Next(0, 50000));
+            s.BitPosition = RandomGenerator.Next(0, 50000);
                       
                         
                         
                         
-            s.BitLength = (int)(RandomGenerator.Next(0, 50000));
+            s.BitLength = RandomGenerator.Next(0, 50000);
                       
                         
                         
                         
-            s.McdType = (int)(RandomGenerator.Next(0, 50000));
+            s.McdType = RandomGenerator.Next(0, 50000);
                       
                         
                         

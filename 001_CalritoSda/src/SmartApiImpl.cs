@@ -71,7 +71,7 @@ namespace Calrito.Sda {
             }
             // The object from getObject(true) is cast, not converted with as. A different runtime
             // type would raise InvalidCastException rather than yield null.
-            return (ProjectConfig)(_config.getObject(true));
+            return _config.getObject(true);
         }
 
         public void SetProjectConfiguration(string name, ProjectConfig config) {
@@ -206,7 +206,7 @@ namespace Calrito.Sda {
             }
             // This id is the callId that CppCallback receives. It is also the value
             // CancelAsyncCalls and TriggerAsyncCancels accept in their callHandles arrays.
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (VariantIdentResult)(_result.getObject(true));
+            return _result.getObject(true);
         }
 
         /// <summary>
@@ -300,7 +300,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -481,7 +481,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -618,7 +618,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (EventReport)(_report.getObject(true));
+            return _report.getObject(true);
         }
 
         /// <summary>
@@ -688,7 +688,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         public void Disconnect() {
@@ -734,7 +734,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -806,7 +806,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         public global::Calrito.Sda.ParameterInfo[] GetActuatorServiceInfos(string target, string variant) {
@@ -933,7 +933,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ProjectDetails)(_details.getObject(true));
+            return _details.getObject(true);
         }
 
         public void ClearLinkCache() {
@@ -969,7 +969,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (Module)(_module.getObject(true));
+            return _module.getObject(true);
         }
 
         public void RemoveResource(string moduleName, string resourceName) {
@@ -985,7 +985,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ParameterResult)(_result.getObject(true));
+            return _result.getObject(true);
         }
 
         public void ResetSystemProperty(string name) {
@@ -1055,7 +1055,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -1084,7 +1084,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         public void ConnectDynInterface(string name, bool doIPDetection, global::Calrito.Sda.DoIPParameter doIPParameter) {
@@ -1132,7 +1132,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (DirectoryInfo)(_directory.getObject(true));
+            return _directory.getObject(true);
         }
 
         public global::Calrito.Sda.DirectoryInfo GetSelectedProjectDirectory(bool recursive) {
@@ -1141,7 +1141,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (DirectoryInfo)(_directory.getObject(true));
+            return _directory.getObject(true);
         }
 
         /// <summary>
@@ -1155,7 +1155,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (uint)(_writtenBytes);
+            return _writtenBytes;
         }
 
         /// <summary>
@@ -1171,7 +1171,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (SdaError)(_return.getObject(true));
+            return _return.getObject(true);
         }
 
         public global::Calrito.Sda.DirectoryInfo[] FindDirectories(global::Calrito.Sda.DirectoryInfo baseDirectory, string pattern, bool recursive) {
@@ -1200,7 +1200,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (DirectoryInfo)(_newDirectory.getObject(true));
+            return _newDirectory.getObject(true);
         }
 
         public global::Calrito.Sda.FileInfo CreateFile(global::Calrito.Sda.DirectoryInfo baseDirectory, string name) {
@@ -1210,7 +1210,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (FileInfo)(_newFile.getObject(true));
+            return _newFile.getObject(true);
         }
 
         public global::Calrito.Sda.DirectoryInfo CreateDirectory(global::Calrito.Sda.DirectoryInfo baseDirectory, string name) {
@@ -1220,7 +1220,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (DirectoryInfo)(_newDirectory.getObject(true));
+            return _newDirectory.getObject(true);
         }
 
         /// <summary>
@@ -1233,7 +1233,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (SdaError)(_return.getObject(true));
+            return _return.getObject(true);
         }
 
         public global::Calrito.Sda.DirectoryInfo GetTraceDirectory(bool recursive) {
@@ -1242,7 +1242,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (DirectoryInfo)(_directory.getObject(true));
+            return _directory.getObject(true);
         }
 
         /// <summary>
@@ -1268,7 +1268,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (EcuOrder)(_ecuOrder.getObject(true));
+            return _ecuOrder.getObject(true);
         }
 
         /// <summary>
@@ -1283,7 +1283,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (EcuOrder)(_returnEcuOrder.getObject(true));
+            return _returnEcuOrder.getObject(true);
         }
 
         /// <summary>
@@ -1298,7 +1298,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (EcuOrder)(_returnEcuOrder.getObject(true));
+            return _returnEcuOrder.getObject(true);
         }
 
         /// <summary>
@@ -1385,7 +1385,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         public void ConnectDynInterfaceEx(string name, bool doIPDetection) {
@@ -1515,7 +1515,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callHandle);
+            return _callHandle;
         }
 
         /// <summary>
@@ -1545,7 +1545,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callHandle);
+            return _callHandle;
         }
 
         /// <summary>
@@ -1559,7 +1559,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_checksum);
+            return _checksum;
         }
 
         public void RunSequence(string name) {
@@ -1581,7 +1581,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (UnlockResult)(_handle.getObject(true));
+            return _handle.getObject(true);
         }
 
         /// <summary>
@@ -1616,7 +1616,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (SystemInfo)(_info.getObject(true));
+            return _info.getObject(true);
         }
 
         /// <summary>
@@ -1691,7 +1691,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (DirectoryInfo)(_directory.getObject(true));
+            return _directory.getObject(true);
         }
 
         public void SendLicense(byte[] licenseBytes) {
@@ -1790,7 +1790,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         public global::Calrito.Sda.LoadDatabaseResult[] LoadDatabaseFile(string[] names) {
@@ -1893,7 +1893,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callHandle);
+            return _callHandle;
         }
 
         /// <summary>
@@ -1925,7 +1925,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         public global::Calrito.Sda.TargetStatus[] GetTargetStatus(string[] targets) {
@@ -2022,7 +2022,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (VehicleData)(_vehicleData.getObject(true));
+            return _vehicleData.getObject(true);
         }
 
         public global::Calrito.Sda.ProjectDetails[] GetProjectsDetails(string[] names) {
@@ -2099,7 +2099,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (DirectoryInfo)(_directory.getObject(true));
+            return _directory.getObject(true);
         }
 
         public global::Calrito.Sda.FileInfo GetFileInfo(string path) {
@@ -2108,7 +2108,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (FileInfo)(_file.getObject(true));
+            return _file.getObject(true);
         }
 
         /// <summary>
@@ -2129,7 +2129,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (WLanSignalData)(_wlanData.getObject(true));
+            return _wlanData.getObject(true);
         }
 
         /// <summary>
@@ -2179,7 +2179,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callHandle);
+            return _callHandle;
         }
 
         /// <summary>
@@ -2259,7 +2259,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (EcuOrder)(_order.getObject(true));
+            return _order.getObject(true);
         }
 
         /// <summary>
@@ -2288,7 +2288,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         public void WriteEcuOrder(global::Calrito.Sda.EcuOrder ecuOrder, string path) {
@@ -2335,7 +2335,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -2376,7 +2376,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callHandle);
+            return _callHandle;
         }
 
         public void AddPublicDirectory(string name, string path) {
@@ -2408,7 +2408,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ParameterInfo)(_information.getObject(true));
+            return _information.getObject(true);
         }
 
         /// <summary>
@@ -2437,7 +2437,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         /// <summary>
@@ -2465,7 +2465,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (ulong)(_callId);
+            return _callId;
         }
 
         public void StartSOVDServer() {
@@ -2501,7 +2501,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (VehicleUpdateConfig)(_vehicleUpdateConfig.getObject(true));
+            return _vehicleUpdateConfig.getObject(true);
         }
 
         public void EnablePrivateMode(bool enable) {
@@ -2521,7 +2521,7 @@ namespace Calrito.Sda {
             if (error != IntPtr.Zero) {
                 throw CFunctions.createException(error);
             }
-            return (Target)(_result.getObject(true));
+            return _result.getObject(true);
         }
 
         public void RemoveTargets(string[] targets) {
@@ -2598,7 +2598,7 @@ namespace Calrito.Sda {
                 if (error != IntPtr.Zero) {
                     throw CFunctions.createException(error);
                 }
-                return ((SmartApiConfig)_config.getObject(true));
+                return _config.getObject(true);
             }
             // The whole object is converted into SmartApiConfig_Struct and sent. Whatever the
             // native side writes into _config is not read back.
@@ -2618,7 +2618,7 @@ namespace Calrito.Sda {
                 if (error != IntPtr.Zero) {
                     throw CFunctions.createException(error);
                 }
-                return ((ServerSettings)_settings.getObject(true));
+                return _settings.getObject(true);
             }
         }
         /// Vehicle information that has been selected from the VehicleInformationBrokers by Smart-Diagnostic
@@ -2661,7 +2661,7 @@ namespace Calrito.Sda {
                 if (error != IntPtr.Zero) {
                     throw CFunctions.createException(error);
                 }
-                return ((SdaStatus)_status.getObject(true));
+                return _status.getObject(true);
             }
         }
         /// counter and information about the transmitted bytes
@@ -2672,7 +2672,7 @@ namespace Calrito.Sda {
                 if (error != IntPtr.Zero) {
                     throw CFunctions.createException(error);
                 }
-                return ((TransmissionValues)_transmission.getObject(true));
+                return _transmission.getObject(true);
             }
         }
         /// returns the connection handle
@@ -2696,7 +2696,7 @@ namespace Calrito.Sda {
                 if (error != IntPtr.Zero) {
                     throw CFunctions.createException(error);
                 }
-                return ((DtsConfig)_config.getObject(true));
+                return _config.getObject(true);
             }
             // The whole DtsConfig is converted and sent, so a partial object replaces every field
             // it carries.
@@ -2716,7 +2716,7 @@ namespace Calrito.Sda {
                 if (error != IntPtr.Zero) {
                     throw CFunctions.createException(error);
                 }
-                return ((InterfaceConfiguration)_config.getObject(true));
+                return _config.getObject(true);
             }
             // The whole configuration is converted and sent. Fields left unchanged are sent as
             // read.
@@ -2768,7 +2768,7 @@ namespace Calrito.Sda {
                 if (error != IntPtr.Zero) {
                     throw CFunctions.createException(error);
                 }
-                return ((SystemStatus)_status.getObject(true));
+                return _status.getObject(true);
             }
         }
         /// list of session target filters
@@ -2843,7 +2843,7 @@ namespace Calrito.Sda {
                 if (error != IntPtr.Zero) {
                     throw CFunctions.createException(error);
                 }
-                return ((SmartApiServerConfig)_config.getObject(true));
+                return _config.getObject(true);
             }
         }
         /// duration of the last UnlockVehicle asynchronous call in milliseconds
@@ -2876,7 +2876,7 @@ namespace Calrito.Sda {
                 if (error != IntPtr.Zero) {
                     throw CFunctions.createException(error);
                 }
-                return ((DoIPParameter)_doIPParameter.getObject(true));
+                return _doIPParameter.getObject(true);
             }
         }
         /// <summary>

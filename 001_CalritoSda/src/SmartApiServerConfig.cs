@@ -349,7 +349,7 @@ namespace Calrito.Sda
             }
             // The enum is boxed so Enum.CompareTo(object) applies. Rights are ordered by their
             // underlying number, not by which flags are set.
-            tmp = Rights.CompareTo((object) o.Rights);
+            tmp = Rights.CompareTo(o.Rights);
             if (tmp != -1)
             {
                 if (tmp == 1)

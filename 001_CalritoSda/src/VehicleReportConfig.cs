@@ -73,7 +73,7 @@ namespace Calrito.Sda
                 return -1;
             }
             // The enum is boxed for Enum.CompareTo(object) and ordered by its underlying value.
-            tmp = ReportType.CompareTo((object) o.ReportType);
+            tmp = ReportType.CompareTo(o.ReportType);
             if (tmp != -1)
             {
                 if (tmp == 1)

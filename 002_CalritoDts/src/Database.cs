@@ -16,7 +16,7 @@ namespace Calrito.Dts
         {
             Handle = handle;
             // Handle is set first because the mapper entry is keyed by its value.
-            DTS_ObjectMapper.registerObject(Handle, (MappedObject)this);
+            DTS_ObjectMapper.registerObject(Handle, this);
         }
 
         public void Dispose()
@@ -168,7 +168,7 @@ namespace Calrito.Dts
                     throw DTS_ObjectMapper.createException(ret);
                 }
 
-                return (uint)objectID;
+                return objectID;
             }
         }
 
@@ -266,7 +266,7 @@ namespace Calrito.Dts
         public DtsDbLogicalLinksImpl(IntPtr handle)
         {
             Handle = handle;
-            DTS_ObjectMapper.registerObject(Handle, (MappedObject)this);
+            DTS_ObjectMapper.registerObject(Handle, this);
         }
 
         public void Dispose()
@@ -404,7 +404,7 @@ namespace Calrito.Dts
                     throw DTS_ObjectMapper.createException(ret);
                 }
 
-                return (uint)objectID;
+                return objectID;
             }
         }
 
@@ -495,7 +495,7 @@ namespace Calrito.Dts
         public DtsDbMatchingParametersImpl(IntPtr handle)
         {
             Handle = handle;
-            DTS_ObjectMapper.registerObject(Handle, (MappedObject)this);
+            DTS_ObjectMapper.registerObject(Handle, this);
         }
 
         public void Dispose()
@@ -603,7 +603,7 @@ namespace Calrito.Dts
                     throw DTS_ObjectMapper.createException(ret);
                 }
 
-                return (uint)objectID;
+                return objectID;
             }
         }
 
@@ -694,7 +694,7 @@ namespace Calrito.Dts
         public DtsDbMatchingPatternImpl(IntPtr handle)
         {
             Handle = handle;
-            DTS_ObjectMapper.registerObject(Handle, (MappedObject)this);
+            DTS_ObjectMapper.registerObject(Handle, this);
         }
 
         public void Dispose()
@@ -776,7 +776,7 @@ namespace Calrito.Dts
                     throw DTS_ObjectMapper.createException(ret);
                 }
 
-                return (uint)objectID;
+                return objectID;
             }
         }
     }

@@ -76,7 +76,7 @@ namespace Calrito.Dts
 
 				// The native handle and type code decide which wrapper the mapper returns. If it
 				// is not a DtsDbConfigurationItem, 'as' yields null instead of throwing.
-				return DTS_ObjectMapper.createObject((IntPtr)c_val.m_handle, c_val.m_type) as DtsDbConfigurationItem;
+				return DTS_ObjectMapper.createObject(c_val.m_handle, c_val.m_type) as DtsDbConfigurationItem;
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(c_err);
 				}
 
-				return DTS_ObjectMapper.createObject((IntPtr)c_val.m_handle, c_val.m_type) as DtsValue;
+				return DTS_ObjectMapper.createObject(c_val.m_handle, c_val.m_type) as DtsValue;
 			}
 		}
 
@@ -136,7 +136,7 @@ namespace Calrito.Dts
 				}
 
 				// As above, a result of another wrapper type comes back as null.
-				return DTS_ObjectMapper.createObject((IntPtr)c_val.m_handle, c_val.m_type) as DtsError;
+				return DTS_ObjectMapper.createObject(c_val.m_handle, c_val.m_type) as DtsError;
 			}
 		}
 

@@ -72,7 +72,7 @@ namespace Calrito.Dts
 
 				// 'as' returns null rather than throwing when the mapped object is not a
 				// DtsDbDiagComPrimitive.
-				return DTS_ObjectMapper.createObject((IntPtr)c_val.m_handle, c_val.m_type) as DtsDbDiagComPrimitive;
+				return DTS_ObjectMapper.createObject(c_val.m_handle, c_val.m_type) as DtsDbDiagComPrimitive;
 			}
 		}
 

@@ -70,7 +70,7 @@ namespace Calrito.Dts
 
 			// 'as' yields null instead of throwing if the mapped object is not a
 			// DtsDbAdditionalAudience.
-			return DTS_ObjectMapper.createObject((IntPtr)c_val.m_handle, c_val.m_type) as DtsDbAdditionalAudience;
+			return DTS_ObjectMapper.createObject(c_val.m_handle, c_val.m_type) as DtsDbAdditionalAudience;
 		}
 
 		/// <inheritdoc />
@@ -87,7 +87,7 @@ namespace Calrito.Dts
 				throw DTS_ObjectMapper.createException(c_err);
 			}
 
-			return DTS_ObjectMapper.createObject((IntPtr)c_val.m_handle, c_val.m_type) as DtsDbAdditionalAudience;
+			return DTS_ObjectMapper.createObject(c_val.m_handle, c_val.m_type) as DtsDbAdditionalAudience;
 		}
 
 		/// <inheritdoc />
@@ -143,7 +143,7 @@ namespace Calrito.Dts
 
 			// The untyped variant gives back the mapped object as DtsObject, or null if it is not
 			// one.
-			return DTS_ObjectMapper.createObject((IntPtr)c_val.m_handle, c_val.m_type) as DtsObject;
+			return DTS_ObjectMapper.createObject(c_val.m_handle, c_val.m_type) as DtsObject;
 		}
 
 

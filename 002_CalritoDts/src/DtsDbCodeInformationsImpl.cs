@@ -68,7 +68,7 @@ namespace Calrito.Dts
 			}
 
 			// A mapped object of another type comes back as null, not as a cast exception.
-			return DTS_ObjectMapper.createObject((IntPtr)c_val.m_handle, c_val.m_type) as DtsDbCodeInformation;
+			return DTS_ObjectMapper.createObject(c_val.m_handle, c_val.m_type) as DtsDbCodeInformation;
 		}
 
 		/// <inheritdoc />
@@ -85,7 +85,7 @@ namespace Calrito.Dts
 				throw DTS_ObjectMapper.createException(c_err);
 			}
 
-			return DTS_ObjectMapper.createObject((IntPtr)c_val.m_handle, c_val.m_type) as DtsDbCodeInformation;
+			return DTS_ObjectMapper.createObject(c_val.m_handle, c_val.m_type) as DtsDbCodeInformation;
 		}
 
 		/// <inheritdoc />
@@ -122,7 +122,7 @@ namespace Calrito.Dts
 				throw DTS_ObjectMapper.createException(c_err);
 			}
 
-			return DTS_ObjectMapper.createObject((IntPtr)c_val.m_handle, c_val.m_type) as DtsObject;
+			return DTS_ObjectMapper.createObject(c_val.m_handle, c_val.m_type) as DtsObject;
 		}
 
 

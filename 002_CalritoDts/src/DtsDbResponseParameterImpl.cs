@@ -14,7 +14,7 @@ namespace Calrito
             /// <summary>
             /// Starts at zero, which Dispose reads as "nothing registered".
             /// </summary>
-            protected nint m_dtsHandle = (System.IntPtr)0;
+            protected nint m_dtsHandle = 0;
 
             public DtsDbResponseParameterImpl(nint handle)
             {

@@ -271,7 +271,7 @@ namespace Calrito.Dts
             ObjectInfo_Struct objectInfo = new ObjectInfo_Struct();
             // The response type is forwarded as is, with no range check in this wrapper. The cast
             // to MCDResponseType leaves the value unchanged.
-            System.IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponsesByType(Handle, ((MCDResponseType)(type)), out objectInfo);
+            System.IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponsesByType(Handle, type, out objectInfo);
             if ((error != System.IntPtr.Zero))
             {
                 throw DTS_ObjectMapper.createException(error);

@@ -270,7 +270,7 @@ namespace Calrito.Dts
             ObjectInfo_Struct objectInfo = new ObjectInfo_Struct();
             // The type value goes to the native call without a range check. The cast to
             // MCDResponseType does not alter it.
-            System.IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponsesByType(Handle, ((MCDResponseType)(type)), out objectInfo);
+            System.IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponsesByType(Handle, type, out objectInfo);
             if ((error != System.IntPtr.Zero))
             {
                 throw DTS_ObjectMapper.createException(error);

@@ -106,7 +106,7 @@ namespace Calrito.Dts
 
                 // The 'as' cast yields null instead of throwing if the mapped object is not a
                 // DtsGlobalProtocolParameters.
-                return DTS_ObjectMapper.createObject(local_0.m_handle, (MCDObjectType)local_0.m_type) as DtsGlobalProtocolParameters;
+                return DTS_ObjectMapper.createObject(local_0.m_handle, local_0.m_type) as DtsGlobalProtocolParameters;
             }
         }
 

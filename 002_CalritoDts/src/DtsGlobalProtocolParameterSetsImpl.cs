@@ -86,7 +86,7 @@ namespace Calrito.Dts
             }
 
             // The result is null if the mapped object is not a DtsGlobalProtocolParameterSet.
-            return DTS_ObjectMapper.createObject(local_0.m_handle, (MCDObjectType)local_0.m_type) as DtsGlobalProtocolParameterSet;
+            return DTS_ObjectMapper.createObject(local_0.m_handle, local_0.m_type) as DtsGlobalProtocolParameterSet;
         }
 
         /// <summary>Method GetItemByIndex.</summary>
@@ -103,7 +103,7 @@ namespace Calrito.Dts
                 throw DTS_ObjectMapper.createException(exceptionHandle);
             }
 
-            return DTS_ObjectMapper.createObject(local_0.m_handle, (MCDObjectType)local_0.m_type) as DtsGlobalProtocolParameterSet;
+            return DTS_ObjectMapper.createObject(local_0.m_handle, local_0.m_type) as DtsGlobalProtocolParameterSet;
         }
 
         /// <summary>Property Names.</summary>
@@ -156,7 +156,7 @@ namespace Calrito.Dts
 
             // The item is cast to DtsObject and returned as MCDObject, and a mismatch gives null
             // rather than an exception.
-            return DTS_ObjectMapper.createObject(local_0.m_handle, (MCDObjectType)local_0.m_type) as DtsObject;
+            return DTS_ObjectMapper.createObject(local_0.m_handle, local_0.m_type) as DtsObject;
         }
 
         /// <summary>Property ObjectType.</summary>

@@ -35,7 +35,7 @@ namespace Calrito.Dts
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
-            if (Handle != (IntPtr)0) {
+            if (Handle != 0) {
                 DTS_ObjectMapper.unregisterObject(Handle);
                 Handle = IntPtr.Zero;
             }
@@ -181,7 +181,7 @@ namespace Calrito.Dts
                 m_index++;
                 // Compared against a live Count, so an empty collection ends on the first
                 // MoveNext.
-                if (m_index >= (long)m_classList.Count) {
+                if (m_index >= m_classList.Count) {
                     return false;
                 }
                 return true;

@@ -34,7 +34,7 @@ namespace Calrito.Dts
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
-            if (Handle != (IntPtr)0) {
+            if (Handle != 0) {
                 DTS_ObjectMapper.unregisterObject(Handle);
                 Handle = IntPtr.Zero;
             }
@@ -179,7 +179,7 @@ namespace Calrito.Dts
                 m_index++;
                 // Checks against a freshly read Count each step, so an empty collection stops at
                 // once.
-                if (m_index >= (long)m_classList.Count) {
+                if (m_index >= m_classList.Count) {
                     return false;
                 }
                 return true;

@@ -222,7 +222,7 @@ namespace Calrito.Dts
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return (IEnumerator) new DtsLinkMappingsEnumerator(this);
+            return new DtsLinkMappingsEnumerator(this);
         }
 
         private class DtsLinkMappingsEnumerator : IEnumerator

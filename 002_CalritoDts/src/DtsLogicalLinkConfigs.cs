@@ -184,7 +184,7 @@ namespace Calrito.Dts
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return (IEnumerator) new DtsLogicalLinkConfigsEnumerator(this);
+            return new DtsLogicalLinkConfigsEnumerator(this);
         }
 
         private class DtsLogicalLinkConfigsEnumerator : IEnumerator

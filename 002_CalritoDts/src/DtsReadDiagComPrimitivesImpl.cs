@@ -149,7 +149,7 @@ DtsObject
             // every pass.
             MCDDiagComPrimitive[] classArr = new MCDDiagComPrimitive[Count];
             for (int i = 0; i < Count; i++) {
-                classArr[i] = (MCDDiagComPrimitive)GetItemByIndex((uint)i);
+                classArr[i] = GetItemByIndex((uint)i);
             }
             return classArr;
         }

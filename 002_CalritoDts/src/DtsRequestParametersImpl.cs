@@ -185,7 +185,7 @@ DtsObject
             // on every pass.
             MCDRequestParameter[] classArr = new MCDRequestParameter[Count];
             for (int i = 0; i < Count; i++) {
-                classArr[i] = (MCDRequestParameter)GetItemByIndex((uint)i);
+                classArr[i] = GetItemByIndex((uint)i);
             }
             return classArr;
         }

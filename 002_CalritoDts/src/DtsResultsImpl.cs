@@ -160,7 +160,7 @@ namespace Calrito.Dts
         }
 
         public IEnumerator GetEnumerator() {
-            return (IEnumerator) new DtsResultsEnumerator(this);
+            return new DtsResultsEnumerator(this);
         }
 
 

@@ -77,7 +77,7 @@ namespace Calrito.Dts
 				}
 				// `as` yields null when the mapped object is not a DtsDbConfigurationItem, so
 				// callers can receive null instead of a cast error.
-				return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsDbConfigurationItem;
+				return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbConfigurationItem;
 			}			
 		}
 
@@ -95,7 +95,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(exception);
 				}
 				// This is also null, not a cast error, when the mapped object is not a DtsValue.
-				return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsValue;
+				return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsValue;
 			}			
 		}
 
@@ -129,7 +129,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(exception);
 				}
-				return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsError;
+				return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsError;
 			}			
 		}
 

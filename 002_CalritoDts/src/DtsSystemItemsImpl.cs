@@ -59,7 +59,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(exception);
 			}
-			return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsSystemItem;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsSystemItem;
 		}
 
 		/// <summary>
@@ -76,7 +76,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(exception);
 			}
-			return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsSystemItem;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsSystemItem;
 		}
 
 		public string[] Names
@@ -129,7 +129,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(exception);
 			}
-			return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsObject;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
 		}
 
 		public MCDObjectType ObjectType

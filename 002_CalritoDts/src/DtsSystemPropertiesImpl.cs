@@ -67,7 +67,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(exception);
 			}
-			return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsSystemProperty;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsSystemProperty;
 		}
 
 		/// <summary>
@@ -83,7 +83,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(exception);
 			}
-			return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsSystemProperty;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsSystemProperty;
 		}
 
 		public uint Count
@@ -116,7 +116,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(exception);
 			}
-			return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsObject;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
 		}
 
 		public MCDObjectType ObjectType

@@ -63,7 +63,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(exception);
 				}
-				return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsValue;
+				return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsValue;
 			}
 			set
 			{			

@@ -84,7 +84,7 @@ namespace Calrito.Dts
 					throw DTS_ObjectMapper.createException(exception);
 				}
 				// `as` yields null when the mapped object is not a DtsInterval.
-				return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsInterval;
+				return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsInterval;
 			}			
 		}
 

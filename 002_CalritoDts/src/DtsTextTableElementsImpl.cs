@@ -65,7 +65,7 @@ namespace Calrito.Dts
 				throw DTS_ObjectMapper.createException(exception);
 			}
 			// `as` yields null when the mapped object is not a DtsTextTableElement.
-			return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsTextTableElement;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsTextTableElement;
 		}
 
 		public uint Count
@@ -99,7 +99,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(exception);
 			}
-			return DTS_ObjectMapper.createObject(result.m_handle, (TypeEnum)result.m_type) as DtsObject;
+			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
 		}
 
 		public MCDObjectType ObjectType
