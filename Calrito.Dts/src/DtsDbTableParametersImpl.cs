@@ -68,40 +68,40 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
 
-            ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableParameters_getItemByIndex(Handle, index, out value_0 );
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableParameters_getItemByIndex(Handle, index, out result );
 
             if( ex_p != IntPtr.Zero )
                 throw DTS_ObjectMapper.createException( ex_p );
 
-            return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsDbTableParameter;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbTableParameter;
         }
 
         public MCDDbTableParameter GetItemByKey( MCDValue key )
         {
             GC.KeepAlive(this);
 
-            ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
             // The key travels as its mapped native handle, which is taken through MappedObject.
-            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableParameters_getItemByKey(Handle, DTS_ObjectMapper.getHandle( key as MappedObject ), out value_0 );
+            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableParameters_getItemByKey(Handle, DTS_ObjectMapper.getHandle( key as MappedObject ), out result );
 
             if( ex_p != IntPtr.Zero )
                 throw DTS_ObjectMapper.createException( ex_p );
 
-            return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsDbTableParameter;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbTableParameter;
         }
 
         public MCDDbTableParameter GetItemByName( String name )
         {
             GC.KeepAlive(this);
 
-            ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableParameters_getItemByName(Handle, name, out value_0 );
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableParameters_getItemByName(Handle, name, out result );
 
             if( ex_p != IntPtr.Zero )
                 throw DTS_ObjectMapper.createException( ex_p );
 
-            return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsDbTableParameter;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbTableParameter;
         }
 
 
@@ -112,15 +112,15 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                StringArray_Struct value_0 = new StringArray_Struct();
+                StringArray_Struct result = new StringArray_Struct();
                 // Names and Count use the generic collection entry points on this same handle, not
                 // parameter-specific ones.
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out value_0 );
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0.ToStringArray();
+                return result.ToStringArray();
             }
         }
 
@@ -130,13 +130,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                UInt32 value_0 = 0;
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out value_0 );
+                UInt32 result = 0;
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 
@@ -147,13 +147,13 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
 
-            ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-            IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out value_0 );
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out result );
 
             if( ex_p != IntPtr.Zero )
                 throw DTS_ObjectMapper.createException( ex_p );
 
-            return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsObject;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
         }
 
 
@@ -164,13 +164,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                MCDObjectType value_0 = new MCDObjectType();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out value_0 );
+                MCDObjectType result = new MCDObjectType();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 
@@ -180,13 +180,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                UInt32 value_0 = 0;
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out value_0 );
+                UInt32 result = 0;
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 

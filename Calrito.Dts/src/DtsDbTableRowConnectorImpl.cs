@@ -70,13 +70,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableRowConnector_getDbTable(Handle, out value_0 );
+                ObjectInfo_Struct result = new ObjectInfo_Struct();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableRowConnector_getDbTable(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsDbTable;
+                return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbTable;
             }
         }
 
@@ -90,13 +90,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableRowConnector_getDbTableRow(Handle, out value_0 );
+                ObjectInfo_Struct result = new ObjectInfo_Struct();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableRowConnector_getDbTableRow(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsDbTableParameter;
+                return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbTableParameter;
             }
         }
 
@@ -112,14 +112,14 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                String_Struct value_0 = new String_Struct();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out value_0 );
+                String_Struct result = new String_Struct();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
                 // makeString builds a new managed String from the native struct on every read.
-                return value_0.makeString();
+                return result.makeString();
             }
         }
 
@@ -129,13 +129,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                String_Struct value_0 = new String_Struct();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out value_0 );
+                String_Struct result = new String_Struct();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0.makeString();
+                return result.makeString();
             }
         }
 
@@ -145,13 +145,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                String_Struct value_0 = new String_Struct();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out value_0 );
+                String_Struct result = new String_Struct();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0.makeString();
+                return result.makeString();
             }
         }
 
@@ -161,13 +161,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                String_Struct value_0 = new String_Struct();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out value_0 );
+                String_Struct result = new String_Struct();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0.makeString();
+                return result.makeString();
             }
         }
 
@@ -178,13 +178,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                String_Struct value_0 = new String_Struct();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out value_0 );
+                String_Struct result = new String_Struct();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0.makeString();
+                return result.makeString();
             }
         }
 
@@ -194,13 +194,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                String_Struct value_0 = new String_Struct();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out value_0 );
+                String_Struct result = new String_Struct();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0.makeString();
+                return result.makeString();
             }
         }
 
@@ -210,18 +210,18 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                String_Struct value_0 = new String_Struct();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out value_0 );
+                String_Struct result = new String_Struct();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0.makeString();
+                return result.makeString();
             }
         }
 
         /// <summary>
-        /// StringID comes back as a number, not a string. value_0 starts at 0 and is returned only
+        /// StringID comes back as a number, not a string. result starts at 0 and is returned only
         /// when the call reports no error.
         /// </summary>
         public UInt32 StringID
@@ -230,13 +230,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                UInt32 value_0 = 0;
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out value_0 );
+                UInt32 result = 0;
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 
@@ -251,13 +251,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                MCDObjectType value_0 = new MCDObjectType();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out value_0 );
+                MCDObjectType result = new MCDObjectType();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 
@@ -267,13 +267,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                UInt32 value_0 = 0;
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out value_0 );
+                UInt32 result = 0;
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 

@@ -67,26 +67,26 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
 
-            ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableRowConnectors_getItemByIndex(Handle, index, out value_0 );
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableRowConnectors_getItemByIndex(Handle, index, out result );
 
             if( ex_p != IntPtr.Zero )
                 throw DTS_ObjectMapper.createException( ex_p );
 
-            return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsDbTableRowConnector;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbTableRowConnector;
         }
 
         public MCDDbTableRowConnector GetItemByName( String name )
         {
             GC.KeepAlive(this);
 
-            ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableRowConnectors_getItemByName(Handle, name, out value_0 );
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTableRowConnectors_getItemByName(Handle, name, out result );
 
             if( ex_p != IntPtr.Zero )
                 throw DTS_ObjectMapper.createException( ex_p );
 
-            return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsDbTableRowConnector;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbTableRowConnector;
         }
 
 
@@ -97,15 +97,15 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                StringArray_Struct value_0 = new StringArray_Struct();
+                StringArray_Struct result = new StringArray_Struct();
                 // Names and Count go through the shared collection entry points, not
                 // connector-specific ones.
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out value_0 );
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0.ToStringArray();
+                return result.ToStringArray();
             }
         }
 
@@ -115,13 +115,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                UInt32 value_0 = 0;
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out value_0 );
+                UInt32 result = 0;
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 
@@ -132,13 +132,13 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
 
-            ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-            IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out value_0 );
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out result );
 
             if( ex_p != IntPtr.Zero )
                 throw DTS_ObjectMapper.createException( ex_p );
 
-            return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsObject;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
         }
 
 
@@ -149,13 +149,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                MCDObjectType value_0 = new MCDObjectType();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out value_0 );
+                MCDObjectType result = new MCDObjectType();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 
@@ -165,13 +165,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                UInt32 value_0 = 0;
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out value_0 );
+                UInt32 result = 0;
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 

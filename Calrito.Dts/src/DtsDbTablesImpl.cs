@@ -64,26 +64,26 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
 
-            ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTables_getItemByIndex(Handle, index, out value_0 );
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTables_getItemByIndex(Handle, index, out result );
 
             if( ex_p != IntPtr.Zero )
                 throw DTS_ObjectMapper.createException( ex_p );
 
-            return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsDbTable;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbTable;
         }
 
         public MCDDbTable GetItemByName( String name )
         {
             GC.KeepAlive(this);
 
-            ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTables_getItemByName(Handle, name, out value_0 );
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            IntPtr ex_p = CSWrap.CSNIDTS_DtsDbTables_getItemByName(Handle, name, out result );
 
             if( ex_p != IntPtr.Zero )
                 throw DTS_ObjectMapper.createException( ex_p );
 
-            return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsDbTable;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbTable;
         }
 
 
@@ -94,14 +94,14 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                StringArray_Struct value_0 = new StringArray_Struct();
+                StringArray_Struct result = new StringArray_Struct();
                 // Each read builds a new managed string array from the native result.
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out value_0 );
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0.ToStringArray();
+                return result.ToStringArray();
             }
         }
 
@@ -111,13 +111,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                UInt32 value_0 = 0;
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out value_0 );
+                UInt32 result = 0;
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 
@@ -128,13 +128,13 @@ namespace Calrito.Dts
         {
             GC.KeepAlive(this);
 
-            ObjectInfo_Struct value_0 = new ObjectInfo_Struct();
-            IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out value_0 );
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            IntPtr ex_p = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out result );
 
             if( ex_p != IntPtr.Zero )
                 throw DTS_ObjectMapper.createException( ex_p );
 
-            return DTS_ObjectMapper.createObject(value_0.m_handle, value_0.m_type) as DtsObject;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
         }
 
 
@@ -145,13 +145,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                MCDObjectType value_0 = new MCDObjectType();
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out value_0 );
+                MCDObjectType result = new MCDObjectType();
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 
@@ -161,13 +161,13 @@ namespace Calrito.Dts
             {
             GC.KeepAlive(this);
 
-                UInt32 value_0 = 0;
-                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out value_0 );
+                UInt32 result = 0;
+                IntPtr ex_p = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result );
 
                 if( ex_p != IntPtr.Zero )
                     throw DTS_ObjectMapper.createException( ex_p );
 
-                return value_0;
+                return result;
             }
         }
 

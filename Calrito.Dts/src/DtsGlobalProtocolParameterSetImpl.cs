@@ -94,10 +94,10 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                ObjectInfo_Struct local_0 = new ObjectInfo_Struct();
-                // The native call fills local_0 with a handle plus an object type, and the mapper
+                ObjectInfo_Struct result = new ObjectInfo_Struct();
+                // The native call fills result with a handle plus an object type, and the mapper
                 // needs both to build the wrapper.
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsGlobalProtocolParameterSet_getParameters(this.Handle, out local_0);
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsGlobalProtocolParameterSet_getParameters(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
@@ -106,7 +106,7 @@ namespace Calrito.Dts
 
                 // The 'as' cast yields null instead of throwing if the mapped object is not a
                 // DtsGlobalProtocolParameters.
-                return DTS_ObjectMapper.createObject(local_0.m_handle, local_0.m_type) as DtsGlobalProtocolParameters;
+                return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsGlobalProtocolParameters;
             }
         }
 
@@ -116,17 +116,17 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                String_Struct local_0 = new String_Struct();
+                String_Struct result = new String_Struct();
                 // Description and the name properties use the shared named-object entry points and
                 // pass this set's handle.
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsNamedObject_getDescription(this.Handle, out local_0);
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsNamedObject_getDescription(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(exceptionHandle);
                 }
 
-                return local_0.makeString();
+                return result.makeString();
             }
         }
 
@@ -136,15 +136,15 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                String_Struct local_0 = new String_Struct();
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsNamedObject_getShortName(this.Handle, out local_0);
+                String_Struct result = new String_Struct();
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsNamedObject_getShortName(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(exceptionHandle);
                 }
 
-                return local_0.makeString();
+                return result.makeString();
             }
         }
 
@@ -154,15 +154,15 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                String_Struct local_0 = new String_Struct();
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsNamedObject_getLongName(this.Handle, out local_0);
+                String_Struct result = new String_Struct();
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsNamedObject_getLongName(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(exceptionHandle);
                 }
 
-                return local_0.makeString();
+                return result.makeString();
             }
         }
 
@@ -172,15 +172,15 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                uint local_0;
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsNamedObject_getStringID(this.Handle, out local_0);
+                uint result;
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsNamedObject_getStringID(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(exceptionHandle);
                 }
 
-                return local_0;
+                return result;
             }
         }
 
@@ -190,15 +190,15 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                MCDObjectType local_0;
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsObject_getObjectType(this.Handle, out local_0);
+                MCDObjectType result;
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsObject_getObjectType(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(exceptionHandle);
                 }
 
-                return local_0;
+                return result;
             }
         }
 
@@ -208,15 +208,15 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                uint local_0;
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsObject_getObjectID(this.Handle, out local_0);
+                uint result;
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsObject_getObjectID(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(exceptionHandle);
                 }
 
-                return local_0;
+                return result;
             }
         }
     }

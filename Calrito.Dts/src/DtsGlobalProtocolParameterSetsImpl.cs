@@ -77,8 +77,8 @@ namespace Calrito.Dts
         public DtsGlobalProtocolParameterSet GetItemByName(string name)
         {
             System.GC.KeepAlive(this);
-            ObjectInfo_Struct local_0 = new ObjectInfo_Struct();
-            System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsGlobalProtocolParameterSets_getItemByName(this.Handle, name, out local_0);
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsGlobalProtocolParameterSets_getItemByName(this.Handle, name, out result);
 
             if (exceptionHandle != System.IntPtr.Zero)
             {
@@ -86,24 +86,24 @@ namespace Calrito.Dts
             }
 
             // The result is null if the mapped object is not a DtsGlobalProtocolParameterSet.
-            return DTS_ObjectMapper.createObject(local_0.m_handle, local_0.m_type) as DtsGlobalProtocolParameterSet;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsGlobalProtocolParameterSet;
         }
 
         /// <summary>Method GetItemByIndex.</summary>
         public DtsGlobalProtocolParameterSet GetItemByIndex(uint index)
         {
             System.GC.KeepAlive(this);
-            ObjectInfo_Struct local_0 = new ObjectInfo_Struct();
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
             // The index is not range-checked here. ToList, ToArray and the enumerator only pass 0
             // to Count-1.
-            System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsGlobalProtocolParameterSets_getItemByIndex(this.Handle, index, out local_0);
+            System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsGlobalProtocolParameterSets_getItemByIndex(this.Handle, index, out result);
 
             if (exceptionHandle != System.IntPtr.Zero)
             {
                 throw DTS_ObjectMapper.createException(exceptionHandle);
             }
 
-            return DTS_ObjectMapper.createObject(local_0.m_handle, local_0.m_type) as DtsGlobalProtocolParameterSet;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsGlobalProtocolParameterSet;
         }
 
         /// <summary>Property Names.</summary>
@@ -112,15 +112,15 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                StringArray_Struct local_0 = new StringArray_Struct();
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsNamedCollection_getNames(this.Handle, out local_0);
+                StringArray_Struct result = new StringArray_Struct();
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsNamedCollection_getNames(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(exceptionHandle);
                 }
 
-                return local_0.ToStringArray();
+                return result.ToStringArray();
             }
         }
 
@@ -130,15 +130,15 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                uint local_0;
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsCollection_getCount(this.Handle, out local_0);
+                uint result;
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsCollection_getCount(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(exceptionHandle);
                 }
 
-                return local_0;
+                return result;
             }
         }
 
@@ -146,8 +146,8 @@ namespace Calrito.Dts
         public MCDObject GetObjectItemByIndex(uint index)
         {
             System.GC.KeepAlive(this);
-            ObjectInfo_Struct local_0 = new ObjectInfo_Struct();
-            System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(this.Handle, index, out local_0);
+            ObjectInfo_Struct result = new ObjectInfo_Struct();
+            System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(this.Handle, index, out result);
 
             if (exceptionHandle != System.IntPtr.Zero)
             {
@@ -156,7 +156,7 @@ namespace Calrito.Dts
 
             // The item is cast to DtsObject and returned as MCDObject, and a mismatch gives null
             // rather than an exception.
-            return DTS_ObjectMapper.createObject(local_0.m_handle, local_0.m_type) as DtsObject;
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
         }
 
         /// <summary>Property ObjectType.</summary>
@@ -165,15 +165,15 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                MCDObjectType local_0;
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsObject_getObjectType(this.Handle, out local_0);
+                MCDObjectType result;
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsObject_getObjectType(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(exceptionHandle);
                 }
 
-                return local_0;
+                return result;
             }
         }
 
@@ -183,15 +183,15 @@ namespace Calrito.Dts
             get
             {
                 System.GC.KeepAlive(this);
-                uint local_0;
-                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsObject_getObjectID(this.Handle, out local_0);
+                uint result;
+                System.IntPtr exceptionHandle = CSWrap.CSNIDTS_DtsObject_getObjectID(this.Handle, out result);
 
                 if (exceptionHandle != System.IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(exceptionHandle);
                 }
 
-                return local_0;
+                return result;
             }
         }
 
