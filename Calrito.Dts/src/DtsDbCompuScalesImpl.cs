@@ -244,7 +244,7 @@ namespace Calrito.Dts {
           m_index++;
           // Comparing as long keeps the signed index and the unsigned count comparable. Count is
           // re-queried on each step, and an empty collection ends on the first call.
-          if (m_index >= m_classList.Count)
+          if (m_index >= (long)m_classList.Count)
             return false;
           return true;
         }

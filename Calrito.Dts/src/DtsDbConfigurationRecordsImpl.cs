@@ -229,7 +229,7 @@ namespace Calrito.Dts
         m_index++;
         // The long cast compares the signed index with the unsigned Count without sign issues;
         // with Count 0 the first call returns false.
-        if (m_index >= m_classList.Count)
+        if (m_index >= (long)m_classList.Count)
           return false;
         return true;
       }

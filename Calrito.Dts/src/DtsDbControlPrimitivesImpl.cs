@@ -225,7 +225,7 @@ namespace Calrito.Dts
         m_index++;
         // The long cast keeps the int index and uint Count comparison explicit; returns false once
         // the index reaches Count.
-        if (m_index >= m_classList.Count)
+        if (m_index >= (long)m_classList.Count)
           return false;
         return true;
       }

@@ -317,7 +317,7 @@ namespace Calrito.Dts
 				// Count is fetched from the native side on every call, so an enumeration sees the
 				// current size. The long cast keeps the comparison correct when Count exceeds
 				// int.MaxValue.
-				if(this.m_index >= m_classList.Count)
+				if(this.m_index >= (long)this.m_classList.Count)
 				{
 					return false;
 				}

@@ -295,7 +295,7 @@ namespace Calrito.Dts
 				m_index++;
 				// The comparison is done as long so that a Count above int.MaxValue cannot wrap.
 				// With Count 0 the first call returns false.
-				if (m_index >= m_classList.Count) {
+				if (m_index >= (long)m_classList.Count) {
 					return false;
 				}
 				return true;

@@ -328,7 +328,7 @@ namespace Calrito.Dts
 				m_index++;
 				// The long comparison keeps a large uint Count from wrapping. An empty collection
 				// ends on the first call.
-				if (m_index >= m_classList.Count) {
+				if (m_index >= (long)m_classList.Count) {
 					return false;
 				}
 				return true;

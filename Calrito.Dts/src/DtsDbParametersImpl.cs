@@ -329,7 +329,7 @@ namespace Calrito.Dts
 				m_index++;
 				// Comparing as long avoids wraparound for a Count above int.MaxValue. With Count
 				// 0, enumeration ends at once.
-				if (m_index >= m_classList.Count) {
+				if (m_index >= (long)m_classList.Count) {
 					return false;
 				}
 				return true;

@@ -274,7 +274,7 @@ namespace Calrito.Dts
 				// Count is read again on every step, so the walk stops at the native count as it
 				// stands at that moment. The long cast lets the int index be compared with the
 				// uint count.
-				if ( m_index >= m_classList.Count)
+				if ( m_index >= (long)m_classList.Count )
 				{
 					return false;
 				}

@@ -256,7 +256,7 @@ namespace Calrito.Dts
 			m_index++;
 			// Count is re-read on every step, so the end of the walk follows the native count at
 			// that moment.
-			if ( m_index >= m_classList.Count)
+			if ( m_index >= (long)m_classList.Count )
 			{
 				return false;
 			}

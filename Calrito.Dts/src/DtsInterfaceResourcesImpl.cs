@@ -226,7 +226,7 @@ namespace Calrito.Dts
         ++m_index;
         // Count is read again on each call. The long cast compares the signed index with the
         // unsigned count.
-        if(m_index >= m_classList.Count)
+        if(m_index >= (long)m_classList.Count)
         {
           return false;
         }

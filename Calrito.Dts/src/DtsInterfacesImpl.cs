@@ -209,7 +209,7 @@ namespace Calrito.Dts
                 m_index++;
                 // Count is queried on every step, so the end follows the live native count. An
                 // empty collection ends on the first call.
-                if (m_index >= m_classList.Count) {
+                if (m_index >= (long)m_classList.Count) {
                     return false;
                 }
                 return true;

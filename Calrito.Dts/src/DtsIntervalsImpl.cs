@@ -181,7 +181,7 @@ namespace Calrito.Dts
                 m_index++;
                 // Compared against a live Count, so an empty collection ends on the first
                 // MoveNext.
-                if (m_index >= m_classList.Count) {
+                if (m_index >= (long)m_classList.Count) {
                     return false;
                 }
                 return true;

@@ -179,7 +179,7 @@ namespace Calrito.Dts
                 m_index++;
                 // Checks against a freshly read Count each step, so an empty collection stops at
                 // once.
-                if (m_index >= m_classList.Count) {
+                if (m_index >= (long)m_classList.Count) {
                     return false;
                 }
                 return true;

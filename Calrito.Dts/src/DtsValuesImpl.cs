@@ -289,7 +289,7 @@ namespace Calrito.Dts
                 this.m_index += 1;
 
                 // we are at end ?
-                if (this.m_index >= m_classList.Count)
+                if (this.m_index >= (long)this.m_classList.Count)
                 {
                     return false;
                 }

@@ -250,7 +250,7 @@ namespace Calrito.Dts
         m_index++;
         // Count is reread on every step. The long cast compares the signed index and the unsigned
         // count without wraparound, e.g. index 0 against Count 0 returns false at once.
-        if (m_index >= m_classList.Count)
+        if (m_index >= (long)m_classList.Count)
         {
           return false;
         }

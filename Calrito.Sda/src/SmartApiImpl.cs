@@ -71,7 +71,7 @@ namespace Calrito.Sda {
             }
             // The object from getObject(true) is cast, not converted with as. A different runtime
             // type would raise InvalidCastException rather than yield null.
-            return _config.getObject(true);
+            return (ProjectConfig)(_config.getObject(true));
         }
 
         public void SetProjectConfiguration(string name, ProjectConfig config) {
