@@ -48,6 +48,7 @@ namespace Calrito.Dts
       // does nothing more. Later property reads pass IntPtr.Zero to the native side.
       if (Handle != IntPtr.Zero)
       {
+        DTS_ObjectMapper.unregisterObject(Handle);
         Handle = IntPtr.Zero;
       }
     }

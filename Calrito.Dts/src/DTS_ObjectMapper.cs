@@ -105,8 +105,7 @@ namespace Calrito.Dts
 
         /// <summary>
         /// Records obj as the wrapper of handle (each wrapper's constructor calls this); it replaces
-        /// an older wrapper of the handle. Exceptions register too but never unregister, so only
-        /// MappedObjects are counted.
+        /// an older wrapper of the handle.
         /// </summary>
         internal static void registerObject(IntPtr handle, object obj)
         {
@@ -116,8 +115,7 @@ namespace Calrito.Dts
                 if (!m_objectTable.TryGetValue(handle, out entry))
                     m_objectTable[handle] = entry = new Entry();
                 entry.Wrapper = new WeakReference<object>(obj);
-                if (obj is MappedObject)
-                    entry.Count++;
+                entry.Count++;
                 m_handleTable.AddOrUpdate(obj, new StrongBox<IntPtr>(handle));
             }
         }

@@ -12,8 +12,8 @@ namespace Calrito.Dts
         }
     }
     /// <summary>
-    /// Wraps a native exception handle. The constructor registers it with DTS_ObjectMapper, but
-    /// Dispose only zeroes the handle and leaves that registration in place.
+    /// Wraps a native exception handle. The constructor registers it with DTS_ObjectMapper, and
+    /// Dispose unregisters it, which releases the native object.
     /// </summary>
     internal class DtsProgramViolationExceptionImpl : DtsProgramViolationException
     {
@@ -27,6 +27,7 @@ namespace Calrito.Dts
         {
             if (Handle != IntPtr.Zero)
             {
+                DTS_ObjectMapper.unregisterObject(Handle);
                 Handle = IntPtr.Zero;
             }
         }

@@ -35,6 +35,7 @@ namespace Calrito.Dts
 		{
 			if (this.Handle != IntPtr.Zero)
 			{
+			    DTS_ObjectMapper.unregisterObject(this.Handle);
 			    this.Handle = IntPtr.Zero;
 			}
 		}
